@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using VellaNia.Activities.ActivityParameters;
+using VellaNia.Activities.Eft.Activities.Support;
+using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Configuration;
+using VellaNia.Data.Entities;
+using VellaNia.Data.Enums;
+using RetailHero.POS.Core.Activities;
+using YafDal;
+
+namespace VellaNia.Activities.Eft.Helpers
+{
+    [UserInteractionActivity(Namespace = "Eft.Helpers")]
+    public class OrderedPaymentTypesActivity : IResultActivity<IEnumerable<PaymentType>>
+    {
+        #region Public Methods
+
+        public IEnumerable<PaymentType> Execute()
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}

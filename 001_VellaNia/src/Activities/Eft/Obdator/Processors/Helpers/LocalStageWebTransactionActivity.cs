@@ -1,0 +1,38 @@
+using VellaNia.Activities.Support;
+using VellaNia.Core.Contracts.Interfaces.Models;
+using System.ServiceModel;
+
+namespace VellaNia.Activities.Eft.Obdator.Processors.Helpers
+{
+    /// <summary>
+    /// Runs the same web transaction flow as its base, but against a local endpoint address and
+    /// binding.
+    /// </summary>
+    public class LocalStageWebTransactionActivity : Vantiv.Processors.Helpers.StageWebTransationActivity
+    {
+        /// <summary>
+        /// Overrides the base address, so the base endpoint is not used by this activity.
+        /// </summary>
+        protected override string EndPointTransaportURL { get => default; }
+
+        /// <summary>
+        /// The setter ignores the value, so assigning a binding here has no effect on what the
+        /// getter returns.
+        /// </summary>
+        protected override BasicHttpBinding httpBinding
+        {
+            get
+            {
+                return default;
+            }
+            set
+            {
+            }
+        }
+
+        private string GetLocalEndPointURL()
+        {
+            return default;
+        }
+    }
+}

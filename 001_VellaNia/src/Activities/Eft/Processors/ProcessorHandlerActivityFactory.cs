@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity;
+using VellaNia.Data.Enums;
+
+namespace VellaNia.Activities.Eft.Processors
+{
+    public static class ProcessorHandlerActivityFactory
+    {
+        #region Private Fields
+
+        /// <summary>
+        /// One entry per supported processor type. Each call builds a new handler carrying the
+        /// given request, so handlers are never shared between requests.
+        /// </summary>
+        private static readonly Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>> ProcessorEftActivities =
+            new Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>>
+            {
+                { PaymentProcessorType.AmericanExpress, b => new AmericanExpressProcessorHandlerActivity { EftRequest = b } },
+                { PaymentProcessorType.Default, b => new DefaultProcessorHandlerActivity { EftRequest = b } },
+            };
+
+        #endregion
+
+        #region Static Methods
+
+        /// <summary>
+        /// A processor type with no entry in the map throws KeyNotFoundException. Add the entry
+        /// above before routing a new type here.
+        /// </summary>
+        public static IEftResultActivity Create(PaymentProcessorType paymentProcessorType, EftRequest eftRequest) => ProcessorEftActivities[paymentProcessorType](eftRequest);
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Activities.Support.DTO.Eft.Helpers;
+using RetailHero.POS.Core.Activities;
+
+namespace VellaNia.Activities.Eft.Requests.Builders
+{
+    [UserInteractionActivity(Namespace = "Eft.Requests.Builders")]
+    public class DependentReturnRequestBuilderActivity : IEftRequestFinisherActivity
+    {
+        #region Public Properties
+
+        /// <summary>
+        /// The request this finisher acts on for a dependent return.
+        /// </summary>
+        public EftRequest EftRequest { get; set; }
+
+        #endregion
+
+        #region Public Methods
+
+        public EftRequest Execute()
+        {
+            return null;
+        }
+        #endregion
+    }
+}

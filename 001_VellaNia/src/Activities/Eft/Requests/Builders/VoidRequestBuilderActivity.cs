@@ -1,0 +1,39 @@
+namespace VellaNia.Activities.Eft.Requests.Builders
+{
+    using VellaNia.Activities.Support;
+    using VellaNia.Activities.Support.DTO.Eft;
+
+    /// <summary>
+    /// Request finisher for voids. The EftRequest property and the voidResponse field are
+    /// independent, so setting one leaves the other unchanged.
+    /// </summary>
+    public class VoidRequestBuilderActivity : IEftRequestFinisherActivity
+    {
+        #region // Private fields
+
+        private EftRequest voidResponse;
+
+        #endregion
+
+        #region // Public methods and operators
+
+        /// <summary>
+        /// Always returns null, whatever EftRequest holds.
+        /// </summary>
+        public EftRequest Execute()
+        {
+            return default(EftRequest);
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        ///     Gets or sets EftRequest.
+        /// </summary>
+        public EftRequest EftRequest { get; set; }
+
+        #endregion
+    }
+}

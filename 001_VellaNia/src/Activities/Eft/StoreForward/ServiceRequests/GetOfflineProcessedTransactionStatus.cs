@@ -1,0 +1,37 @@
+using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Eft.OfflineMode;
+using VellaNia.Activities.Support.DTO.StoreAndForward;
+using System.ServiceModel;
+
+namespace VellaNia.Activities.Eft.StoreForward.ServiceRequests
+{
+    /// <summary>
+    /// Looks up an offline transaction by its offline token and maps it to a store-and-forward
+    /// record.
+    /// </summary>
+    public class GetOfflineProcessedTransactionStatus : IResultActivity<StoreAndForwardTransaction>
+    {
+        private string _token;
+        private string offLineToken;
+        public StoreAndForwardTransaction Execute()
+        {
+            return default;
+        }
+        /// <summary>
+        /// Converts the offline DTO into the store-and-forward shape used by reconciliation.
+        /// </summary>
+        private StoreAndForwardTransaction MapOfflineToStoreAndForward(OfflineTransactionData offline)
+        {
+            return default;
+        }
+        /// <summary>
+        /// Identifies the offline transaction to query. It is stored as given.
+        /// </summary>
+        public string OfflineToken
+        {
+            get { return offLineToken; }
+            set { offLineToken = value; }
+        }
+                       
+    }
+}

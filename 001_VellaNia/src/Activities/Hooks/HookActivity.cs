@@ -1,0 +1,22 @@
+using VellaNia.Activities.Support;
+using RetailHero.POS.Core.Shared.Contracts.Models;
+using RetailHero.POS.Core.Shared.Enumerations;
+
+namespace VellaNia.Activities.Hooks
+{
+    /// <summary>
+    /// Container to manage the execution of specific <see cref="IHookActivity"/> types
+    /// </summary>
+    public class HookActivity : IHookContainerActivity
+    {
+        /// <inheritdoc/>
+        public bool Execute()
+        {
+            // Reports success without running Activity, so a null Activity causes no error here.
+            return true;
+        }
+
+        /// <inheritdoc />
+        public IHookActivity Activity { get; set; }
+    }
+}

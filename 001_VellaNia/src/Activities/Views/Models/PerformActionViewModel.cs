@@ -1,0 +1,78 @@
+using System;
+using System.ComponentModel;
+
+using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Eft.Obdator;
+
+namespace VellaNia.Activities.Views.Models
+{
+    /// <summary>
+    /// Wraps a terminal action and stores its return value in Result for binding.
+    /// </summary>
+    public class PerformActionViewModel<T> : INotifyPropertyChanged, IPerformAction, IPerformActionViewModel<T>
+    {
+        private string _caption;
+        private string _message;
+        private T _result;
+        private IResultActivity<T> _action;
+        private bool _shouldDisableManualEntryButton;
+
+        public string Caption
+        {
+            get => _caption;
+            set {_caption = value; NotifyPropertyChanged("Caption");}
+        }
+
+        public string Message
+        {
+            get => _message;
+            set {_message = value; NotifyPropertyChanged("Message");}
+        }
+
+        public T Result
+        {
+            get => _result;
+            private set {_result = value; NotifyPropertyChanged("Result");}
+        }
+
+        /// <summary>
+        /// Each assignment adds handlers to the new action and never removes them from the old one,
+        /// and a null value throws. The action's events are wired directly to this object's event
+        /// delegates, so only subscribers present at assignment time are called.
+        /// </summary>
+        public IResultActivity<T> Action
+        {
+            get => _action;
+            set {
+                    _action = value;
+                    _action.TerminalProcessCompleted += TerminalProcessCompleted;
+                    _action.DisableManualEntryInvoked += DisableManualEntryInvoked;
+                    NotifyPropertyChanged("Action");
+                }
+        }
+
+        /// <summary>
+        /// Runs on the caller's thread and blocks it until the action returns. Action must be set
+        /// first.
+        /// </summary>
+        public void PerformAction()
+        {
+            Result = _action.PerformAction();
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+        public event EventHandler<TransactionResultEventArgs> TerminalProcessCompleted;
+        public event EventHandler<TransactionResultEventArgs> DisableManualEntryInvoked;
+
+        private void NotifyPropertyChanged(string name)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+        }
+
+        public bool ShouldDisableManualEntryButton
+        {
+            get => _shouldDisableManualEntryButton;
+            set { _shouldDisableManualEntryButton = value; NotifyPropertyChanged("ShouldDisableManualEntryButton"); }
+        }
+    }
+}

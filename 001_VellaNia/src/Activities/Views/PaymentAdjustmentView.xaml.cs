@@ -1,0 +1,229 @@
+namespace VellaNia.Activities.Views
+{
+    using System;
+    using System.Security.Principal;
+    using System.Windows;
+    using System.Windows.Media;
+    using VellaNia.Activities.Support.Constants;
+    using VellaNia.Activities.Support.DTO.Configuration;
+    using VellaNia.Activities.Support.DTO.Eft.Obdator;
+    using VellaNia.Activities.Support.Resources;
+    using VellaNia.Activities.Support.Services;
+    using VellaNia.Activities.Support.Structures;
+    using VellaNia.Activities.Views.Models;
+    using VellaNia.Data.RMS.Models;
+    using VellaNia.Data.RMS.Repositories;
+    using RetailHero.POS.Core.Shared.Contracts.Models;
+
+    /// <summary>
+    /// Interaction logic for PaymentAdjustmentView.xaml
+    /// </summary>
+    public partial class PaymentAdjustmentView : Window
+    {
+        public IVellaNiaPaymentAdjustmentRepository ValraViaPaymentAdjustmentRepository { get; set; }
+
+        public ITransactionEntryRepository TransactionEntryRepository { get; set; }
+
+        private PaymentAdjustmentViewModel viewModel;
+
+        public PaymentAdjustmentView()
+        {
+            this.InitializeComponent();
+        }
+
+        public PaymentAdjustmentView(PaymentAdjustmentViewModel viewModel)
+        {
+            this.InitializeComponent();
+
+            this.viewModel = viewModel;
+            this.DataContext = viewModel;
+        }
+
+        /// <summary>
+        /// Validation runs first, so the stored payment is looked up only for a number that parsed
+        /// and belongs to an VellaNiaTransaction.
+        /// </summary>
+        private void ProcessButton_Click(object sender, RoutedEventArgs e)
+        {
+            var formIsValid = this.ValidateForm();
+
+            if (!formIsValid)
+            {
+                return;
+            }
+
+            // The stored payment is matched on this terminal's id as well as the typed number.
+            var vellaNiaPaymentEntity = this.ValraViaPaymentAdjustmentRepository.GetByTransactionNumber(Config.Instance.TerminalConfig.TerminalInfo.Id, this.viewModel.TransactionNumber);
+
+            var ccResult = this.GetLastTransaction(vellaNiaPaymentEntity);
+
+            if (ccResult == null)
+            {
+                RetailHeroApi.PosInteraction.Input.Dialog.BlockingOk(
+                    this.FindResource("RecordNotFound", new PromptStrings()) as PromptStrings,
+                    this.FindResource("tid_ErrorNotFound", new PromptStrings()) as PromptStrings,
+                    ButtonGroups.Ok,
+                    this.FindResource("tid_ErrorNotFoundMsg", new PromptStrings()) as PromptStrings);
+
+                return;
+            }
+
+            // A record with no approval code counts as declined. The code shows in red, and
+            // nothing is copied into the form.
+            if (string.IsNullOrWhiteSpace(ccResult.ApprovalCode))
+            {
+                this.viewModel.ApprovalTextColor = Brushes.Red;
+                RetailHeroApi.PosInteraction.Input.Dialog.BlockingOk(
+                    this.FindResource("VoidTransactionTitle", new PromptStrings()) as PromptStrings,
+                    this.FindResource("VoidApprovalTransactionMessage", new PromptStrings()) as PromptStrings,
+                    ButtonGroups.Ok,
+                    this.FindResource("TransactionDeclined", new PromptStrings()) as PromptStrings);
+                return;
+            }
+
+            // The code, last four and transaction are set only after every check passes, so a
+            // failed lookup leaves the earlier values in place.
+            this.viewModel.ApprovalCode = ccResult.ApprovalCode;
+            this.viewModel.AccountLastFour = ccResult.AccountLastFour;
+            this.viewModel.Transaction = ccResult;
+        }
+
+        private void ClearButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.viewModel.Clear();
+        }
+
+        private void CloseButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// Returns null when the payment record or its transaction entry is missing. The entry from
+        /// the repository only proves it exists, and the returned object is built from the payment
+        /// record alone.
+        /// </summary>
+        private TransactionEntry GetLastTransaction(VellaNiaPaymentEntity vellaNiaPaymentEntity)
+        {
+            if (vellaNiaPaymentEntity == null)
+            {
+                return null;
+            }
+
+            var lastTransactionEntry = this.TransactionEntryRepository.GetByTransactionId(vellaNiaPaymentEntity.TransactionId);
+
+            if (lastTransactionEntry == null)
+            {
+                return null;
+            }
+
+            return new TransactionEntry
+                       {
+                           PosunitId = vellaNiaPaymentEntity.PosunitId,
+                           TransactionId = vellaNiaPaymentEntity.TransactionId,
+                           PreviousTransactionID = vellaNiaPaymentEntity.PreviousTransactionId,
+                           Merchanttype = null,
+                           UserNumf = vellaNiaPaymentEntity.UserNumF,
+                           Drweekid = vellaNiaPaymentEntity.Drweekid,
+                           Drweekly = vellaNiaPaymentEntity.Drweekly,
+                           PluNumFClerk = vellaNiaPaymentEntity.PluNumFClerk,
+                           DentryNumFTerminal = vellaNiaPaymentEntity.DentryNumFTerminal,
+                           DentryNumFClerk = vellaNiaPaymentEntity.DentryNumFClerk,
+                           AccountNumber = vellaNiaPaymentEntity.AccountNumber,
+                           ApprovalCode = vellaNiaPaymentEntity.ApprovalCode,
+                           AmtTransaction = vellaNiaPaymentEntity.AmtTransaction,
+                           AmntTotaltransit = vellaNiaPaymentEntity.AmntTotaltransit,
+                           AmntAvailablebal = vellaNiaPaymentEntity.AmntAvailablebal,
+                           AmntCashback = vellaNiaPaymentEntity.AmntCashback,
+                           AmntAlternatecurrency = vellaNiaPaymentEntity.AmntAlternatecurrency,
+                           CcRetRefcode = vellaNiaPaymentEntity.CCRetRefcode,
+                           CcRetCvvcode = vellaNiaPaymentEntity.CCRetCvvcode,
+                           CcRetAvscode = vellaNiaPaymentEntity.CCRetAvscode,
+                           CcRetAuthmsgid = vellaNiaPaymentEntity.CCRetAuthmsgid,
+                           CcRetTransactiontype = vellaNiaPaymentEntity.CCRetTransactiontype,
+                           CcRetEmvresult = vellaNiaPaymentEntity.CCRetEmvresult,
+                           CcRetEmvissuerr = vellaNiaPaymentEntity.CCRetEmvissuerr,
+                           CcRetCardtype = vellaNiaPaymentEntity.CCRetCardtype,
+                           CcRetDatetimetransmission = vellaNiaPaymentEntity.CCRetDatetimetransmission,
+                           Voicecopy = vellaNiaPaymentEntity.Voicecopy,
+                           PpReason = null,
+                           TndType = vellaNiaPaymentEntity.TndType,
+                           TndSubtype = vellaNiaPaymentEntity.TndSubtype,
+                           DbStatusCode = vellaNiaPaymentEntity.DbStatusCode,
+                           Sigfile = null,
+                           Signature = null,
+                           TerminalSerialNumber = vellaNiaPaymentEntity.TerminalSerialNumber
+                       };
+        }
+
+        /// <summary>
+        /// Shows its own message for each failure and returns false, so the caller only has to
+        /// stop.
+        /// </summary>
+        private bool ValidateForm()
+        {
+            var viewModel = this.viewModel;
+            var prevTransNum = viewModel.TransactionNumber;
+
+            if (string.IsNullOrWhiteSpace(prevTransNum))
+            {
+                RetailHeroApi.PosInteraction.Input.Dialog.BlockingOk(
+                    this.FindResource("tid_AmtAdjMeta",    new PromptStrings()) as PromptStrings,
+                    this.FindResource("tid_NoPrevTransMsg", new PromptStrings()) as PromptStrings,
+                    ButtonGroups.Ok,
+                    this.FindResource("tid_AmtAdjMeta",    new PromptStrings()) as PromptStrings);
+
+                return false;
+            }
+
+            Guid targetId;
+
+            // Dashes are removed before parsing, and TryParse also accepts the 32-digit form. A
+            // number that will not parse is treated like one that is not found.
+            var details = Guid.TryParse(prevTransNum.Replace("-", string.Empty), out targetId)
+                ? RetailHeroApi.PosOperations.RetrieveTransactionByID(targetId)
+                : null;
+
+            if (details == null)
+            {
+                RetailHeroApi.PosInteraction.Input.Dialog.BlockingOk(this.FindResource("RecordNotFound", new PromptStrings()) as PromptStrings,
+                    this.FindResource("tid_ErrorNotFound", new PromptStrings()) as PromptStrings,   ButtonGroups.Ok,
+                    this.FindResource("tid_ErrorNotFoundMsg", new PromptStrings()) as PromptStrings);
+
+                return false;
+            }
+            else if (details.GetType().Name != "VellaNiaTransaction")
+            {
+                CustomMessageBox.ShowDialog(
+                    this.FindResource("InvalidPrevTransMsg", new PromptStrings()) as string,
+                    this.FindResource("InvalidTransactionTitle", new PromptStrings()) as string,
+                    MessageBoxButton.OK, MessageBoxImage.Error);
+
+                return false;
+            }
+
+            decimal amt;
+
+            // An empty tip becomes "0.00" and is written back, so the box shows the zero that is
+            // used.
+            if (string.IsNullOrEmpty(viewModel.TipAmount))
+            {
+                viewModel.TipAmount = "0.00";
+            }
+
+            // The parse uses the current culture's decimal format. The value is only checked here
+            // and is not kept.
+            if (!decimal.TryParse(viewModel.TipAmount, out amt))
+            {
+                CustomMessageBox.ShowDialog(
+                     this.FindResource("InvalidAmountMsg", new PromptStrings()) as string,
+                     this.FindResource("InvalidAmountTitle", new PromptStrings()) as string,
+                     MessageBoxButton.OK, MessageBoxImage.Error);
+
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using VellaNia.Data.RMS.Models;
+
+namespace VellaNia.Data.RMS.Repositories
+{
+    /// <summary>
+    /// TenderEntry repository class
+    /// </summary>
+    public class TenderEntryRepository : DataAccess.RepositoryBase<TenderEntryEntity>
+    {
+        /// <summary>
+        /// Filters on account holder alone, with no transaction number, so matching rows can belong
+        /// to any sale.
+        /// </summary>
+        public TenderEntryEntity ByAccountHolder(string accountHolder)
+        {
+            string where = "AccountHolder = @AccountHolder";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@AccountHolder", accountHolder);
+            };
+
+            return new TenderEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Returns every tender entry on the sale, for example one row per tender when a purchase
+        /// is split between card and cash.
+        /// </summary>
+        public IEnumerable<TenderEntryEntity> ByTransactionNumber(int transactionNumber)
+        {
+            string where = "TransactionNumber = @TransactionNumber";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+            };
+
+            return new TenderEntryEntity().GetSome(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Same filter as ByAllTransactionNumberAndDescription, but only one row comes back when
+        /// several share the description. Use the list form when duplicates matter.
+        /// </summary>
+        public TenderEntryEntity ByTransactionNumberAndDescription(int transactionNumber, string description)
+        {
+            string where = "TransactionNumber = @TransactionNumber AND Description = @Description";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+                parameters.AddWithValue("@Description", description);
+            };
+
+            return new TenderEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Returns all rows for the sale with this description, so tender entries that repeat the
+        /// same description are all included.
+        /// </summary>
+        public IEnumerable<TenderEntryEntity> ByAllTransactionNumberAndDescription(int transactionNumber, string description)
+        {
+            string where = "TransactionNumber = @TransactionNumber AND Description = @Description";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+                parameters.AddWithValue("@Description", description);
+            };
+
+            return new TenderEntryEntity().GetSome(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Narrows the sale's tender entries to the one for this account holder.
+        /// </summary>
+        public TenderEntryEntity ByTransactionNumberAndAccountHolder(int transactionNumber, string accountHolder)
+        {
+            string where = "TransactionNumber = @TransactionNumber AND AccountHolder = @AccountHolder";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+                parameters.AddWithValue("@AccountHolder", accountHolder);
+            };
+
+            return new TenderEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Matches on the stored last four digits as a string, so the value must be written exactly
+        /// as stored, with any leading zeros kept.
+        /// </summary>
+        public TenderEntryEntity ByTransactionNumberAndAccountLastFour(int transactionNumber, string accountLastFour)
+        {
+            string where = "TransactionNumber = @TransactionNumber AND AccountLastFour = @AccountLastFour";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+                parameters.AddWithValue("@AccountLastFour", accountLastFour);
+            };
+
+            return new TenderEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Create new instance of entity.
+        /// </summary>
+        /// <returns>
+        /// An new instance of  <see cref="TenderEntryEntity"/>
+        /// </returns>
+        protected override TenderEntryEntity CreateNew()
+        {
+            return new TenderEntryEntity();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Data.SqlClient;
+using VellaNia.Data.RMS.Models;
+
+namespace VellaNia.Data.RMS.Repositories
+{
+    /// <summary>
+    /// TransactionEntry repository class
+    /// </summary>
+    public class TransactionEntryRepository : DataAccess.RepositoryBase<TransactionEntryEntity>
+    {
+        /// <summary>
+        /// Only a single entry is returned, even though a sale usually has several transaction
+        /// entries.
+        /// </summary>
+        public TransactionEntryEntity ByTransactionNumber(int transactionNumber)
+        {
+            string where = "TransactionNumber = @TransactionNumber";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+            };
+
+            return new TransactionEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        protected override TransactionEntryEntity CreateNew()
+        {
+            return new TransactionEntryEntity();
+        }
+    }
+}

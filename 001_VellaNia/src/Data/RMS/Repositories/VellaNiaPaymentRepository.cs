@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using VellaNia.Data.RMS.Models;
+
+namespace VellaNia.Data.RMS.Repositories
+{
+    /// <summary>    
+    /// VellaNiaPayment repository class   
+    /// </summary>  
+    public class VellaNiaPaymentRepository : DataAccess.RepositoryBase<VellaNiaPaymentEntity>
+    {
+        /// <summary>
+        /// Returns every payment whose reconciled indicator equals reconcileStatus on the given
+        /// register. Both values go in as SQL parameters, so neither is spliced into the filter
+        /// text.
+        /// </summary>
+        public IEnumerable<VellaNiaPaymentEntity> ByreconciledTransactions(int reconcileStatus, int registerId)
+        {
+            string where = " ReconciledIndicator = @Reconcile AND RegisterId = @RegisterId";
+            // SetParameterValue is a shared member of the repository, so a second query started on
+            // the same instance before this one runs would replace these parameters.
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@Reconcile", reconcileStatus);
+                parameters.AddWithValue("@RegisterId", registerId);
+            };
+
+            return new VellaNiaPaymentEntity().GetSome(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>
+        /// Looks up a single payment by the merchant transaction id. A null id is passed to
+        /// AddWithValue unchanged.
+        /// </summary>
+        public VellaNiaPaymentEntity ByMerchantTransactionId(string transactionId)
+        {
+            string where = " MerchantTransactionId = @TransactionId" ;
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionId", transactionId);
+            };
+
+            return new VellaNiaPaymentEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        /// <summary>    
+        /// Create new instance of entity.
+        /// </summary>
+        /// <returns>
+        /// An new instance of  <see cref="VellaNiaPaymentEntity"/>
+        /// </returns>
+        protected override VellaNiaPaymentEntity CreateNew()
+        {
+            return new VellaNiaPaymentEntity();
+        }
+    }
+}

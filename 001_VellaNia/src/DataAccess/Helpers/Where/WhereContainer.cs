@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+
+namespace VellaNia.DataAccess.Helpers.Where;
+
+public class WhereContainer
+{
+    private WhereClause _initialWhereClause;
+    private LinkedList<WhereClause> _additionalWhereClauses;
+
+    /// <summary>
+    /// Returns this so that calls can be chained. A null or invalid clause throws instead of being
+    /// skipped.
+    /// </summary>
+    public WhereContainer AddWhereClause(WhereClause additionalClause)
+    {
+        if (additionalClause != null)
+        {
+            if (additionalClause.Validate(false))
+                _additionalWhereClauses.AddLast(additionalClause);
+            else
+                throw new Exception("The SQL Where Clause is not valid and cannot be added.");
+        }
+        else
+            throw new Exception("The SQL Where Clause cannot be null.");
+
+        return this;
+    }
+
+    public override string ToString()
+    {
+        return string.Empty;
+    }
+
+
+    /// <summary>
+    /// The initial clause is checked without a joiner requirement. It must not be null, because
+    /// Validate is called on it directly.
+    /// </summary>
+    public WhereContainer(WhereClause initialClause)
+    {
+        if (initialClause.Validate(true))
+        {
+            _initialWhereClause = initialClause;
+
+            _additionalWhereClauses = new LinkedList<WhereClause>();
+        }
+        else
+            throw new Exception("The SQL Where Clause is not valid and cannot be added.");
+    }
+}

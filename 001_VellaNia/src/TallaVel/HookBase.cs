@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using TallaVel;
+
+namespace TallaVel
+{
+    using VellaNia.Activities.Support;
+
+    public abstract class HookBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected bool InvokeHookActivity(IHookActivity hookActivity)
+        {
+            return true;
+        }
+    }
+}

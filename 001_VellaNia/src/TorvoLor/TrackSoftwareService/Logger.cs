@@ -1,0 +1,15 @@
+using System.Data.SqlClient;
+
+namespace TorvoLor.TrackSoftwareService
+{
+    /// <summary>
+    /// Log is a static entry point and can be called without an instance.
+    /// </summary>
+    public static class Logger
+    {
+        public static void Log(string message)
+        {
+            
+        }
+    }
+}

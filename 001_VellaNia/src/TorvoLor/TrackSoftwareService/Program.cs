@@ -1,0 +1,151 @@
+using System;
+using System.Data.SqlClient;
+using TorvoLor.TrackSoftwareService;
+using TORLERA.Payments.Configuration;
+using TallaVel;
+
+namespace TorvoLor.TrackSoftwareService
+{
+    public class Program
+    {
+        /// <summary>
+        /// This always returns true, whatever product and action are passed.
+        /// </summary>
+        public static bool RegisterSoftware(ProductType activateProductType, Action_TYPE activateActionType)
+        {
+            
+            return true;
+        }
+
+        /// <summary>
+        /// Expects two "name:value" arguments: product type first, then action type, e.g.
+        /// "product:3" "action:2".
+        /// </summary>
+        private static void Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                // Exit code 1 marks bad command-line input; exit code 4 marks a failed lookup of
+                // product or register data.
+                Environment.ExitCode = 1;
+                return;
+            }
+            // Only the text after the first colon is read; any further segments are ignored.
+            string[] strArray1 = args[0].Split(':');
+            string[] strArray2 = args[1].Split(':');
+            if (strArray1.Length < 2 || strArray2.Length < 2)
+            {
+                Environment.ExitCode = 1;
+                return;
+            }
+            int result1 = 0;
+            // The action type is checked before the product type, so a bad action is reported
+            // first.
+            if (!int.TryParse(strArray2[1], out result1))
+            {
+                Environment.ExitCode = 1;
+                return;
+            }
+            // Only 2 (login) and 3 (logout) are accepted.
+            if (result1 < 2 || result1 > 3)
+            {
+                Environment.ExitCode = 1;
+                Console.WriteLine("actionType enum is not valid  (2:login, 3:logout)");
+                return;
+            }
+            int result2 = 0;
+            if (int.TryParse(strArray1[1], out result2))
+            {
+                // Product types outside 1 to 14 are refused before the enum cast, so an undefined
+                // value never reaches the lookups.
+                if (result2 < 1 || result2 > 14)
+                {
+                    Environment.ExitCode = 1;
+                    Console.WriteLine("productType enum is not supported");
+                    return;
+                }
+                string processor = Program.GetProductName((ProductType)result2);
+                if (string.IsNullOrEmpty(processor))
+                {
+                    Environment.ExitCode = 1;
+                    Console.WriteLine("Processor is not supported");
+                    return;
+                }
+                string fileVersion = Program.GetFileVersion(processor);
+                if (string.IsNullOrEmpty(fileVersion))
+                {
+                    Environment.ExitCode = 4;
+                    Console.WriteLine("Processor binary version is not supported");
+                    return;
+                }
+                int registerNumber = Program.GetRegisterNumber();
+                // Zero is treated as "no register found", so a real register number cannot be 0.
+                if (registerNumber == 0)
+                {
+                    Environment.ExitCode = 4;
+                    Console.WriteLine("Cannot get register id from database!");
+                    return;
+                }
+                string storeNameToTrack = Program.GetStoreNameToTrack((ProductType)result2);
+                // The company value joins the store name and the state with "#", e.g. "Main#WA".
+                string company = storeNameToTrack + "#" + Program.GetStateToTrack((ProductType)result2);
+                string processorName = Program.GetProcessorName((ProductType)result2);
+                ServiceParam param = new ServiceParam() {
+                    company = company,
+                    processorId = processorName,
+                    actionType = result1.ToString(),
+                    storeName = storeNameToTrack,
+                    productName = processor,
+                    productVersion = fileVersion,
+                    registerName = registerNumber.ToString()
+                };
+                // The result of Register is ignored, so the exit code does not depend on it.
+                Program.Register(param);
+            }
+            else
+            {
+                Environment.ExitCode = 1;
+                Console.WriteLine("productType is not in correct format ");
+            }
+        }
+
+        private static bool Register(ServiceParam param)
+        {
+            return true;
+        }
+
+        private static string GetStoreNameToTrack(ProductType type)
+        {
+            return null;
+        }
+
+        private static string GetStateToTrack(ProductType type)
+        {
+            return null;
+        }
+
+        private static string GetProcessorName(ProductType type)
+        {
+            return null;
+        }
+
+        private static string GetFileVersion(string processor)
+        {
+            return null;
+        }
+
+        private static int GetRegisterNumber()
+        {
+            return 0;
+        }
+
+        private static string GetProductName(ProductType productType)
+        {
+            return null;
+        }
+        private static SqlConnection GetConnection(ProductType productType)
+        {
+            return null;
+        }
+    }
+}
