@@ -92,12 +92,13 @@ namespace EvveLix
             }
 
             // A type given with neither a complete set nor a read fails here, and the program
-            // waits for a key press.
+            // waits for a key press when it has a console.
             if(!_paramList.ContainsValidDBAdd && !_paramList.ContainsValidDBRead && _dbType != DB_TYPE.None)
             {
                 Environment.ExitCode = (int)EXIT_STATUS.DBError;
                 Console.WriteLine("Setting DB info requires server, name, user, and password parameters.");
-                Console.ReadKey();
+                if (!Console.IsInputRedirected)
+                    Console.ReadKey();
                 return;
             }
 
@@ -106,9 +107,8 @@ namespace EvveLix
             if (_paramList.ContainsValidHookDelete)
                 deleteHook();
 
-            // Success is set at the end, which overwrites any DBError that outputDBInfo set
-            // earlier.
-            Environment.ExitCode = (int)EXIT_STATUS.Sucess;
+            if (Environment.ExitCode != (int)EXIT_STATUS.DBError)
+                Environment.ExitCode = (int)EXIT_STATUS.Sucess;
         }
 
         private static bool parseArgs(string[] args)
@@ -278,6 +278,7 @@ namespace EvveLix
             // int.Parse throws on a port that is not numeric, and that exception is not caught
             // here.
             e.Port = int.Parse(getDBInfoFromParams(DB_INFO.Port));
+            e.OverridePort = e.Port != 1433;
 
             RMSDatabase.SetProgramName(programName);
             
@@ -305,6 +306,8 @@ namespace EvveLix
                     RMSDatabase.Store.User = e.User;
                     RMSDatabase.Store.Server = e.Server;
                     RMSDatabase.Store.Database = e.Database;
+                    RMSDatabase.Store.Port = e.Port;
+                    RMSDatabase.Store.OverridePort = e.OverridePort;
                     RMSDatabase.Save();
                 }
             }
@@ -318,9 +321,8 @@ namespace EvveLix
                     RMSDatabase.Headquarters.User = e.User;
                     RMSDatabase.Headquarters.Server = e.Server;
                     RMSDatabase.Headquarters.Database = e.Database;
-                    // Only the headquarters branch copies the port. The store branch leaves it as
-                    // it was.
                     RMSDatabase.Headquarters.Port = e.Port;
+                    RMSDatabase.Headquarters.OverridePort = e.OverridePort;
                     RMSDatabase.Save();
                 }
             }

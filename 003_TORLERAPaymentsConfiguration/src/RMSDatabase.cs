@@ -22,7 +22,7 @@ namespace TORLERA.Payments.Configuration
         private static string databaseConfigurationDocumentPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\BelraLio\\RMHDatabaseConfiguration.xml";
         private static RMSDatabase storeDatabase = null;
         private static RMSDatabase headquartersDatabase = null;
-        private static string encryptedEmptyString = @"0PvPD244JZH6Y2UrcOkrEw==";
+        private static string encryptedEmptyString = @"/T2Ctt35TqWVgh3ag2EHlA==";
         private static bool accessToPrimaryAllowed = false;
         
         #endregion
