@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
 
 namespace TORLERA.Tests
 {
@@ -8,6 +11,24 @@ namespace TORLERA.Tests
     internal static class ProgramRunner
     {
         public static string Output(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+
+        /// <summary>Starts the SQL Server stand-in on a free port with a new database file; Kill it when done.</summary>
+        public static Process StartSqlServer(out int port)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string database = Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N") + ".db");
+            var info = new ProcessStartInfo("mono", "\"" + Output("SqlServer.exe") + "\" --port " + port + " --db \"" + database + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            var server = Process.Start(info);
+            Assert.StartsWith("listening", server.StandardOutput.ReadLine());
+            return server;
+        }
 
         public static (int Exit, string Out) Run(string exe, string registry, params string[] args)
         {
