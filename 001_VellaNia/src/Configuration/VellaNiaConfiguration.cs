@@ -22,6 +22,11 @@ namespace VellaNia.Configuration
         short registerNumber;
         static VellaNiaConfiguration instance;
 
+        /// <summary>
+        /// Values set or loaded and not yet saved, by setting type.
+        /// </summary>
+        readonly Dictionary<VellaNiaConfigurationType, object> pending = new Dictionary<VellaNiaConfigurationType, object>();
+
         #endregion
 
         #region Public Properties - Tenders
@@ -29,51 +34,51 @@ namespace VellaNia.Configuration
         public bool BlockOtherTenders
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.BlockOtherTenders, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.BlockOtherTenders] = value; }
         }
 
         public bool IndependentReturnsAllowed
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.IndependentReturnsAllowed, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.IndependentReturnsAllowed] = value; }
         }
 
         public string ConfigurationManagementPassword
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ConfigurationManagementPassword, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ConfigurationManagementPassword] = value; }
         }
 
         public bool TestEnvironment
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.TestEnvironment, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.TestEnvironment] = value; }
         }
 
        
         public LinkedList<Tender> Tenders
         {
-            get { return GetFromSettingsOrDefault<Tender>(VellaNiaConfigurationType.Tenders); }
+            get { return GetFromSettingsOrDefault<Tender>(VellaNiaConfigurationType.Tender); }
         }
 
         public IEnumerable<Tender> CreditTenders
         {
-            // Tenders is read twice here, so this makes two database queries. The match on
-            // "Credit" is exact and case-sensitive.
-            get { return Tenders != null ? Tenders.Where(c => c.TenderType == "Credit") : null; }
+            // Tenders is read twice here, so this makes two database queries. The match is on the
+            // tender's Type.
+            get { return Tenders != null ? Tenders.Where(c => c.Type == TenderType.Credit) : null; }
         }
 
         public IEnumerable<Tender> GiftTenders
         {
             // Same pattern as CreditTenders. Null comes back when no tender rows exist at all; an
-            // empty sequence comes back when tenders exist but none is "Gift".
-            get { return Tenders != null ? Tenders.Where(c => c.TenderType == "Gift") : null; }
+            // empty sequence comes back when tenders exist but none is a gift card.
+            get { return Tenders != null ? Tenders.Where(c => c.Type == TenderType.GiftCard) : null; }
         }
 
         public IEnumerable<Tender> StoreAccountTenders
         {
-            // Only tenders whose TenderType is exactly "StoreAccount" are returned.
-            get { return Tenders != null ? Tenders.Where(c => c.TenderType == "StoreAccount") : null; }
+            // Only tenders whose Type is StoreAccount are returned.
+            get { return Tenders != null ? Tenders.Where(c => c.Type == TenderType.StoreAccount) : null; }
         }
 
         #endregion
@@ -82,31 +87,31 @@ namespace VellaNia.Configuration
 
         public LinkedList<GiftCardItem> GiftCards
         {
-            get { return GetFromSettingsOrDefault<GiftCardItem>(VellaNiaConfigurationType.GiftCards); }
+            get { return GetFromSettingsOrDefault<GiftCardItem>(VellaNiaConfigurationType.GiftCardItem); }
         }
 
         public bool GiftCardsEnabled
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.GiftCardsEnabled, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.GiftCardsEnabled] = value; }
         }
 
         public bool ForceReturnsToGift
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ForceReturnsToGift, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ForceReturnsToGift] = value; }
         }
 
         public bool GiftCardReloadActionEnabled
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.GiftCardReloadActionEnabled, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.GiftCardReloadActionEnabled] = value; }
         }
 
         public int CashOutGiftItemId
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.CashOutGiftItemId, 0); }
-            set { }
+            set { pending[VellaNiaConfigurationType.CashOutGiftItemId] = value; }
         }
 
         #endregion
@@ -116,13 +121,13 @@ namespace VellaNia.Configuration
         public bool CardOnFileEnabled
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.CardOnFileEnabled, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.CardOnFileEnabled] = value; }
         }
 
         public bool AutomaticallySaveCardOnFileEntries
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.AutomaticallySaveCardOnFileEntries, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.AutomaticallySaveCardOnFileEntries] = value; }
         }
         
         #endregion
@@ -132,55 +137,55 @@ namespace VellaNia.Configuration
         public bool WorkOrderSignatureRequired
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.WorkOrderSignatureRequired, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.WorkOrderSignatureRequired] = value; }
         }
 
         public bool LayawaySignatureRequired
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.LayawaySignatureRequired, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.LayawaySignatureRequired] = value; }
         }
 
         public bool EmailNotifications
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.EmailNotifications, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.EmailNotifications] = value; }
         }
 
         public string EmailTo
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.EmailTo, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.EmailTo] = value; }
         }
 
         public string EmailFrom
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.EmailFrom, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.EmailFrom] = value; }
         }
 
         public string SmtpServer
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SmtpServer, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SmtpServer] = value; }
         }
 
         public bool SmtpEnableSSL
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SmtpEnableSSL, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SmtpEnableSSL] = value; }
         }
 
         public string SmtpUser
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SmtpUser, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SmtpUser] = value; }
         }
 
         public string SmtpPassword
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SmtpPassword, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SmtpPassword] = value; }
         }
 
         #endregion
@@ -190,19 +195,19 @@ namespace VellaNia.Configuration
         public bool PaymentAdjustmentsEnabled
         {
             get { return GetBoolFromSettings(VellaNiaConfigurationType.PaymentAdjustmentsEnabled); }
-            set { }
+            set { pending[VellaNiaConfigurationType.PaymentAdjustmentsEnabled] = value; }
         }
 
         public string ReceiptTipLineLabel
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ReceiptTipLineLabel, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ReceiptTipLineLabel] = value; }
         }
 
         public string TipCodeLabel
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.TipCodeLabel, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.TipCodeLabel] = value; }
         }
         #endregion
 
@@ -210,13 +215,13 @@ namespace VellaNia.Configuration
         public bool PrintSplitReceipts
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.PrintSplitReceipts, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.PrintSplitReceipts] = value; }
         }
 
         public string OposPrinterName
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.OposPrinterName, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.OposPrinterName] = value; }
         }
         #endregion
 
@@ -225,154 +230,194 @@ namespace VellaNia.Configuration
         public string ObdatorMerchantName
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ObdatorMerchantName, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ObdatorMerchantName] = value; }
         }
 
         public string ObdatorMerchantSiteId
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ObdatorMerchantSiteId, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ObdatorMerchantSiteId] = value; }
         }
 
         public string ObdatorMerchantKey
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ObdatorMerchantKey, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ObdatorMerchantKey] = value; }
         }
 
         public string ObdatorTerminalIP
         {
-            get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ObdatorTerminalIP, string.Empty); }
-            set { }
+            get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ObdatorTerminalIPAddress, string.Empty); }
+            set { pending[VellaNiaConfigurationType.ObdatorTerminalIPAddress] = value; }
         }
 
         public string ObdatorTerminalID
         {
-            get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ObdatorTerminalID, string.Empty); }
-            set { }
+            get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.TerminalId, string.Empty); }
+            set { pending[VellaNiaConfigurationType.TerminalId] = value; }
         }
 
         public bool StoreForwardEnabled
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.StoreForwardEnabled, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.StoreForwardEnabled] = value; }
         }
 
         public string StoreForwardLocalIP
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.StoreForwardLocalIP, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.StoreForwardLocalIP] = value; }
         }
 
         public string TransportPortNumber
         {
-            get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.TransportPortNumber, string.Empty); }
-            set { }
+            get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.TranportPortNumber, string.Empty); }
+            set { pending[VellaNiaConfigurationType.TranportPortNumber] = value; }
         }
 
         public string MerchantwarePortNumber
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.MerchantwarePortNumber, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.MerchantwarePortNumber] = value; }
         }
 
         public string GeniusPortNumber
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.GeniusPortNumber, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.GeniusPortNumber] = value; }
         }
 
         public string RestApiPortNumber
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.RestApiPortNumber, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.RestApiPortNumber] = value; }
         }
 
         public bool ShowScannedItem
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ShowScannedItem, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ShowScannedItem] = value; }
         }
 
         public bool ShowMerchantId
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ShowMerchantId, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ShowMerchantId] = value; }
         }
 
         public bool ApplicationLoggingEnabled
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.ApplicationLoggingEnabled, true); }
-            set { }
+            set { pending[VellaNiaConfigurationType.ApplicationLoggingEnabled] = value; }
         }
 
         public int OfflineModeVariable
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.OfflineModeVariable, 0); }
-            set { }
+            set { pending[VellaNiaConfigurationType.OfflineModeVariable] = value; }
         }
 
         public int CreditCardVariable
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.CreditCardVariable, 0); }
-            set { }
+            set { pending[VellaNiaConfigurationType.CreditCardVariable] = value; }
         }
 
         public int SignatureInformationVariable
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SignatureInformationVariable, 0); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SignatureInformationVariable] = value; }
         }
 
         public int SignatureBitMapVariable
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SignatureBitMapVariable, 0); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SignatureBitMapVariable] = value; }
         }
 
         public int TransactionDetailsVariable
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.TransactionDetailsVariable, 0); }
-            set { }
+            set { pending[VellaNiaConfigurationType.TransactionDetailsVariable] = value; }
         }
 
         public string SignatureFolder
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.SignatureFolder, string.Empty); }
-            set { }
+            set { pending[VellaNiaConfigurationType.SignatureFolder] = value; }
         }
 
         public decimal AmountSignatureCaptureMinimum
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.AmountSignatureCaptureMinimum, 0m); }
-            set { }
+            set { pending[VellaNiaConfigurationType.AmountSignatureCaptureMinimum] = value; }
         }
 
         public string LastCallDate
         {
-            get { return GetStringFromSettings(VellaNiaConfigurationType.LastCallDate); }
-            set { }
+            get { return GetStringFromSettings(VellaNiaConfigurationType.LastServiceCallDate); }
+            set { pending[VellaNiaConfigurationType.LastServiceCallDate] = value; }
         }
 
         #endregion
 
         #region Public Methods
 
+        /// <summary>
+        /// Takes the given register's stored values as the values to save, and saves to that register from now on.
+        /// </summary>
         public void LoadConfigurationEntries(short registerNumber)
         {
+            this.registerNumber = registerNumber;
+            pending.Clear();
+            foreach (var entry in VellaNiaConfigurationRepository.ByStoreCodeAndRegisterNumber(StoreCode, registerNumber))
+            {
+                if (entry.Type != VellaNiaConfigurationType.Tender && entry.Type != VellaNiaConfigurationType.GiftCardItem)
+                    pending[entry.Type] = entry.Value;
+            }
         }
 
+        /// <summary>
+        /// Every other register of the store gets the current register's settings in place of its own.
+        /// </summary>
         public void CopyConfigurationToAllRegister(short currentRegisterNumber)
         {
+            var entries = VellaNiaConfigurationRepository.ByStoreCodeAndRegisterNumber(StoreCode, currentRegisterNumber).ToList();
+            foreach (var register in RegisterRepository.All().Where(r => r.Number != currentRegisterNumber))
+            {
+                VellaNiaConfigurationRepository.DeleteMany(VellaNiaConfigurationRepository.ByStoreCodeAndRegisterNumber(StoreCode, register.Number));
+                VellaNiaConfigurationRepository.SaveMany(entries.Select(e => new VellaNiaConfigurationEntity { Label = e.Label, Type = e.Type, Value = e.Value, StoreCode = e.StoreCode, RegisterNumber = register.Number }));
+            }
         }
 
         public bool HasConfigurationEntry(VellaNiaConfigurationType vipayConfigurationType)
         {
-            return true;
+            return VellaNiaConfigurationRepository.ByStoreCodeAndRegisterNumberAndType(vipayConfigurationType, StoreCode, RegisterNumber).Any();
         }
 
+        /// <summary>
+        /// Writes the value set for this type, if any: one row, or one row per item of a list.
+        /// </summary>
         public void SaveConfigurationEntry(VellaNiaConfigurationType vipayConfigurationType)
         {
+            object value;
+            if (!pending.TryGetValue(vipayConfigurationType, out value))
+                return;
+
+            if (value is LinkedList<Tender> || value is LinkedList<GiftCardItem>)
+            {
+                foreach (var item in (System.Collections.IEnumerable)value)
+                {
+                    var entry = item is Tender ? ObtainConfigurationEntryFor((Tender)item) : ObtainConfigurationEntryFor((GiftCardItem)item);
+                    entry.Value = item.ToJSON();
+                    entry.Save();
+                }
+            }
+            else
+            {
+                ObtainConfigurationEntryFor(vipayConfigurationType, value).Save();
+            }
+            pending.Remove(vipayConfigurationType);
 		}
 
         public void SaveConfigurationEntries()
@@ -416,9 +461,10 @@ namespace VellaNia.Configuration
                 else
                     tenders.Replace(existingTender, tenderToSave);
             }
+            pending[VellaNiaConfigurationType.Tender] = tenders;
             
             // Save ourselves....
-            SaveConfigurationEntry(VellaNiaConfigurationType.Tenders);
+            SaveConfigurationEntry(VellaNiaConfigurationType.Tender);
         }
 
         public void DetachTender(Tender tenderToRemove)
@@ -433,7 +479,7 @@ namespace VellaNia.Configuration
                 throw new InvalidOperationException("Cannot remove this tender because it does not already exist in our configuration.");
 
             // Remove the tender....
-            Tenders.Remove(existingTender);
+            VellaNiaConfigurationRepository.DeleteMany(new[] { ObtainConfigurationEntryFor(existingTender) });
         }
         
         public void SetGiftCardItem(GiftCardItem giftCardItemToSave)
@@ -449,15 +495,16 @@ namespace VellaNia.Configuration
             else
             {
                 // Gift card items are matched only by GiftItemId, first match wins.
-                var existingGiftCardItem = giftCards.FirstOrDefault(gc => gc.GiftItemId == giftCardItemToSave.GiftItemId);
+                var existingGiftCardItem = giftCards.FirstOrDefault(gc => gc.ItemId == giftCardItemToSave.ItemId);
                 if (existingGiftCardItem == null)
                     giftCards.AddLast(giftCardItemToSave);
                 else
                     giftCards.Replace(existingGiftCardItem, giftCardItemToSave);
             }
+            pending[VellaNiaConfigurationType.GiftCardItem] = giftCards;
 
             // Save ourselves....
-            SaveConfigurationEntry(VellaNiaConfigurationType.GiftCards);
+            SaveConfigurationEntry(VellaNiaConfigurationType.GiftCardItem);
         }
 
         public void DetachGiftCardItem(GiftCardItem giftCardItemToRemove)
@@ -467,12 +514,12 @@ namespace VellaNia.Configuration
                 throw new InvalidOperationException("Cannot remove a GiftCardItem because we do not have any GiftCardItems configured....");
 
             // SANITY CHECK: There must be a matching GiftCardItemId....
-            var existingGiftCardItem = GiftCards.FirstOrDefault(gi => gi.GiftItemId == giftCardItemToRemove.GiftItemId);
+            var existingGiftCardItem = GiftCards.FirstOrDefault(gi => gi.ItemId == giftCardItemToRemove.ItemId);
             if (existingGiftCardItem == null)
                 throw new InvalidOperationException("Cannot remove this GiftCardItem because it does not already exist in our configuration.");
 
             // Remove the GiftCardItem....
-            GiftCards.Remove(existingGiftCardItem);
+            VellaNiaConfigurationRepository.DeleteMany(new[] { ObtainConfigurationEntryFor(existingGiftCardItem) });
         }
 
         #endregion
@@ -569,7 +616,7 @@ namespace VellaNia.Configuration
                 return null;
             
             // Check if we're a linked list of an expected type....
-			var list = fromRms.Select(r => r.Value.ToString().FromJSON<T>());
+			var list = fromRms.Select(r => ((object)r.Value).ToString().FromJSON<T>());
 
             // Set this up as a resolved list....
             return new LinkedList<T>(list);
@@ -702,11 +749,11 @@ namespace VellaNia.Configuration
                     ObdatorMerchantKey = configurationEntity.Value as string;
                     return;
 
-                case VellaNiaConfigurationType.ObdatorTerminalIP:
+                case VellaNiaConfigurationType.ObdatorTerminalIPAddress:
                     ObdatorTerminalIP = configurationEntity.Value as string;
                     return;
 
-                case VellaNiaConfigurationType.ObdatorTerminalID:
+                case VellaNiaConfigurationType.TerminalId:
                     ObdatorTerminalID = configurationEntity.Value as string;
                     return;
 
@@ -718,7 +765,7 @@ namespace VellaNia.Configuration
                     StoreForwardLocalIP = configurationEntity.Value as string;
                     return;
 
-                case VellaNiaConfigurationType.TransportPortNumber:
+                case VellaNiaConfigurationType.TranportPortNumber:
                     TransportPortNumber = configurationEntity.Value as string;
                     return;
 
@@ -777,7 +824,7 @@ namespace VellaNia.Configuration
                     AmountSignatureCaptureMinimum = (decimal)configurationEntity.Value;
                     return;
 
-                case VellaNiaConfigurationType.LastCallDate:
+                case VellaNiaConfigurationType.LastServiceCallDate:
                     LastCallDate = configurationEntity.Value as string;
                     return;
 
@@ -799,7 +846,30 @@ namespace VellaNia.Configuration
 
         string CreateLogMessage<T>(T t)
         {
-            return null;
+            return typeof(T).Name + ": " + t.ToJSON();
+        }
+
+        /// <summary>
+        /// The register whose settings are saved: the loaded one, else the main register.
+        /// </summary>
+        short RegisterNumber
+        {
+            get { return registerNumber != 0 ? registerNumber : ApplicationContext.Context.MainRegisterID; }
+        }
+
+        string StoreCode
+        {
+            get { return storeCode ?? (storeCode = StoreRepository.GetConfiguredStore().Code); }
+        }
+
+        /// <summary>
+        /// The stored row of a list item, or a new one, of this register.
+        /// </summary>
+        VellaNiaConfigurationEntity ObtainListEntryFor<T>(VellaNiaConfigurationType vipayConfigurationType, Func<T, bool> isItem)
+        {
+            return VellaNiaConfigurationRepository.ByStoreCodeAndRegisterNumberAndType(vipayConfigurationType, StoreCode, RegisterNumber)
+                .FirstOrDefault(e => isItem(ConvertTo<T>((string)e.Value)))
+                ?? new VellaNiaConfigurationEntity { Label = vipayConfigurationType.EnumValueToString(), Type = vipayConfigurationType, StoreCode = StoreCode, RegisterNumber = RegisterNumber };
         }
 
         T ConvertTo<T>(string value)
@@ -810,17 +880,20 @@ namespace VellaNia.Configuration
 
         VellaNiaConfigurationEntity ObtainConfigurationEntryFor(Tender existingTender)
         {
-            return null;
+            return ObtainListEntryFor<Tender>(VellaNiaConfigurationType.Tender, t => t.TenderId == existingTender.TenderId);
         }
 
         VellaNiaConfigurationEntity ObtainConfigurationEntryFor(GiftCardItem existingGiftCardItem)
         {
-            return null;
+            return ObtainListEntryFor<GiftCardItem>(VellaNiaConfigurationType.GiftCardItem, g => g.ItemId == existingGiftCardItem.ItemId);
         }
 
         VellaNiaConfigurationEntity ObtainConfigurationEntryFor<T>(VellaNiaConfigurationType vipayConfigurationType, T settingValue)
         {
-            return null;
+            var entry = VellaNiaConfigurationRepository.ByStoreCodeAndRegisterNumberAndType(vipayConfigurationType, StoreCode, RegisterNumber).FirstOrDefault()
+                ?? new VellaNiaConfigurationEntity { Label = vipayConfigurationType.EnumValueToString(), Type = vipayConfigurationType, StoreCode = StoreCode, RegisterNumber = RegisterNumber };
+            entry.Value = Convert.ToString(settingValue, System.Globalization.CultureInfo.InvariantCulture);
+            return entry;
         }
 
         void SetPropertyForVIPayConfigurationEntity<T>(VellaNiaConfigurationType vipayConfigurationType, T valueToSetFrom, Func<T, bool> conversionMethod)
@@ -937,11 +1010,11 @@ namespace VellaNia.Configuration
                     ObdatorMerchantKey = valueToSetFrom as string;
                     return;
 
-                case VellaNiaConfigurationType.ObdatorTerminalIP:
+                case VellaNiaConfigurationType.ObdatorTerminalIPAddress:
                     ObdatorTerminalIP = valueToSetFrom as string;
                     return;
 
-                case VellaNiaConfigurationType.ObdatorTerminalID:
+                case VellaNiaConfigurationType.TerminalId:
                     ObdatorTerminalID = valueToSetFrom as string;
                     return;
 
@@ -953,7 +1026,7 @@ namespace VellaNia.Configuration
                     StoreForwardLocalIP = valueToSetFrom as string;
                     return;
 
-                case VellaNiaConfigurationType.TransportPortNumber:
+                case VellaNiaConfigurationType.TranportPortNumber:
                     TransportPortNumber = valueToSetFrom as string;
                     return;
 
@@ -1011,7 +1084,7 @@ namespace VellaNia.Configuration
                     AmountSignatureCaptureMinimum = (decimal)(valueToSetFrom as dynamic);
                     return;
 
-                case VellaNiaConfigurationType.LastCallDate:
+                case VellaNiaConfigurationType.LastServiceCallDate:
                     LastCallDate = valueToSetFrom as string;
                     return;
             }

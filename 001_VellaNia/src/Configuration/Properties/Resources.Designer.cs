@@ -18,16 +18,20 @@ namespace VellaNia.Configuration.Properties {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
-                return null;
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("VellaNia.Configuration.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
             }
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
             get {
-                return null;
+                return resourceCulture;
             }
             set {
+                resourceCulture = value;
             }
         }
         
@@ -63,13 +67,13 @@ namespace VellaNia.Configuration.Properties {
         
         internal static string EventLogSource {
             get {
-                return null;
+                return ResourceManager.GetString("EventLogSource", resourceCulture);
             }
         }
         
         internal static string EventLogType {
             get {
-                return null;
+                return ResourceManager.GetString("EventLogType", resourceCulture);
             }
         }
         

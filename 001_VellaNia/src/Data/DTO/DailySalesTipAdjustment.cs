@@ -33,12 +33,11 @@ namespace VellaNia.Data.DTO {
         /// Get the cashier id.
         /// </summary>
         public int CashierId {
-            // Each property has a backing field above, but the accessors as written neither read
-            // nor write it. A value that is set is not returned by the getter.
             get {
-                return default(int);
+                return cashierId;
             }
             set {
+                cashierId = value;
             }
         }
         
@@ -47,9 +46,10 @@ namespace VellaNia.Data.DTO {
         /// </summary>
         public int TipItemId {
             get {
-                return default(int);
+                return tipItemId;
             }
             set {
+                tipItemId = value;
             }
         }
         
@@ -58,9 +58,10 @@ namespace VellaNia.Data.DTO {
         /// </summary>
         public int RegisterId {
             get {
-                return default(int);
+                return registerId;
             }
             set {
+                registerId = value;
             }
         }
         
@@ -69,9 +70,10 @@ namespace VellaNia.Data.DTO {
         /// </summary>
         public int TransactionNumber {
             get {
-                return default(int);
+                return transactionNumber;
             }
             set {
+                transactionNumber = value;
             }
         }
         
@@ -81,7 +83,7 @@ namespace VellaNia.Data.DTO {
         public DateTime Today {
             // This property is read-only. Callers cannot set the date the record applies to.
             get {
-                return default(DateTime);
+                return DateTime.Today;
             }
         }
     }

@@ -31,7 +31,7 @@ namespace VellaNia.Data.Enums {
             // The card type tables are reached only through this property, because the constructor
             // is private.
             get {
-                return null;
+                return instance ?? (instance = new ObdatorCardTypeLabel());
             }
         }
         
@@ -43,7 +43,8 @@ namespace VellaNia.Data.Enums {
         public ObdatorCardType GetCardType(string label) {
             // A card type can be looked up by its label or by its number. Both overloads return
             // the same enum type, so callers can mix the two forms.
-            return default(ObdatorCardType);
+            ObdatorCardType cardType;
+            return cardTypesByLabel.TryGetValue(label ?? "", out cardType) ? cardType : ObdatorCardType.UNKNOWN;
         }
         
         /// <summary>
@@ -52,7 +53,8 @@ namespace VellaNia.Data.Enums {
         /// <param name="cardType">The card type</param>
         /// <returns>The type found</returns>
         public ObdatorCardType GetCardType(int cardType) {
-            return default(ObdatorCardType);
+            ObdatorCardType found;
+            return cardTypesByNumber.TryGetValue(cardType, out found) ? found : ObdatorCardType.UNKNOWN;
         }
         
         /// <summary>
@@ -62,13 +64,21 @@ namespace VellaNia.Data.Enums {
         /// <returns>The label</returns>
         public string GetLabel(ObdatorCardType obdatorCardType) {
             // This is the reverse of the label lookup, and it reads the type-to-label dictionary.
-            return default(string);
+            return labelsByCardType[obdatorCardType];
         }
         
         /// <summary>
         /// Initalize a new instance of the CardTypeLabel class
         /// </summary>
         private ObdatorCardTypeLabel() {
+            labelsByCardType = new System.Collections.Generic.Dictionary<ObdatorCardType, string>();
+            cardTypesByLabel = new System.Collections.Generic.Dictionary<string, ObdatorCardType>();
+            cardTypesByNumber = new System.Collections.Generic.Dictionary<int, ObdatorCardType>();
+            foreach (ObdatorCardType cardType in System.Enum.GetValues(typeof(ObdatorCardType))) {
+                labelsByCardType[cardType] = cardType.ToString();
+                cardTypesByLabel[cardType.ToString()] = cardType;
+                cardTypesByNumber[(int)cardType] = cardType;
+            }
         }
     }
 }

@@ -26,7 +26,7 @@ namespace VellaNia.Data.Enums {
             // Callers share one instance through this property. The private constructor below
             // means no other instance can be created.
             get {
-                return null;
+                return instance ?? (instance = new ObdatorEntryMethodValue());
             }
         }
         
@@ -36,20 +36,28 @@ namespace VellaNia.Data.Enums {
         public ObdatorEntryMethod GetEntryMethod(string value) {
             // The text overload and the number overload below return the same enum type, so an
             // entry method can be resolved from either form.
-            return default(ObdatorEntryMethod);
+            ObdatorEntryMethod method;
+            return entryMethodsByText.TryGetValue(value ?? "", out method) ? method : ObdatorEntryMethod.UNKNOWN;
         }
         
         /// <summary>
         /// Get the entry method from a value
         /// </summary>
         public ObdatorEntryMethod GetEntryMethod(int value) {
-            return default(ObdatorEntryMethod);
+            ObdatorEntryMethod method;
+            return entryMethodsByNumber.TryGetValue(value, out method) ? method : ObdatorEntryMethod.UNKNOWN;
         }
         
         /// <summary>
         /// Initalize a new instance of the Entry Method Value class
         /// </summary>
         private ObdatorEntryMethodValue() {
+            entryMethodsByText = new System.Collections.Generic.Dictionary<string, ObdatorEntryMethod>();
+            entryMethodsByNumber = new System.Collections.Generic.Dictionary<int, ObdatorEntryMethod>();
+            foreach (ObdatorEntryMethod method in System.Enum.GetValues(typeof(ObdatorEntryMethod))) {
+                entryMethodsByText[method.ToString()] = method;
+                entryMethodsByNumber[(int)method] = method;
+            }
         }
     }
 }

@@ -30,7 +30,7 @@ namespace VellaNia.Data.Enums {
         public static ObdatorGiftTransactionTypeLabel Instance {
             // This is the only way to reach the label tables, because the constructor is private.
             get {
-                return null;
+                return instance ?? (instance = new ObdatorGiftTransactionTypeLabel());
             }
         }
         
@@ -42,7 +42,7 @@ namespace VellaNia.Data.Enums {
         public string GetLabel(ObdatorGiftTransactionType obdatorTransactionType) {
             // The label-to-type and type-to-label dictionaries are kept as a pair, so a round trip
             // through both should give back the value that went in.
-            return default(string);
+            return labelsByTransactionType[obdatorTransactionType];
         }
         
         /// <summary>
@@ -51,13 +51,20 @@ namespace VellaNia.Data.Enums {
         /// <param name="transactionTypeLabel">A transaction type label</param>
         /// <returns>The transaction type</returns>
         public ObdatorGiftTransactionType GetTransactionType(string transactionTypeLabel) {
-            return default(ObdatorGiftTransactionType);
+            ObdatorGiftTransactionType transactionType;
+            return transactionTypesByLabel.TryGetValue(transactionTypeLabel ?? "", out transactionType) ? transactionType : ObdatorGiftTransactionType.UNKNOWN;
         }
         
         /// <summary>
         /// Initalize a new instance of the Gift Transaction Type Label class
         /// </summary>
         private ObdatorGiftTransactionTypeLabel() {
+            transactionTypesByLabel = new System.Collections.Generic.Dictionary<string, ObdatorGiftTransactionType>();
+            labelsByTransactionType = new System.Collections.Generic.Dictionary<ObdatorGiftTransactionType, string>();
+            foreach (ObdatorGiftTransactionType transactionType in Enum.GetValues(typeof(ObdatorGiftTransactionType))) {
+                transactionTypesByLabel[transactionType.ToString()] = transactionType;
+                labelsByTransactionType[transactionType] = transactionType.ToString();
+            }
         }
     }
 }

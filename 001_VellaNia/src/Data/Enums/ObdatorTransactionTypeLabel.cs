@@ -31,7 +31,7 @@ namespace VellaNia.Data.Enums {
             // The transaction type tables are reached only through this property, because the
             // constructor is private.
             get {
-                return null;
+                return instance ?? (instance = new ObdatorTransactionTypeLabel());
             }
         }
         
@@ -43,7 +43,7 @@ namespace VellaNia.Data.Enums {
         public string GetLabel(ObdatorTransactionType obdatorTransactionType) {
             // The labels here are kept in a table separate from the gift transaction labels, so
             // the same enum name can map to different text in each.
-            return default(string);
+            return labelsByTransactionType[obdatorTransactionType];
         }
         
         /// <summary>
@@ -52,13 +52,20 @@ namespace VellaNia.Data.Enums {
         /// <param name="transactionTypeLabel">A transaction type lable</param>
         /// <returns>The transaction type</returns>
         public ObdatorTransactionType GetTransactionType(string transactionTypeLabel) {
-            return default(ObdatorTransactionType);
+            ObdatorTransactionType transactionType;
+            return transactionTypesByLabel.TryGetValue(transactionTypeLabel ?? "", out transactionType) ? transactionType : ObdatorTransactionType.UNKNOWN;
         }
         
         /// <summary>
         /// Initalize a new instance of the Transaction Type Label class
         /// </summary>
         private ObdatorTransactionTypeLabel() {
+            transactionTypesByLabel = new System.Collections.Generic.Dictionary<string, ObdatorTransactionType>();
+            labelsByTransactionType = new System.Collections.Generic.Dictionary<ObdatorTransactionType, string>();
+            foreach (ObdatorTransactionType transactionType in Enum.GetValues(typeof(ObdatorTransactionType))) {
+                transactionTypesByLabel[transactionType.ToString()] = transactionType;
+                labelsByTransactionType[transactionType] = transactionType.ToString();
+            }
         }
     }
 }

@@ -26,7 +26,7 @@ namespace VellaNia.Data.Enums {
             // Only a type-to-label table is declared. The type is found from the account number's
             // first digit, not from a label.
             get {
-                return null;
+                return instance ?? (instance = new PayerDataAccountTypeLabel());
             }
         }
         
@@ -36,7 +36,7 @@ namespace VellaNia.Data.Enums {
         /// <param name="input">An account type</param>
         /// <returns>The label</returns>
         public string GetLabel(PayerDataAccountType input) {
-            return default(string);
+            return labelsByAccountType[input];
         }
         
         /// <summary>
@@ -47,7 +47,8 @@ namespace VellaNia.Data.Enums {
         public PayerDataAccountType GetTypeFromFirstDigit(string firstDigitAsText) {
             // The text overload takes the first digit as a string. The int overload takes the same
             // digit already parsed.
-            return default(PayerDataAccountType);
+            int firstDigit;
+            return int.TryParse(firstDigitAsText, out firstDigit) ? GetTypeFromFirstDigit(firstDigit) : PayerDataAccountType.Unknown;
         }
         
         /// <summary>
@@ -56,13 +57,17 @@ namespace VellaNia.Data.Enums {
         /// <param name="firstDigit">The first digit</param>
         /// <returns>The type found</returns>
         public PayerDataAccountType GetTypeFromFirstDigit(int firstDigit) {
-            return default(PayerDataAccountType);
+            return Enum.IsDefined(typeof(PayerDataAccountType), firstDigit) ? (PayerDataAccountType)firstDigit : PayerDataAccountType.Unknown;
         }
         
         /// <summary>
         /// Initalize a new instance of the PayerDataAccountTypeLabel class
         /// </summary>
         private PayerDataAccountTypeLabel() {
+            labelsByAccountType = new System.Collections.Generic.Dictionary<PayerDataAccountType, string>();
+            foreach (PayerDataAccountType accountType in Enum.GetValues(typeof(PayerDataAccountType))) {
+                labelsByAccountType[accountType] = accountType.ToString();
+            }
         }
     }
 }

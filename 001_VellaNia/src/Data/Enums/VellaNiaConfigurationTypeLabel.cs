@@ -26,7 +26,7 @@ namespace VellaNia.Data.Enums {
             // Configuration labels are reached only through this property, because the constructor
             // is private.
             get {
-                return null;
+                return instance ?? (instance = new VellaNiaConfigurationTypeLabel());
             }
         }
         
@@ -36,7 +36,7 @@ namespace VellaNia.Data.Enums {
         /// <param name="type">The configuration type</param>
         /// <returns>The corresponding label</returns>
         public string GetLabel(VellaNiaConfigurationType type) {
-            return default(string);
+            return labelsByType[type];
         }
         
         /// <summary>
@@ -47,13 +47,20 @@ namespace VellaNia.Data.Enums {
         public VellaNiaConfigurationType GetType(string label) {
             // This method hides object.GetType() for a string argument. Calls with no argument
             // still reach the runtime type.
-            return default(VellaNiaConfigurationType);
+            VellaNiaConfigurationType type;
+            return typesByLabel.TryGetValue(label ?? "", out type) ? type : VellaNiaConfigurationType.NotDefined;
         }
         
         /// <summary>
         /// Initalize a new instance of the VellaNiaConfigurationTypeLabel class
         /// </summary>
         private VellaNiaConfigurationTypeLabel() {
+            typesByLabel = new System.Collections.Generic.Dictionary<string, VellaNiaConfigurationType>();
+            labelsByType = new System.Collections.Generic.Dictionary<VellaNiaConfigurationType, string>();
+            foreach (VellaNiaConfigurationType type in System.Enum.GetValues(typeof(VellaNiaConfigurationType))) {
+                typesByLabel[type.ToString()] = type;
+                labelsByType[type] = type.ToString();
+            }
         }
     }
 }

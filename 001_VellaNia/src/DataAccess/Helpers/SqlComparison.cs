@@ -14,5 +14,6 @@ namespace VellaNia.DataAccess.Helpers
 		NotEqual,
 		IsNull,
 		IsNotNull,
+		In,
 	}
 }

@@ -37,7 +37,7 @@ public class SqlComparisonValue
         _sqlComparisonValues.Add(SqlComparison.LessThan, Resources.LessThanSQLComparisonValue);
         _sqlComparisonValues.Add(SqlComparison.LessThanOrEqualTo, Resources.LessThanOrEqualToSQLComparisonValue);
         _sqlComparisonValues.Add(SqlComparison.GreaterThan, Resources.GreaterThanSQLComparisonValue);
-        _sqlComparisonValues.Add(SqlComparison.GreaterThanOrEqualTo, Resources.GreaterThanOrEqualToSQLComparisonValue);
+        _sqlComparisonValues.Add(SqlComparison.GreatherThanOrEqualTo, Resources.GreaterThanOrEqualToSQLComparisonValue);
         _sqlComparisonValues.Add(SqlComparison.IsNull, Resources.IsNullSQLComparisonValue);
         _sqlComparisonValues.Add(SqlComparison.IsNotNull, Resources.IsNotNullSQLComparisonValue);
         _sqlComparisonValues.Add(SqlComparison.In, Resources.InSQLComparisonValue);

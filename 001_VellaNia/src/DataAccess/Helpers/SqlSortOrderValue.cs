@@ -29,8 +29,8 @@ public class SqlSortOrderValue
 
     private SqlSortOrderValue()
     {
-        _sqlSortOrderValues.Add(SqlSortOrder.Ascending, Resources.AscendingSQLSortOrderValue);
-        _sqlSortOrderValues.Add(SqlSortOrder.Descending, Resources.DescendingSQLSortOrderValue);
+        _sqlSortOrderValues.Add(SqlSortOrder.Asc, Resources.AscendingSQLSortOrderValue);
+        _sqlSortOrderValues.Add(SqlSortOrder.Desc, Resources.DescendingSQLSortOrderValue);
     }
 
     #endregion

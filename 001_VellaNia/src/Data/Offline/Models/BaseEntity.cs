@@ -21,9 +21,10 @@ namespace VellaNia.Data.Offline.Models {
             // sqlite-net treats this as an auto-increment primary key. The database assigns the
             // number when a row is inserted, and until then the field holds the int default of 0.
             get {
-                return default(int);
+                return id;
             }
             set {
+                id = value;
             }
         }
     }

@@ -1,6 +1,4 @@
 using VellaNia.Data.Enums;
-using NWT.Data.Offline;
-using NWT.Data.Offline.Helpers;
 using SQLite;
 
 namespace VellaNia.Data.Offline.Models

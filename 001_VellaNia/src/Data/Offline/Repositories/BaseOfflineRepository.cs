@@ -25,9 +25,10 @@ namespace VellaNia.Data.Offline.Repositories {
             // Each derived repository supplies this value, so one base class can serve different
             // database files.
             get {
-                return null;
+                return databaseFilePath;
             }
             set {
+                databaseFilePath = value;
             }
         }
         
@@ -35,6 +36,16 @@ namespace VellaNia.Data.Offline.Repositories {
         /// Initializes a new instance of the BaseOfflineRepository class
         /// </summary>
         public BaseOfflineRepository() {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the BaseOfflineRepository class on the given database file,
+        /// creating the table if it doesn't yet exist
+        /// </summary>
+        /// <param name="connectionString">The path of the SQLite database file</param>
+        public BaseOfflineRepository(string connectionString) {
+            ConnectionString = connectionString;
+            CreateTable();
         }
         
         /// <summary>
@@ -46,7 +57,7 @@ namespace VellaNia.Data.Offline.Repositories {
         public T Get(int id) {
             // T must derive from BaseEntity and have a parameterless constructor. sqlite-net needs
             // that constructor to build an object from each row it reads.
-            return default(T);
+            return QuerySingle(connection => connection.Find<T>(id));
         }
         
         /// <summary>
@@ -54,7 +65,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <returns>All objects corresponding to type T in the db</returns>
         public List<T> All() {
-            return default(List<T>);
+            return RetryBusyDatabase(connection => connection.Table<T>().ToList());
         }
         
         /// <summary>
@@ -64,7 +75,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// <returns>Whether or not the Id exists in the databse</returns>
         public bool Exists(int id) {
             // Exists and Get both work from the integer primary key that BaseEntity.Id declares.
-            return default(bool);
+            return Get(id) != null;
         }
         
         /// <summary>
@@ -72,7 +83,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <returns>Whether or not the database table has any rows</returns>
         public bool Any() {
-            return default(bool);
+            return Count() > 0;
         }
         
         /// <summary>
@@ -80,7 +91,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <returns>The number of rows in the database table for type T</returns>
         public int Count() {
-            return default(int);
+            return RetryBusyDatabase(connection => connection.Table<T>().Count());
         }
         
         /// <summary>
@@ -93,7 +104,8 @@ namespace VellaNia.Data.Offline.Repositories {
         public T Insert(T toCreate) {
             // sqlite-net maps the properties of T to table columns. Renaming or retyping a
             // property changes the column it is stored in.
-            return default(T);
+            RetryBusyDatabase(connection => connection.Insert(toCreate));
+            return toCreate;
         }
         
         /// <summary>
@@ -103,6 +115,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <param name="toUpdate">Object to be updated in the database</param>
         public void Update(T toUpdate) {
+            RetryBusyDatabase(connection => connection.Update(toUpdate));
         }
         
         /// <summary>
@@ -111,6 +124,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <param name="id">The primary key (Id) of the row to delete</param>
         public void Delete(int id) {
+            RetryBusyDatabase(connection => connection.Delete<T>(id));
         }
         
         /// <summary>
@@ -119,6 +133,7 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <param name="toDelete">The object, of type T, to delete</param>
         public void Delete(T toDelete) {
+            RetryBusyDatabase(connection => connection.Delete(toDelete));
         }
         
         /// <summary>
@@ -126,6 +141,9 @@ namespace VellaNia.Data.Offline.Repositories {
         /// </summary>
         /// <param name="action">The lambda action to run</param>
         protected void Run(Action<SQLite.SQLiteConnection> action) {
+            using (SQLite.SQLiteConnection connection = new SQLite.SQLiteConnection(ConnectionString)) {
+                action(connection);
+            }
         }
         
         /// <summary>
@@ -136,13 +154,39 @@ namespace VellaNia.Data.Offline.Repositories {
         protected T QuerySingle(Func<SQLite.SQLiteConnection, T> queryFunction) {
             // The connection is created inside this method and handed to the function, so callers
             // never own it or keep it.
-            return default(T);
+            using (SQLite.SQLiteConnection connection = new SQLite.SQLiteConnection(ConnectionString)) {
+                return queryFunction(connection);
+            }
         }
         
         /// <summary>
         /// Create this database table if it doesn't yet exist.
         /// </summary>
         protected void CreateTable() {
+            Run(connection => connection.CreateTable<T>());
         }
+
+        /// <summary>
+        /// Run the function on a new connection, trying again while the database file is busy
+        /// (locked by another connection)
+        /// </summary>
+        protected TResult RetryBusyDatabase<TResult>(Func<SQLite.SQLiteConnection, TResult> queryFunction) {
+            for (int attempt = 1; ; attempt++) {
+                try {
+                    using (SQLite.SQLiteConnection connection = new SQLite.SQLiteConnection(ConnectionString)) {
+                        return queryFunction(connection);
+                    }
+                }
+                catch (SQLite.SQLiteException ex) when (ex.Result == SQLite.SQLite3.Result.Busy && attempt < BusyAttempts) {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+        }
+
+        protected void RetryBusyDatabase(Action<SQLite.SQLiteConnection> action) {
+            RetryBusyDatabase(connection => { action(connection); return 0; });
+        }
+
+        private const int BusyAttempts = 5;
     }
 }

@@ -67,8 +67,8 @@ namespace VellaNia.Data.Offline.Repositories
 		OfflineModeEntity FirstOrDefault();
 		int CountByStatus(VellaNia.Data.Enums.OfflineModeProcessingStatus status);
         OfflineModeEntity ByInvoiceNumber(string invoiceNumber);
-        bool ExistsForValraViaPaymentEntityId(int valraviaPaymentEntityId);
-        OfflineModeEntity ByValraViaPaymentEntityId(int valraviaPaymentEntityId);
+        bool ExistsForVIPayPaymentEntityId(int vipayPaymentEntityId);
+        OfflineModeEntity ByVIPayPaymentEntityId(int vipayPaymentEntityId);
         IEnumerable<Models.OfflineModeEntity> ByStatus(Enums.OfflineModeProcessingStatus status);
 	}
 

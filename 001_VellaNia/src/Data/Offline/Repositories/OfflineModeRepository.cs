@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using VellaNia.Data.Enums;
 using VellaNia.Data.Offline.Models;
-using NWT.Data.Configuration.Interface;
-using NWT.Data.Offline;
 using SQLite;
 
 namespace VellaNia.Data.Offline.Repositories
@@ -24,7 +23,7 @@ namespace VellaNia.Data.Offline.Repositories
             return RetryBusyDatabase(connection =>
             {
                 return connection.Table<OfflineModeEntity>()
-                    .Count(safe => safe.ProcessingStatus > OfflineModeProcessingStatus.Succeeded);
+                    .Count(safe => safe.ProcessingStatus > OfflineModeProcessingStatus.Processed);
             });
         }
 
@@ -47,7 +46,7 @@ namespace VellaNia.Data.Offline.Repositories
         {
             RetryBusyDatabase(connection =>
             {
-                connection.Execute("DELETE FROM OfflineModeEntity WHERE ProcessingStatus = ?", OfflineModeProcessingStatus.Succeeded);
+                connection.Execute("DELETE FROM OfflineModeEntity WHERE ProcessingStatus = ?", OfflineModeProcessingStatus.Processed);
             });
         }
 
@@ -108,13 +107,13 @@ namespace VellaNia.Data.Offline.Repositories
         }
 
         /// <summary>
-        /// The query is returned without being materialized.
+        /// The rows are read before the connection closes.
         /// </summary>
         public IEnumerable<OfflineModeEntity> ByStatus(OfflineModeProcessingStatus status)
         {
             return RetryBusyDatabase(connection =>
             {
-                return connection.Table<OfflineModeEntity>().Where(safe => safe.ProcessingStatus == status);
+                return connection.Table<OfflineModeEntity>().Where(safe => safe.ProcessingStatus == status).ToList();
             });
         }
     }

@@ -9,26 +9,37 @@ namespace VellaNia.Data.RMS.Models
     {
         #region EntityBase Abstract Members
 
-        /// <summary>
-        /// Left empty, so reading a record through the base class sets none of the properties
-        /// below; they keep their defaults until set in code.
-        /// </summary>
         protected override void FillFromRecord(IDataRecord record)
         {
-            //ignore
+            Id = GetNativeValue<int>(record, TenderFieldNames.Id);
+            Description = GetNativeValue<string>(record, TenderFieldNames.Description);
+            Code = GetNativeValue<string>(record, TenderFieldNames.Code);
+            AdditionalDetailType = (TenderType)GetNativeValue<int>(record, TenderFieldNames.AdditionalDetailType);
+            DisplayOrder = GetNativeValue<int>(record, TenderFieldNames.DisplayOrder);
+            AllowMultipleEntries = GetNativeValue<bool>(record, TenderFieldNames.AllowMultipleEntries);
+            DoNotPopCashDrawer = GetNativeValue<bool>(record, TenderFieldNames.DoNotPopCashDrawer);
+            PreventOverTendering = GetNativeValue<bool>(record, TenderFieldNames.PreventOverTendering);
         }
 
         protected override void FillRecord(Dictionary<string, object> record)
         {
-            //ignore
+            record.Add(TenderFieldNames.Id, Id);
+            record.Add(TenderFieldNames.Description, Description);
+            record.Add(TenderFieldNames.Code, Code);
+            record.Add(TenderFieldNames.AdditionalDetailType, AdditionalDetailType);
+            record.Add(TenderFieldNames.DisplayOrder, DisplayOrder);
+            record.Add(TenderFieldNames.AllowMultipleEntries, AllowMultipleEntries);
+            record.Add(TenderFieldNames.DoNotPopCashDrawer, DoNotPopCashDrawer);
+            record.Add(TenderFieldNames.PreventOverTendering, PreventOverTendering);
         }
 
-        public override object RecordId { get; set; }
+        public override object RecordId
+        {
+            get { return Id; }
+            set { Id = (int)value; }
+        }
 
-        /// <summary>
-        /// Returns null, and RecordId is a separate auto-property that is never tied to Id below.
-        /// </summary>
-        public override string IdFieldName { get { return null; } }
+        public override string IdFieldName { get { return TenderFieldNames.Id; } }
 
         #endregion
 
@@ -49,6 +60,11 @@ namespace VellaNia.Data.RMS.Models
         public bool DoNotPopCashDrawer { get; set; }
 
         public bool PreventOverTendering { get; set; }
+
+        /// <summary>
+        /// Not a column: the minimum price a tender setting gives, as text.
+        /// </summary>
+        public string MinimumPrice { get; set; }
 
         #endregion
     }

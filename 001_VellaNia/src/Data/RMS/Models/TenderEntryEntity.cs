@@ -8,26 +8,35 @@ namespace VellaNia.Data.RMS.Models
     {
         #region EntityBase Abstract Members
 
-        /// <summary>
-        /// Left empty like FillRecord, so this entity is filled only by assigning its properties
-        /// directly.
-        /// </summary>
         protected override void FillFromRecord(IDataRecord record)
         {
-            //ignore
+            Id = GetNativeValue<int>(record, TenderEntryFieldNames.Id);
+            TransactionNumber = GetNativeValue<int>(record, TenderEntryFieldNames.TransactionNumber);
+            TenderId = GetNativeValue<int>(record, TenderEntryFieldNames.TenderId);
+            Description = GetNativeValue<string>(record, TenderEntryFieldNames.Description);
+            Amount = GetNativeValue<decimal>(record, TenderEntryFieldNames.Amount);
+            AccountHolder = GetNativeValue<string>(record, TenderEntryFieldNames.AccountHolder);
+            AmountForeign = GetNativeValue<decimal>(record, TenderEntryFieldNames.AmountForeign);
         }
 
         protected override void FillRecord(Dictionary<string, object> record)
         {
-            //ignore
+            record.Add(TenderEntryFieldNames.Id, Id);
+            record.Add(TenderEntryFieldNames.TransactionNumber, TransactionNumber);
+            record.Add(TenderEntryFieldNames.TenderId, TenderId);
+            record.Add(TenderEntryFieldNames.Description, Description);
+            record.Add(TenderEntryFieldNames.Amount, Amount);
+            record.Add(TenderEntryFieldNames.AccountHolder, AccountHolder);
+            record.Add(TenderEntryFieldNames.AmountForeign, AmountForeign);
         }
 
-        public override object RecordId { get; set; }
+        public override object RecordId
+        {
+            get { return Id; }
+            set { Id = (int)value; }
+        }
 
-        /// <summary>
-        /// There is no id field name, and RecordId is not kept in step with Id.
-        /// </summary>
-        public override string IdFieldName { get { return null; } }
+        public override string IdFieldName { get { return TenderEntryFieldNames.Id; } }
 
         #endregion
 

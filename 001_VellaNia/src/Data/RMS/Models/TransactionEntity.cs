@@ -9,25 +9,49 @@ namespace VellaNia.Data.RMS.Models
     {
         #region EntityBase Abstract Members
 
-        /// <summary>
-        /// Left empty, so nothing read from a data record reaches these properties.
-        /// </summary>
         protected override void FillFromRecord(IDataRecord record)
         {
-            //ignore
+            TransactionNumber = GetNativeValue<int>(record, TransactionFieldNames.TransactionNumber);
+            StoreId = GetNativeValue<int>(record, TransactionFieldNames.StoreId);
+            BatchNumber = GetNativeValue<int>(record, TransactionFieldNames.BatchNumber);
+            RecordTime = GetNativeValue<System.DateTime>(record, TransactionFieldNames.RecordTime);
+            CustomerId = GetNativeValue<int>(record, TransactionFieldNames.CustomerId);
+            CashierId = GetNativeValue<int>(record, TransactionFieldNames.CashierId);
+            Total = GetNativeValue<decimal>(record, TransactionFieldNames.Total);
+            SalesTax = GetNativeValue<decimal>(record, TransactionFieldNames.SalesTax);
+            ReferenceNumber = GetNativeValue<string>(record, TransactionFieldNames.ReferenceNumber);
+            Status = GetNativeValue<int>(record, TransactionFieldNames.Status);
+            ExchangeId = GetNativeValue<int>(record, TransactionFieldNames.ExchangeId);
+            ChannelType = GetNativeValue<int>(record, TransactionFieldNames.ChannelType);
+            RecallId = GetNativeValue<int>(record, TransactionFieldNames.RecallId);
+            RecallType = GetNativeValue<int>(record, TransactionFieldNames.RecallType);
         }
 
-        /// <summary>
-        /// Also left empty, so writing through the base class copies none of the values below.
-        /// </summary>
         protected override void FillRecord(Dictionary<string, object> record)
         {
-            //ignore
+            record.Add(TransactionFieldNames.TransactionNumber, TransactionNumber);
+            record.Add(TransactionFieldNames.StoreId, StoreId);
+            record.Add(TransactionFieldNames.BatchNumber, BatchNumber);
+            record.Add(TransactionFieldNames.RecordTime, RecordTime);
+            record.Add(TransactionFieldNames.CustomerId, CustomerId);
+            record.Add(TransactionFieldNames.CashierId, CashierId);
+            record.Add(TransactionFieldNames.Total, Total);
+            record.Add(TransactionFieldNames.SalesTax, SalesTax);
+            record.Add(TransactionFieldNames.ReferenceNumber, ReferenceNumber);
+            record.Add(TransactionFieldNames.Status, Status);
+            record.Add(TransactionFieldNames.ExchangeId, ExchangeId);
+            record.Add(TransactionFieldNames.ChannelType, ChannelType);
+            record.Add(TransactionFieldNames.RecallId, RecallId);
+            record.Add(TransactionFieldNames.RecallType, RecallType);
         }
 
-        public override object RecordId { get; set; }
+        public override object RecordId
+        {
+            get { return TransactionNumber; }
+            set { TransactionNumber = (int)value; }
+        }
 
-        public override string IdFieldName { get { return null; } }
+        public override string IdFieldName { get { return TransactionFieldNames.TransactionNumber; } }
 
         #endregion
 

@@ -41,7 +41,7 @@ namespace VellaNia.Data.RMS.Models
         public int Id { get; set; }
         public string Label { get; set; }
         public VellaNiaConfigurationType Type { get; set; }
-        public string Value { get; set; }
+        public dynamic Value { get; set; }
         public string StoreCode { get; set; }
         public short RegisterNumber { get; set; }
     }

@@ -59,37 +59,31 @@ namespace VellaNia.Data.RMS.Models
         /// <param name="record">The record.</param>
         protected override void FillRecord(Dictionary<string, object> record)
         {
-            // Reconciled is not set here, unlike in FillFromRecord, so it keeps whatever value it
-            // already had.
-            StoreForwardTransactionDate = (DateTime?)record["StoreForwardTransactionDate"];
-            Id = (int)record["VellaNiaPaymentId"];
-            ParentId = (int)record["ParentVellaNiaPaymentId"];
-            TransactionNumber = (int)record["OriginalTransactionNumber"];
-            CashierId = (int)record["CashierId"];
-            VellaNiaCardOnFileId = (int)record["CardOnFileId"];
-            // RequestType and PaymentProcessorType are unboxed directly to the enum, so the
-            // dictionary must hold that enum type or a matching underlying type. Other enums go
-            // through int first.
-            RequestType = (RequestType)record["RequestType"];
-            PaymentProcessorType = (PaymentProcessorType)record["PaymentProcessorType"];
-            CardType = (ObdatorCardType)(int)record["CardType"];
-            AccountNumber = (string)record["AccountNumber"];
-            AccountLastFour = (string)record["AccountLastFour"];
-            AccountExpiration = (DateTime?)record["AccountExpiration"];
-            TransactionType = (ObdatorTransactionType)(int)record["TransactionType"];
-            InvoiceNumber = (string)record["InvoiceNumber"];
-            RequestedAmount = (decimal)record["RequestedAmount"];
-            AuthorizedAmount = (decimal)record["AuthorizedAmount"];
-            OfflineAuthorizedAmount = (decimal)record["OfflineAuthorizedAmount"];
-            AuthorizationCode = (string)record["AuthorizationCode"];
-            RecordNumber = (string)record["RecordNumber"];
-            MerchantTransactionId = (string)record["MerchantTransactionId"];
-            VellaNiaVersion = (VellaNiaPaymentVersion)(int)record["VellaNiaVersion"];
-            Tip = (decimal)record["Tip"];
-            OfflineRecordNumber = (string)record["OfflineRecordNumber"];
-            // When the key is absent, RegisterId becomes 0, which matches the fallback in
-            // FillFromRecord.
-            RegisterId = (record.ContainsKey("RegisterId")) ? (int)record["RegisterId"] : 0;
+            record["VellaNiaPaymentId"] = Id;
+            record["ParentVellaNiaPaymentId"] = ParentId;
+            record["OriginalTransactionNumber"] = TransactionNumber;
+            record["CashierId"] = CashierId;
+            record["CardOnFileId"] = VellaNiaCardOnFileId;
+            record["RequestType"] = (int)RequestType;
+            record["PaymentProcessorType"] = (int)PaymentProcessorType;
+            record["CardType"] = (int)CardType;
+            record["AccountNumber"] = AccountNumber;
+            record["AccountLastFour"] = AccountLastFour;
+            record["AccountExpiration"] = AccountExpiration;
+            record["TransactionType"] = (int)TransactionType;
+            record["InvoiceNumber"] = InvoiceNumber;
+            record["RequestedAmount"] = RequestedAmount;
+            record["AuthorizedAmount"] = AuthorizedAmount;
+            record["OfflineAuthorizedAmount"] = OfflineAuthorizedAmount;
+            record["AuthorizationCode"] = AuthorizationCode;
+            record["RecordNumber"] = RecordNumber;
+            record["MerchantTransactionId"] = MerchantTransactionId;
+            record["VellaNiaVersion"] = (int)VellaNiaVersion;
+            record["Tip"] = Tip;
+            record["OfflineRecordNumber"] = OfflineRecordNumber;
+            record["ReconciledIndicator"] = Reconciled;
+            record["StoreForwardTransactionDate"] = StoreForwardTransactionDate;
+            record["RegisterId"] = RegisterId;
         }
 
         /// <summary>

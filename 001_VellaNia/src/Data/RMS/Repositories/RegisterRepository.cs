@@ -6,7 +6,7 @@ namespace VellaNia.Data.RMS.Repositories
      /// <summary>
      /// Adds nothing beyond the base repository's generic access.
      /// </summary>
-     public class RegisterRepository : RepositoryBase<RegisterEntity>
+     public class RegisterRepository : RepositoryBase<RegisterEntity>, IRegisterRepository
     {
         protected override RegisterEntity CreateNew()
         {

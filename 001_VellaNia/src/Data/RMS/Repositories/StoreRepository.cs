@@ -3,7 +3,7 @@ using NWTLibraries;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class StoreRepository : DataAccess.RepositoryBase<StoreEntity>
+    public class StoreRepository : DataAccess.RepositoryBase<StoreEntity>, IStoreRepository
     {
         /// <summary>
         /// returns only the first store that has the location configured, if multiple stores are configured in the store table

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using VellaNia.DataAccess;
 using VellaNia.Data.RMS.Models;
 
 namespace VellaNia.Data.RMS.Repositories

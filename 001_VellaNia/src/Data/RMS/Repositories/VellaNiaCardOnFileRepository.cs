@@ -22,11 +22,11 @@ namespace VellaNia.Data.RMS.Repositories
       /// </summary>
       public bool SecondaryDataExists(VellaNiaCardOnFileEntity VellaNiaCardOnFileEntity)
       {
-          return ScalarSqlFunction<bool>($@"CASE WHEN EXISTS(select 1 from VellaNiaCardOnFile where CustomerId = @CustomerId and CCLastFour = @CCLastFour and CCExpiration = @CCExpiration) THEN CAST(1 AS BIT) ELSE CAST(0 AS BIT) END", parameters =>
+          return ScalarSqlFunction<bool>($@"CASE WHEN EXISTS(select 1 from VellaNiaCardOnFile where CustomerId = @CustomerId and AccountNumber = @CCLastFour and AccountExpiration = @CCExpiration) THEN CAST(1 AS BIT) ELSE CAST(0 AS BIT) END", parameters =>
           {
               parameters.Add(new VellaNiaSqlParameter() { ParameterName = "CustomerId", Value = VellaNiaCardOnFileEntity.CustomerId });
-              parameters.Add(new VellaNiaSqlParameter() { ParameterName = "CCLastFour", Value = VellaNiaCardOnFileEntity.CCLastFour });
-              parameters.Add(new VellaNiaSqlParameter() { ParameterName = "CCExpiration", Value = VellaNiaCardOnFileEntity.CCExpiration });
+              parameters.Add(new VellaNiaSqlParameter() { ParameterName = "CCLastFour", Value = VellaNiaCardOnFileEntity.AccountNumber });
+              parameters.Add(new VellaNiaSqlParameter() { ParameterName = "CCExpiration", Value = VellaNiaCardOnFileEntity.AccountExpiration });
           }
       );
       }

@@ -8,7 +8,7 @@ using NwStoreSchema = VellaNia.Data.RMS.Database.Sql_VellaNiaConfiguration;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class VellaNiaConfigurationRepository : RepositoryBase<VellaNiaConfigurationEntity>
+    public class VellaNiaConfigurationRepository : RepositoryBase<VellaNiaConfigurationEntity>, IVellaNiaConfigurationRepository
     {
 
         /// <summary>

@@ -9,12 +9,11 @@ namespace VellaNia.Data.RMS.Repositories
     public class VellaNiaPaymentAdjustmentRepository : DataAccess.RepositoryBase<VellaNiaPaymentAdjustmentEntity>
     {
         /// <summary>
-        /// Despite its name, the method filters on VellaNiaPaymentEntityId, the payment id passed
-        /// in.
+        /// Despite its name, the method filters on VellaNiaPaymentId, the payment id passed in.
         /// </summary>
         public VellaNiaPaymentAdjustmentEntity ByVIPayPaymentId(int vellaniaPaymentEntityId)
         {
-            string where = "VellaNiaPaymentEntityId = @VellaNiaPaymentEntityId";
+            string where = "VellaNiaPaymentId = @VellaNiaPaymentEntityId";
             SetParameterValue = (SqlParameterCollection parameters) =>
             {
                 parameters.AddWithValue("@VellaNiaPaymentEntityId", vellaniaPaymentEntityId);

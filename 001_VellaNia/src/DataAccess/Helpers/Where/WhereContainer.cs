@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VellaNia.DataAccess.Properties;
 
 namespace VellaNia.DataAccess.Helpers.Where;
 
@@ -27,9 +28,23 @@ public class WhereContainer
         return this;
     }
 
+    /// <summary>
+    /// The WHERE clause: each comparison is followed by the parameter named after its field
+    /// (none after IS NULL and IS NOT NULL).
+    /// </summary>
     public override string ToString()
     {
-        return string.Empty;
+        WhereClause initial = new WhereClause { Conditional = SqlConditional.And, SqlServerFunction = _initialWhereClause.SqlServerFunction, Table = _initialWhereClause.Table, FieldName = _initialWhereClause.FieldName, Comparison = _initialWhereClause.Comparison };
+        string result = Resources.WhereKeyword + Resources.SingleSpace + WithParameter(initial);
+        foreach (WhereClause clause in _additionalWhereClauses)
+            result += Resources.SingleSpace + SqlConditionalValue.Instance.GetValue(clause.Conditional) + Resources.SingleSpace + WithParameter(clause);
+        return result.TrimEnd();
+    }
+
+    private static string WithParameter(WhereClause clause)
+    {
+        bool noValue = clause.Comparison == SqlComparison.IsNull || clause.Comparison == SqlComparison.IsNotNull;
+        return clause + (noValue ? "" : Resources.ParameterDesignator + clause.FieldName);
     }
 
 

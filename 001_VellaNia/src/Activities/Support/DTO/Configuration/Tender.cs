@@ -72,12 +72,12 @@ namespace VellaNia.Activities.Support.DTO.Configuration
         {
             // Only description, minimum price and display order are copied. TenderId, Code, Type
             // and CardType are not written, so the caller must pick the entity by TenderId.
-            tenderEntity.OverridedDescription = this.Description;
+            tenderEntity.Description = this.Description;
             // The decimal becomes text using the current culture. For example, 12.50 becomes
             // "12,50" under a comma-decimal culture.
             tenderEntity.MinimumPrice = Convert.ToString(this.MinimumPrice);
             // The order is always written as "2", whatever DisplayOrder holds on this DTO.
-            tenderEntity.DisplayOrder = "2";
+            tenderEntity.DisplayOrder = 2;
 
             return tenderEntity;
         }
