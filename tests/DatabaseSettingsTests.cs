@@ -1,9 +1,6 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using TORLERA.Payments.Configuration;
@@ -11,22 +8,14 @@ using Xunit;
 
 namespace TORLERA.Tests
 {
-    /// <summary>RMSDatabase keeps its settings document in static state: one program name for the whole class.</summary>
-    public class DatabaseSettingsTests : IDisposable
+    [Collection("store")]
+    public class DatabaseSettingsTests
     {
-        private static readonly string program = "SettingsTest" + Guid.NewGuid().ToString("N");
+        private readonly StoreDatabase store;
 
-        public DatabaseSettingsTests()
+        public DatabaseSettingsTests(StoreDatabase store)
         {
-            RMSDatabase.SetProgramName(program);
-        }
-
-        public void Dispose()
-        {
-            string common = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            foreach (string folder in new[] { Path.Combine(common, program), common + "\\" + program })
-                if (Directory.Exists(folder))
-                    Directory.Delete(folder, true);
+            this.store = store;
         }
 
         /// <summary>Runs the code on a UI thread; answer is called with the open settings dialog until it closes.
@@ -71,61 +60,40 @@ namespace TORLERA.Tests
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         [Fact]
-        public void MissingStoreDialogSavesOnlyAfterTestAndOk()
+        public void MissingHeadquartersDialogSavesOnlyAfterTestAndOk()
         {
-            int port;
-            using (Process server = ProgramRunner.StartSqlServer(out port))
+            // the store entry, as EvveLix wrote it, is given to the headquarters dialog
+            store.Given = e =>
             {
-                try
+                RMSDatabase known = RMSDatabase.Store;
+                e.Server = known.Server; e.User = known.User; e.Password = known.Password; e.Database = known.Database; e.Port = known.Port; e.OverridePort = known.OverridePort;
+            };
+            try
+            {
+                string seen = null;
+                WithDialog(() => { var hq = RMSDatabase.Headquarters; }, form =>
                 {
-                    // the headquarters entry, as EvveLix writes it; its values are given to the store dialog
-                    Assert.Equal(0, ProgramRunner.Run("EvveLix.exe", null, "/DBTYPEHQ@" + program, "/SETDBSERVER:127.0.0.1", "/SETDBNAME:store",
-                        "/SETDBUSER:sa", "/SETDBPASSWORD:pw", "/SETDBPORT:" + port).Exit);
-                    // subscribed before the settings load, so it runs before the handler that opens the dialog
-                    EventHandler<DatabaseSettingsNeededEventArgs> give = (s, e) =>
-                    {
-                        RMSDatabase hq = RMSDatabase.Headquarters;
-                        e.Server = hq.Server; e.User = hq.User; e.Password = hq.Password; e.Database = hq.Database; e.Port = hq.Port; e.OverridePort = hq.OverridePort;
-                    };
-                    RMSDatabase.DatabaseSettingsNeeded += give;
-                    try
-                    {
-                        string seen = null;
-                        WithDialog(() => { var store = RMSDatabase.Store; }, form =>
-                        {
-                            seen = form.Text + "|" + Find<TextBox>(form, "serverTextBox").Text + "|" + Find<NumericUpDown>(form, "portNumberUpDown").Value + "|" + Find<Button>(form, "okButton").Enabled;
-                            Click(Find<Button>(form, "cancelButton"));
-                        });
-                        Assert.Equal("Store Settings|127.0.0.1|" + port + "|False", seen);
-                        Assert.False(RMSDatabase.StoreConfigured);
+                    seen = form.Text + "|" + Find<TextBox>(form, "serverTextBox").Text + "|" + Find<NumericUpDown>(form, "portNumberUpDown").Value + "|" + Find<Button>(form, "okButton").Enabled;
+                    Click(Find<Button>(form, "cancelButton"));
+                });
+                Assert.Equal("Headquarters Settings|127.0.0.1|" + store.Port + "|False", seen);
+                Assert.False(RMSDatabase.HeadquartersConfigured);
 
-                        WithDialog(() => { var store = RMSDatabase.Store; }, form =>
-                        {
-                            Button ok = Find<Button>(form, "okButton");
-                            Click(ok.Enabled ? ok : Find<Button>(form, "testButton"));
-                        });
-                        Assert.True(RMSDatabase.StoreConfigured);
-                    }
-                    finally
-                    {
-                        RMSDatabase.DatabaseSettingsNeeded -= give;
-                    }
-
-                    SqlConnection connection = RMSDatabase.Store;
-                    connection.Open();
-                    foreach (string script in new[] { "rms.sql", "VellaNia.sql" })
-                        foreach (string batch in Regex.Split(File.ReadAllText(ProgramRunner.Output(Path.Combine("sql", script))), @"^\s*GO\s*$", RegexOptions.Multiline))
-                            if (batch.Trim().Length > 0)
-                                new SqlCommand(batch, connection).ExecuteNonQuery();
-                    var insert = new SqlCommand("VellaNia.sp_VellaNiaPayment_Insert", connection) { CommandType = CommandType.StoredProcedure };
-                    insert.Parameters.AddWithValue("@OriginalTransactionNumber", 7);
-                    Assert.Equal(1, insert.ExecuteScalar());
-                    connection.Close();
-                }
-                finally
+                WithDialog(() => { var hq = RMSDatabase.Headquarters; }, form =>
                 {
-                    server.Kill();
-                }
+                    Button ok = Find<Button>(form, "okButton");
+                    Click(ok.Enabled ? ok : Find<Button>(form, "testButton"));
+                });
+                Assert.True(RMSDatabase.HeadquartersConfigured);
+            }
+            finally
+            {
+                store.Given = null;
+            }
+            using (SqlConnection connection = new SqlConnection(((SqlConnection)RMSDatabase.Headquarters).ConnectionString))
+            {
+                connection.Open();
+                Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = -1", connection).ExecuteScalar());
             }
         }
 
