@@ -71,6 +71,20 @@ namespace TORLERA.Tests
         }
 
         [Fact]
+        public void ItemLookupsAndScalarChecks()
+        {
+            var item = new ItemEntity { ItemLookupCode = "I" + unique, Description = "Gift card", Price = 25m, ItemType = 4 };
+            item.Save();
+            var repository = new ItemRepository();
+            Assert.Equal(item.Id, repository.ActiveByLookupCode("I" + unique).Id);
+            Assert.Null(repository.ByLookupCode("none" + unique));
+            Assert.True(repository.LookupCodeAlreadyExists(0, "I" + unique));
+            Assert.False(repository.LookupCodeAlreadyExists(item.Id, "I" + unique));
+            Assert.True(repository.ActiveByLookupCodeAndTypeExists("I" + unique, 4));
+            Assert.False(repository.ActiveByLookupCodeAndTypeExists("I" + unique, 5));
+        }
+
+        [Fact]
         public void CustomButtonUpdateWritesTheButton()
         {
             Sql("INSERT INTO CustomButtons (Number, Caption, Command) VALUES (3, N'Old', N'CMD" + unique + "')");

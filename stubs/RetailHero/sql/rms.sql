@@ -26,7 +26,7 @@ CREATE TABLE Batch (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, BatchNumber int N
 GO
 CREATE TABLE DailySales (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Type int NOT NULL, TypeID int NOT NULL, StoreID int NOT NULL, Date datetime NOT NULL, Total money NOT NULL DEFAULT 0)
 GO
-CREATE TABLE Item (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ItemType int NOT NULL DEFAULT 0, ItemLookupCode nvarchar(25) NOT NULL, ItemLookupCodeModifier nvarchar(25) NULL,
+CREATE TABLE Item (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ItemType int NOT NULL DEFAULT 0, ItemLookupCode nvarchar(25) NOT NULL, ItemLookupCodeModifier nvarchar(25) NOT NULL DEFAULT '',
     Description nvarchar(30) NOT NULL, Price money NOT NULL DEFAULT 0, Quantity float NOT NULL DEFAULT 0, PriceMustBeEntered bit NOT NULL DEFAULT 0,
     Inactive bit NOT NULL DEFAULT 0, Active bit NOT NULL DEFAULT 1)
 GO

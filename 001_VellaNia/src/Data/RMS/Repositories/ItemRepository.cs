@@ -43,7 +43,7 @@ namespace VellaNia.Data.RMS.Repositories
         {
             // This uses literal table and column names, not ItemSchema, so a schema rename will
             // not reach this query.
-            return ScalarSqlFunction<bool>($"CASE WHEN EXISTS(select 1 from Items where ItemLookupCode = @LookupCode and ItemType = @ItemType and Active = 1) THEN CAST(1 AS BIT) ELSE CAST(0 AS BIT) END", parameters =>
+            return ScalarSqlFunction<bool>($"CASE WHEN EXISTS(select 1 from Item where ItemLookupCode = @LookupCode and ItemType = @ItemType and Active = 1) THEN CAST(1 AS BIT) ELSE CAST(0 AS BIT) END", parameters =>
             {
                 parameters.Add(new VellaNiaSqlParameter() { ParameterName = "LookupCode", Value = lookupCode });
                 parameters.Add(new VellaNiaSqlParameter() { ParameterName = "ItemType", Value = itemType });
