@@ -12,22 +12,36 @@ namespace TORLERA.Tests
     {
         public static string Output(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
 
-        /// <summary>Starts the SQL Server stand-in on a free port with a new database file; Kill it when done.</summary>
-        public static Process StartSqlServer(out int port)
+        public static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            string database = Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N") + ".db");
-            var info = new ProcessStartInfo("mono", "\"" + Output("SqlServer.exe") + "\" --port " + port + " --db \"" + database + "\"")
+            return port;
+        }
+
+        /// <summary>Starts a stand-in server on a free port, once it listens; Kill it when done.</summary>
+        public static Process StartServer(string exe, string arguments, out int port)
+        {
+            port = FreePort();
+            var info = new ProcessStartInfo("mono", "\"" + Output(exe) + "\" --port " + port + " " + arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             };
             var server = Process.Start(info);
-            Assert.StartsWith("listening", server.StandardOutput.ReadLine());
+            string line;
+            while ((line = server.StandardOutput.ReadLine()) != null && !line.StartsWith("listening")) { }
+            Assert.NotNull(line);
             return server;
+        }
+
+        /// <summary>Starts the SQL Server stand-in with a new database file and the given scripts.</summary>
+        public static Process StartSqlServer(out int port, params string[] scripts)
+        {
+            string database = Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N") + ".db");
+            return StartServer("SqlServer.exe", "--db \"" + database + "\"" + string.Concat(Array.ConvertAll(scripts, s => " \"" + Output(Path.Combine("sql", s)) + "\"")), out port);
         }
 
         public static (int Exit, string Out) Run(string exe, string registry, params string[] args)

@@ -3,7 +3,8 @@ CREATE TABLE Store (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Name nvarchar(50)
 GO
 CREATE TABLE Register (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Number smallint NOT NULL, PrinterOneOptions int NOT NULL DEFAULT 0, PrinterTwoOptions int NOT NULL DEFAULT 0)
 GO
-CREATE TABLE Configuration (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, StoreID int NOT NULL, StoreName nvarchar(50) NOT NULL, OptionsTwo int NOT NULL DEFAULT 0)
+CREATE TABLE Configuration (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, StoreID int NOT NULL, StoreName nvarchar(50) NOT NULL, StoreState nvarchar(20) NULL,
+    ProcessorID nvarchar(50) NULL, OptionsTwo int NOT NULL DEFAULT 0)
 GO
 CREATE TABLE Tender (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, DisplayOrder int NOT NULL DEFAULT 0, AdditionalDetailType int NOT NULL DEFAULT 0,
     Code nvarchar(10) NOT NULL, Description nvarchar(25) NOT NULL, AllowMultipleEntries bit NOT NULL DEFAULT 1, DoNotPopCashDrawer bit NOT NULL DEFAULT 0,

@@ -9,7 +9,7 @@ namespace TorvoLor.TrackSoftwareService
     {
         public static void Log(string message)
         {
-            
+            System.Console.Error.WriteLine(System.DateTime.Now.ToString("s") + " " + message);
         }
     }
 }

@@ -1,20 +1,41 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.ServiceModel;
 using TorvoLor.TrackSoftwareService;
 using TORLERA.Payments.Configuration;
-using TallaVel;
-
+using VellaNia.Activities.Support.SoftwareActivityTrackerServices;
 namespace TorvoLor.TrackSoftwareService
 {
     public class Program
     {
         /// <summary>
-        /// This always returns true, whatever product and action are passed.
+        /// Runs the steps of Main for a caller in this process; true when the tracker took the activity.
         /// </summary>
         public static bool RegisterSoftware(ProductType activateProductType, Action_TYPE activateActionType)
         {
-            
-            return true;
+            string processor = Program.GetProductName(activateProductType);
+            string fileVersion = string.IsNullOrEmpty(processor) ? null : Program.GetFileVersion(processor);
+            int registerNumber = string.IsNullOrEmpty(fileVersion) ? 0 : Program.GetRegisterNumber();
+            if (registerNumber == 0)
+                return false;
+            string storeNameToTrack = Program.GetStoreNameToTrack(activateProductType);
+            return Program.Register(new ServiceParam() {
+                company = storeNameToTrack + "#" + Program.GetStateToTrack(activateProductType),
+                processorId = Program.GetProcessorName(activateProductType),
+                actionType = ((int)activateActionType).ToString(),
+                storeName = storeNameToTrack,
+                productName = processor,
+                productVersion = fileVersion,
+                registerName = registerNumber.ToString()
+            });
+        }
+
+        static Program()
+        {
+            RMSDatabase.SetProgramName(ConfigurationManager.AppSettings["ProgramName"]);
         }
 
         /// <summary>
@@ -111,41 +132,72 @@ namespace TorvoLor.TrackSoftwareService
 
         private static bool Register(ServiceParam param)
         {
-            return true;
+            ActivityTrackerSoapClient client = new ActivityTrackerSoapClient(new BasicHttpBinding(), new EndpointAddress(ConfigurationManager.AppSettings["SoftwareActivityTrackerUrl"]));
+            try
+            {
+                bool tracked = client.TrackActivity(param.company, param.productName, param.registerName, param.productVersion, param.storeName, param.actionType, param.processorId);
+                client.Close();
+                return tracked;
+            }
+            catch (Exception ex)
+            {
+                client.Abort();
+                Logger.Log("The activity tracker did not take the activity: " + ex.Message);
+                return false;
+            }
         }
 
         private static string GetStoreNameToTrack(ProductType type)
         {
-            return null;
+            using (StoreDataReader reader = new StoreDataReader(Program.GetConnection(type)))
+            {
+                return reader.GetStoreName();
+            }
         }
 
         private static string GetStateToTrack(ProductType type)
         {
-            return null;
+            using (StoreDataReader reader = new StoreDataReader(Program.GetConnection(type)))
+            {
+                return reader.GetState();
+            }
         }
 
         private static string GetProcessorName(ProductType type)
         {
-            return null;
+            using (StoreDataReader reader = new StoreDataReader(Program.GetConnection(type)))
+            {
+                return reader.GetProcessorId();
+            }
         }
 
+        /// <summary>
+        /// The file version of the product's binary, as the settings name it beside this program.
+        /// </summary>
         private static string GetFileVersion(string processor)
         {
-            return null;
+            string binary = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings[processor]);
+            return File.Exists(binary) ? FileVersionInfo.GetVersionInfo(binary).FileVersion : null;
         }
 
         private static int GetRegisterNumber()
         {
-            return 0;
+            return StoreAdminConfiguration.RegisterNumber;
         }
 
+        /// <summary>
+        /// The product's name when the settings name its binary, else null.
+        /// </summary>
         private static string GetProductName(ProductType productType)
         {
-            return null;
+            return ConfigurationManager.AppSettings[productType.ToString()] == null ? null : productType.ToString();
         }
-        private static SqlConnection GetConnection(ProductType productType)
+        /// <summary>
+        /// A new connection to the store database of the settings.
+        /// </summary>
+        internal static SqlConnection GetConnection(ProductType productType)
         {
-            return null;
+            return new SqlConnection(((SqlConnection)RMSDatabase.Store).ConnectionString);
         }
     }
 }

@@ -19,14 +19,28 @@ namespace TorvoLor.TrackSoftwareService
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadConfiguration()
         {
+            try
+            {
+                using (SqlConnection connection = Program.GetConnection(ProductType.TallaVel))
+                {
+                    connection.Open();
+                    object number = new SqlCommand("SELECT TOP 1 Number FROM Register ORDER BY ID", connection).ExecuteScalar();
+                    registerNumber = number == null ? 0 : System.Convert.ToInt32(number);
+                }
+            }
+            catch (SqlException ex)
+            {
+                Logger.Log("Cannot read the register: " + ex.Message);
+            }
         }
 
         /// <summary>
-        /// As shown, this getter always returns 0, which Main treats as "no register found".
+        /// The register of the store database; 0, which Main treats as "no register found", when
+        /// it has none or cannot be read.
         /// </summary>
         public static int RegisterNumber
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return 0; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return registerNumber; }
         }
     }
 }

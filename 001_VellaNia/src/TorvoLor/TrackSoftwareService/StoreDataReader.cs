@@ -12,6 +12,7 @@ namespace TorvoLor.TrackSoftwareService
 
         public StoreDataReader(SqlConnection connection)
         {
+            this.connection = connection;
         }
 
         /// <summary>
@@ -19,25 +20,36 @@ namespace TorvoLor.TrackSoftwareService
         /// </summary>
         private void Execute(Action<SqlConnection> action)
         {
+            if (connection.State != System.Data.ConnectionState.Open)
+                connection.Open();
+            action(connection);
+        }
+
+        private string Scalar(string sql)
+        {
+            string value = null;
+            Execute(c => value = new SqlCommand(sql, c).ExecuteScalar() as string);
+            return value;
         }
 
         public string GetStoreName()
         {
-            return null;
+            return Scalar("SELECT TOP 1 StoreName FROM Configuration");
         }
 
         public string GetState()
         {
-            return null;
+            return Scalar("SELECT TOP 1 StoreState FROM Configuration");
         }
 
         public string GetProcessorId()
         {
-            return null;
+            return Scalar("SELECT TOP 1 ProcessorID FROM Configuration");
         }
 
         public void Dispose()
         {
+            connection.Dispose();
         }
     }
 }
