@@ -1,5 +1,4 @@
 using System;
-using RetailHero.Logging;
 using VellaNia.Activities.Support;
 
 namespace VellaNia.Activities

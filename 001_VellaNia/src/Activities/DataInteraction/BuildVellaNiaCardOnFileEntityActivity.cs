@@ -2,6 +2,7 @@ using System;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Data.Enums;
+using VellaNia.Data.Extensions;
 using VellaNia.Data.RMS.Repositories;
 using VellaNia.Data.RMS.Models;
 
@@ -23,14 +24,14 @@ namespace VellaNia.Activities.DataInteraction
 
             return new VellaNiaCardOnFileEntity()
             {
-                CustomerId = EftRequest.TransactionRequest.CustomerId,
+                CustomerId = EftRequest.CustomerId,
                 AccountNumber = ObdatorResult.AccountNumber.MaskAccount(),
-                AccountToken = ObdatorResult.AccountToken,
+                AccountToken = ObdatorResult.VaultToken,
                 AccountTokenLastUpdated = DateTime.Now,
                 CardType = ObdatorResult.CardType,
-                CardholderName = EftRequest.TransactionRequest.CardholderName,
-                AccountExpiration = EftRequest.TransactionRequest.CardExpiration,
-                VellaNiaVersion = VellaNiaPaymentVersion.Version5
+                CardholderName = ObdatorResult.CardholderName,
+                AccountExpiration = ObdatorResult.AccountExpiration,
+                VellaNiaVersion = VellaNiaPaymentVersion.One
             };
         }
 

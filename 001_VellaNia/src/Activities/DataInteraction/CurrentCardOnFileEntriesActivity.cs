@@ -14,7 +14,7 @@ namespace VellaNia.Activities.DataInteraction
         public LinkedList<VellaNiaCardOnFileEntity> Execute()
         {
             var releventCardOnFileEntries = VellaNiaCardOnFileRepository
-                .GetVellaNiaCardOnFileEntitiesByCustomerId(CustomerId);
+                .ByCustomerId(CustomerId);
 
             var result = new LinkedList<VellaNiaCardOnFileEntity>();
 

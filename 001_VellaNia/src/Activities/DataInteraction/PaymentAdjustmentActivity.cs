@@ -6,9 +6,6 @@ using VellaNia.Data.Extensions;
 using VellaNia.Data.RMS;
 using VellaNia.Data.RMS.Models;
 using VellaNia.Data.RMS.Repositories;
-using NWTElectronicJournal;
-using NWTNamespace;
-using RetailHero.Core.DataAccess.Rms;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 
 namespace VellaNia.Activities.DataInteraction

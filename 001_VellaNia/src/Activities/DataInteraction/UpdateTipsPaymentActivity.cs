@@ -4,7 +4,6 @@ using VellaNia.Activities.Support;
 using VellaNia.Data.RMS;
 using VellaNia.Data.RMS.Models;
 using VellaNia.Data.RMS.Repositories;
-using NWTElectronicJournal;
 
 namespace VellaNia.Activities.DataInteraction
 {

@@ -32,15 +32,15 @@ namespace VellaNia.Activities.DataInteraction
 
         public void Execute()
         {
-            // Only an open record (no EndDate) tied to this sale is picked; if several match, the
-            // first one the repository yields wins.
-            var paymentEntity = this.VIPayPaymentRepository.AllItems.FirstOrDefault(b => b.EndDate == null && b.SaleTransactionId == this.Transaction.Id);
+            // Only a record tied to this sale is picked; if several match, the first one the
+            // repository yields wins.
+            var paymentEntity = this.VIPayPaymentRepository.All().FirstOrDefault(b => b.TransactionNumber == this.Transaction.Id);
             // When no open record belongs to this sale, nothing is saved and the call ends
             // quietly.
             if (paymentEntity!=null)
             {
-                paymentEntity.SaleTransactionId = Transaction.Id;
-                this.VIPayPaymentRepository.SaveItem(paymentEntity);
+                paymentEntity.TransactionNumber = Transaction.Id;
+                this.VIPayPaymentRepository.SaveMany(new[] { paymentEntity });
             }
         }
 

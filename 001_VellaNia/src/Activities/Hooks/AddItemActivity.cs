@@ -1,19 +1,11 @@
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.Enums.Configuration;
-using VellaNia.Activities.Support.Helpers;
 using VellaNia.Data.RMS.Models;
-using VellaNia.Hub.Services.Queues;
-using PaymentHub.Services.Dependencies;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
-using VellaNia.Activities.Support.Enums.ApplicationFlow;
 using VellaNia.Activities.Support.Enums.DeviceInteraction;
 using System.ComponentModel.Composition;
-using RetailHero.POS.Core.Terminal.Contracts;
-using RetailHero.POS.Core.Terminal.Helpers;
-using VellaNia.Activities.Support.Enums.Obdator.CardOnFile;
-using VellaNia.Security;
 
 namespace VellaNia.Activities.Hooks
 {

@@ -7,6 +7,7 @@ using VellaNia.Data.RMS.Models;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using RetailHero.POS.Core.Shared.Enumerations;
+using TenderType = RetailHero.POS.Core.Shared.Enumerations.TenderType;
 using System;
 using System.Linq;
 using VellaNia.Activities.Support.DTO.Eft;
@@ -45,15 +46,14 @@ namespace VellaNia.Activities.Hooks
                 // values.
                 entTranRec = new VellaNiaPaymentEntity
                 {
-                    TransactionId =
+                    TransactionNumber =
                         Transaction
                         .Id,
-                    XStationID = Session.POSId > 0 ? Session.POSId.ToString() : string.Empty,
-                    XInvoiceNbr = Transaction.Number.ToString(),
-                    XClerkID =
+                    RegisterId = Session.POSId,
+                    InvoiceNumber = Transaction.Number.ToString(),
+                    CashierId =
                         Transaction
-                        .User.Id
-                        .ToString(),
+                        .User.Id,
                 };
 
                 // Persist TransactionRecord to database
@@ -65,7 +65,7 @@ namespace VellaNia.Activities.Hooks
             var transactionheader = new TransactionHeader
             {
                 isVoid = false,
-                TenderType = new TenderType { Type = string.Empty },
+                TenderType = new Data.Domain.TenderType { Type = string.Empty },
                 LocalDateTime = (DateTime)entTranRec.XDatetime
             };
 

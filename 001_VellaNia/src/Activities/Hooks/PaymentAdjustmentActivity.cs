@@ -1,12 +1,5 @@
 using System;
-using RetailHero.POS.Client.Db.Core.Models;
-using RetailHero.POS.Core.Shared.Contracts.Dao;
-using RetailHero.POS.Core.Shared.Contracts.DataBase;
-using RetailHero.POS.Core.Shared.Contracts.Manager;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using RetailHero.POS.Core.Shared.DiscountEngine.Main;
-using RetailHero.POS.Core.Shared.Onf.Core;
-using RetailHero.POS.Core.Support.Context;
 using VellaNia.Activities.Support;
 using ConfigurationManager = System.Configuration.ConfigurationManager;
 

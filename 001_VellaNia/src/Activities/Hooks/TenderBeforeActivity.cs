@@ -1,4 +1,3 @@
-using Community.CsharpSqlite;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using RetailHero.POS.Core.Shared.Enumerations;
 using System.Collections.Generic;
@@ -6,9 +5,6 @@ using System.Linq;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO;
 using VellaNia.Activities.Support.DTO.Configuration;
-using VellaNia.Activities.Support.DTO.Logger;
-using VellaNia.Activities.Support.SupportingComponents;
-using VellaNia.Activities.Support.SupportingComponents.Logger;
 using VellaNia.Class.Helpers;
 using VellaNia.Data.RMS.Repositories;
 

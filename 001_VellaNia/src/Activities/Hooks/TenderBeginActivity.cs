@@ -3,14 +3,11 @@ using System.Linq;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO;
 using VellaNia.Activities.Support.DTO.Configuration;
-using VellaNia.Activities.Support.SupportingComponents;
-using VellaNia.Activities.Support.SupportingComponents.Logger;
 using VellaNia.Class.Helpers;
 using VellaNia.Data.Domain;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using RetailHero.POS.Core.Shared.Enumerations;
-using RetailHero.POS.Core.Shared.Contracts.Session;
 
 namespace VellaNia.Activities.Hooks
 {

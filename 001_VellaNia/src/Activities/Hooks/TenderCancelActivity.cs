@@ -1,15 +1,10 @@
 using System;
 using System.Linq;
-using RetailHero.POS.Client.Db.Core.Models;
-using RetailHero.POS.Core.Shared.Contracts.Dao;
-using RetailHero.POS.Core.Shared.Contracts.DataBase;
-using RetailHero.POS.Core.Shared.Contracts.Manager;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using RetailHero.POS.Core.Shared.DiscountEngine.Main;
-using RetailHero.POS.Core.Shared.Onf.Core;
-using RetailHero.POS.Core.Support.Context;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Activities.Support.Enums.Eft;
+using VellaNia.Data.Enums;
 using ConfigurationManager = VellaNia.Activities.Support.ConfigurationManager;
 
 namespace VellaNia.Activities.Hooks
@@ -30,22 +25,21 @@ namespace VellaNia.Activities.Hooks
         /// </returns>
         public bool Execute()
         {
-            // Set when the last refute succeeded with result code "0", or when the last sale came
-            // back with any code other than "0".
+            // Set when the last refute succeeded, or when the last sale did not.
             bool isVoid;
 
             // Void results are EFT refute-sale results, plain or debit, that carry a value.
             // Entries with a null Value are ignored.
             var tenderCancelVoidResults = Transaction.OfType<EftResult>().Where(
-                b => (b.RequestType == RequestType.RefuteSale || b.RequestType == RequestType.DebitRefuteSale) && b.Value != null);
+                b => (b.RequestType == RequestType.VoidSale || b.RequestType == RequestType.VoidDebitPurchase) && b.Value != null);
 
             // Sale results cover plain, EMV and debit sales with a value, so a later failed sale
             // also counts as a void.
             var tenderCancelResults = Transaction.OfType<EftResult>().Where(
-                b => (b.RequestType == RequestType.Sale || b.RequestType == RequestType.EmvSale || b.RequestType == RequestType.DebitSale) && b.Value != null);
+                b => (b.RequestType == RequestType.Sale || b.RequestType == RequestType.DebitPurchase) && b.Value != null);
 
             //void or undo
-            isVoid = tenderCancelVoidResults.Any() && tenderCancelVoidResults.Last().ResultCode == "0" || tenderCancelResults.Any() && tenderCancelResults.Last().ResultCode != "0";
+            isVoid = tenderCancelVoidResults.Any() && tenderCancelVoidResults.Last().Status == EftResultStatus.OK || tenderCancelResults.Any() && tenderCancelResults.Last().Status != EftResultStatus.OK;
             // The void flag only picks the log text. The method returns true either way, so
             // callers cannot tell void from cancel.
             if (isVoid)

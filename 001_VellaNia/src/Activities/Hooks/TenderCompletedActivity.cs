@@ -1,17 +1,9 @@
 using System;
 using System.Linq;
-using RetailHero.POS.Client.Db.Core.Models;
-using RetailHero.POS.Core.Shared.Contracts.Dao;
-using RetailHero.POS.Core.Shared.Contracts.DataBase;
-using RetailHero.POS.Core.Shared.Contracts.Manager;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using RetailHero.POS.Core.Shared.DiscountEngine.Main;
-using RetailHero.POS.Core.Shared.Onf.Core;
-using RetailHero.POS.Core.Support.Context;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Hooks.Helpers;
-using VellaNia.Activities.Support.Helpers;
 using ConfigurationManager = VellaNia.Activities.Support.ConfigurationManager;
 
 namespace VellaNia.Activities.Hooks
@@ -122,6 +114,21 @@ namespace VellaNia.Activities.Hooks
                     break;
             }
             return paymentType;
+        }
+
+        private string Identify()
+        {
+            throw new NotImplementedException();
+        }
+
+        private int GetTransactionNumber()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string[] GetBodySection()
+        {
+            throw new NotImplementedException();
         }
 
         private SignatureWriterResult GetPosSignatureWriterResult()

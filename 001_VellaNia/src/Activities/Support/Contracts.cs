@@ -17,6 +17,9 @@ namespace VellaNia.Activities.Support
         void PerformAction();
         event EventHandler<DTO.Eft.Obdator.TransactionResultEventArgs> TerminalProcessCompleted;
         event EventHandler<DTO.Eft.Obdator.TransactionResultEventArgs> DisableManualEntryInvoked;
+        event EventHandler<DTO.Eft.Obdator.TransactionResultEventArgs> OnTransactionResult;
+        void Abort();
+        void OnTransactionComplete(RetailHeroApi.Enum.PaymentMode paymentMode);
     }
     public interface IPerformActionViewModel<T>
     {
@@ -72,5 +75,34 @@ namespace VellaNia.Activities.Support
     public interface IObdatorEmvActivity : IObdatorEftActivity, IResultActivity<DTO.Eft.Obdator.Responses.ObdatorResponse>
     {
         DTO.Eft.EftRequest EftRequest { set; }
+    }
+
+    /// <summary>
+    /// Runs a hook, or the hook it wraps; false when the hook failed.
+    /// </summary>
+    public interface IHookContainerActivity
+    {
+        bool Execute();
+    }
+
+    public interface IEftResultActivity : IResultActivity<DTO.Eft.EftResult>
+    {
+        DTO.Eft.EftRequest EftRequest { set; }
+    }
+
+    public interface IObdatorActivity : IResultActivity<DTO.Eft.Obdator.ObdatorResult>
+    {
+    }
+
+    public interface IObdatorEftActivity
+    {
+    }
+
+    public interface IVantivActivity : IResultActivity<DTO.Eft.Vantiv.VantivResult>
+    {
+    }
+
+    public interface IVantivEftActivity
+    {
     }
 }

@@ -4,12 +4,8 @@ namespace VellaNia.Activities.Views
     using System.Security.Principal;
     using System.Windows;
     using System.Windows.Media;
-    using VellaNia.Activities.Support.Constants;
     using VellaNia.Activities.Support.DTO.Configuration;
     using VellaNia.Activities.Support.DTO.Eft.Obdator;
-    using VellaNia.Activities.Support.Resources;
-    using VellaNia.Activities.Support.Services;
-    using VellaNia.Activities.Support.Structures;
     using VellaNia.Activities.Views.Models;
     using VellaNia.Data.RMS.Models;
     using VellaNia.Data.RMS.Repositories;
@@ -81,11 +77,10 @@ namespace VellaNia.Activities.Views
                 return;
             }
 
-            // The code, last four and transaction are set only after every check passes, so a
-            // failed lookup leaves the earlier values in place.
+            // The code and last four are set only after every check passes, so a failed lookup
+            // leaves the earlier values in place.
             this.viewModel.ApprovalCode = ccResult.ApprovalCode;
             this.viewModel.AccountLastFour = ccResult.AccountLastFour;
-            this.viewModel.Transaction = ccResult;
         }
 
         private void ClearButton_Click(object sender, RoutedEventArgs e)
@@ -110,7 +105,7 @@ namespace VellaNia.Activities.Views
                 return null;
             }
 
-            var lastTransactionEntry = this.TransactionEntryRepository.GetByTransactionId(vellaNiaPaymentEntity.TransactionId);
+            var lastTransactionEntry = this.TransactionEntryRepository.GetByTransactionId(vellaNiaPaymentEntity.TransactionNumber);
 
             if (lastTransactionEntry == null)
             {
@@ -119,40 +114,14 @@ namespace VellaNia.Activities.Views
 
             return new TransactionEntry
                        {
-                           PosunitId = vellaNiaPaymentEntity.PosunitId,
-                           TransactionId = vellaNiaPaymentEntity.TransactionId,
-                           PreviousTransactionID = vellaNiaPaymentEntity.PreviousTransactionId,
-                           Merchanttype = null,
-                           UserNumf = vellaNiaPaymentEntity.UserNumF,
-                           Drweekid = vellaNiaPaymentEntity.Drweekid,
-                           Drweekly = vellaNiaPaymentEntity.Drweekly,
-                           PluNumFClerk = vellaNiaPaymentEntity.PluNumFClerk,
-                           DentryNumFTerminal = vellaNiaPaymentEntity.DentryNumFTerminal,
-                           DentryNumFClerk = vellaNiaPaymentEntity.DentryNumFClerk,
+                           PosunitId = vellaNiaPaymentEntity.RegisterId,
+                           TransactionId = vellaNiaPaymentEntity.TransactionNumber,
                            AccountNumber = vellaNiaPaymentEntity.AccountNumber,
-                           ApprovalCode = vellaNiaPaymentEntity.ApprovalCode,
-                           AmtTransaction = vellaNiaPaymentEntity.AmtTransaction,
-                           AmntTotaltransit = vellaNiaPaymentEntity.AmntTotaltransit,
-                           AmntAvailablebal = vellaNiaPaymentEntity.AmntAvailablebal,
-                           AmntCashback = vellaNiaPaymentEntity.AmntCashback,
-                           AmntAlternatecurrency = vellaNiaPaymentEntity.AmntAlternatecurrency,
-                           CcRetRefcode = vellaNiaPaymentEntity.CCRetRefcode,
-                           CcRetCvvcode = vellaNiaPaymentEntity.CCRetCvvcode,
-                           CcRetAvscode = vellaNiaPaymentEntity.CCRetAvscode,
-                           CcRetAuthmsgid = vellaNiaPaymentEntity.CCRetAuthmsgid,
-                           CcRetTransactiontype = vellaNiaPaymentEntity.CCRetTransactiontype,
-                           CcRetEmvresult = vellaNiaPaymentEntity.CCRetEmvresult,
-                           CcRetEmvissuerr = vellaNiaPaymentEntity.CCRetEmvissuerr,
-                           CcRetCardtype = vellaNiaPaymentEntity.CCRetCardtype,
-                           CcRetDatetimetransmission = vellaNiaPaymentEntity.CCRetDatetimetransmission,
-                           Voicecopy = vellaNiaPaymentEntity.Voicecopy,
-                           PpReason = null,
-                           TndType = vellaNiaPaymentEntity.TndType,
-                           TndSubtype = vellaNiaPaymentEntity.TndSubtype,
-                           DbStatusCode = vellaNiaPaymentEntity.DbStatusCode,
-                           Sigfile = null,
-                           Signature = null,
-                           TerminalSerialNumber = vellaNiaPaymentEntity.TerminalSerialNumber
+                           AccountLastFour = vellaNiaPaymentEntity.AccountLastFour,
+                           ApprovalCode = vellaNiaPaymentEntity.AuthorizationCode,
+                           AmtTransaction = vellaNiaPaymentEntity.AuthorizedAmount,
+                           CcRetRefcode = vellaNiaPaymentEntity.RecordNumber,
+                           CcRetCardtype = vellaNiaPaymentEntity.CardType
                        };
         }
 

@@ -28,6 +28,7 @@ namespace VellaNia.Activities.Views
         #endregion
         #region MessageTimer
 
+        private readonly System.Timers.Timer MessageTimer = new System.Timers.Timer();
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             viewModel.Abort();

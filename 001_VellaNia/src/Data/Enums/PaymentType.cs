@@ -21,6 +21,20 @@ namespace VellaNia.Data.Enums
         GiftCashOut,
         GiftIssue,
         GiftVoid,
-        EBTBalanceCheck
+        EBTBalanceCheck,
+        Card,
+        Credit,
+        Debit,
+        Gift,
+        Cash,
+        EbtFood,
+        EbtCash,
+        Check,
+        EbtFoodVoucher,
+        GiftVoucher,
+        CreditCardManager,
+        DebitCardManager,
+        GiftCredit,
+        GiftDebit
     }
 }

@@ -34,5 +34,6 @@ namespace VellaNia.Data.Enums
         ForceSale,
         RemovePayer,
         EBTBalanceInquiry,
+        Gateway,
     }
 }

@@ -1,11 +1,8 @@
-using VellaNia.Activities.ActivityParameters;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft.Helpers;
-using VellaNia.Data.Entities;
 using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Activities;
-using YafDal;
 
 namespace VellaNia.Activities.Eft.Helpers
 {

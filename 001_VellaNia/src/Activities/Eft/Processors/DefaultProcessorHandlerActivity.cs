@@ -1,8 +1,6 @@
-using VellaNia.Activities.ActivityParameters;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity;
-using VellaNia.Data.RMS.IoC;
 using VellaNia.Data.RMS.Repositories;
 using Newtonsoft.Json;
 using RetailHero.POS.Core.Activities;

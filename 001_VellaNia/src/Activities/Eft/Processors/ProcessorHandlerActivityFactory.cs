@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using VellaNia.Activities.Eft.Vantiv.Handlers;
+using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity;
 using VellaNia.Data.Enums;
@@ -17,8 +19,8 @@ namespace VellaNia.Activities.Eft.Processors
         private static readonly Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>> ProcessorEftActivities =
             new Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>>
             {
-                { PaymentProcessorType.AmericanExpress, b => new AmericanExpressProcessorHandlerActivity { EftRequest = b } },
-                { PaymentProcessorType.Default, b => new DefaultProcessorHandlerActivity { EftRequest = b } },
+                { PaymentProcessorType.Obdator, b => new HandleObdatorRequestActivity { EftRequest = b } },
+                { PaymentProcessorType.Undefined, b => new DefaultProcessorHandlerActivity { EftRequest = b } },
             };
 
         #endregion

@@ -5,20 +5,8 @@ using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums;
-using VellaNia.Activities.Support.Enums.ApplicationFlow;
-using VellaNia.Activities.Support.Helpers;
-using VellaNia.Activities.Support.Helpers.Eft.Obdator;
-using VellaNia.Activities.TransactionHelpers.Generators;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Hub.Services.Queues;
-using PaymentHub.Services.Dependencies;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using NWins.POS.BaseData.Configurations;
-using RetailHero.POS.Core.Shared.Contracts.Models.Transaction_Voucher;
-using RetailHero.POS.Core.Terminal.Contracts;
-using RetailHero.POS.Core.Terminal.Helpers;
-using RetailHero.POS.Core.Shared.Models.Configurations;
-using RetailHero.POS.Core.Terminal.Models;
 
 namespace VellaNia.Activities.Hooks.Helpers
 {

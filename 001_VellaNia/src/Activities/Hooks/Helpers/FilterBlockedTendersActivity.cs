@@ -97,7 +97,7 @@ namespace VellaNia.Activities.Hooks.Helpers
         {
             var tenderCode = this.GetTenderMapping(tenderType);
             // A tender whose mapped code is listed as not restricted never causes a clear.
-            if (this.notRestrictedTenders.Any(t => t.TenderTypeID == tenderCode))
+            if (this.notRestrictedTenders.Any(t => t.Code == tenderCode))
             {
                 return;
             }

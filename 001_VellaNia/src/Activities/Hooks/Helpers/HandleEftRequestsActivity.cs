@@ -5,8 +5,6 @@ namespace VellaNia.Activities.Hooks.Helpers
     using VellaNia.Activities.Support.DTO.Configuration;
     using VellaNia.Activities.Support.DTO.Eft;
     using VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity;
-    using VellaNia.Activities.Support.DTO.Eft.Helpers.Requests;
-    using VellaNia.Activities.Support.DTO.Eft.Helpers.Responses;
     using VellaNia.Activities.Support.Enums.Views;
     using VellaNia.Activities.Support.Enums.Eft;
     using VellaNia.Activities.Support.Models.Eft.Vantiv;
@@ -14,7 +12,6 @@ namespace VellaNia.Activities.Hooks.Helpers
     using VellaNia.Data.RMS.Models;
 
     using RetailHero.POS.Core.Shared.Contracts.Models;
-    using RetailHero.POS.Core.Shared.Extensions;
 
     using System;
     using System.Collections.Generic;
@@ -159,9 +156,9 @@ namespace VellaNia.Activities.Hooks.Helpers
                     eqbpd =>
                     eqbpd.Value.Any(er => er.PaymentType == PaymentType.Card))
                 ? this.SearchRequestForConnectivity()
-                : EftResultStatus.Approved;
+                : EftResultStatus.OK;
 
-            return searchResult == EftResultStatus.Approved
+            return searchResult == EftResultStatus.OK
                 ? this.ProcessEftRequests()
                 : this.ProcessEftNotApprovedResult(searchResult);
         }
@@ -179,10 +176,10 @@ namespace VellaNia.Activities.Hooks.Helpers
                 var message = "Please configure connnectivity with POS Pad via Integration/Tender Type.";
                 this.ShowMessageView(message, ViewHeader.QueryConnectivity, MessageViewButtons.OK);
 
-                return EftResultStatus.Error;
+                return EftResultStatus.Stop;
             }
 
-            return this.ConnectivityQueryResult.ConnectionType.GetResultStatus();
+            return this.ConnectivityQueryResult.CanConnect ? EftResultStatus.OK : EftResultStatus.Stop;
         }
 
         /// <summary>
@@ -209,9 +206,9 @@ namespace VellaNia.Activities.Hooks.Helpers
                 // The online validation failed, so nothing in this group is sent; the failure is
                 // recorded against the last card request, if there is one.
                 var status = this.ExecuteOnlinevalidationToEftRequest(paymentProcessType);
-                if (status != EftResultStatus.Approved)
+                if (status != EftResultStatus.OK)
                 {
-                    var result = new EftResult { EftResultStatus = status };
+                    var result = new EftResult { Status = status };
                     var request = eftRequests.LastOrDefault(r => r.PaymentType == PaymentType.Card);
                     this.ProcessEftRequestsCardTypeResult(paymentProcessType, request, result);
                     continue;
@@ -281,16 +278,16 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// <param name="result">The result.</param>
         private void ProcessEftResultStatus(EftResult result)
         {
-            if (result.EftResultStatus == EftResultStatus.Approved)
+            if (result.Status == EftResultStatus.OK)
             {
                 return;
             }
 
             // Once any earlier result was approved, a later failure is marked NotStarted instead
             // of showing the exit and restart view.
-            if (this.eftResults.Any(req => req.EftResultStatus == EftResultStatus.Approved))
+            if (this.eftResults.Any(req => req.Status == EftResultStatus.OK))
             {
-                result.EftResultStatus = EftResultStatus.NotStarted;
+                result.Status = EftResultStatus.NotStarted;
                 return;
             }
 
@@ -305,12 +302,12 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// <param name="result">The result.</param>
         private void ProcessPaymentByCheckProcessorType(PaymentProcessorType processorType, EftResult result)
         {
-            if (processorType != PaymentProcessorType.Paypax)
+            if (processorType != PaymentProcessorType.Obdator)
             {
                 return;
             }
 
-            // Only Paypax results carry the change due copied onto the tender entry.
+            // Only Obdator results carry the change due copied onto the tender entry.
             this.UpdateTenderEntryAmountDuringPayment(this.tenderEntry, result);
         }
 
@@ -321,7 +318,7 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// <param name="result">Result.</param>
         private void ProcessAfterEftRequestIfPossible(EftRequest request, EftResult result)
         {
-            if (request.PaymentType != PaymentType.Card || result.EftResultStatus != EftResultStatus.Approved)
+            if (request.PaymentType != PaymentType.Card || result.Status != EftResultStatus.OK)
             {
                 return;
             }
@@ -413,10 +410,10 @@ namespace VellaNia.Activities.Hooks.Helpers
                 // here.
                 var errorResult =
                     cardProcessorTypeResults.Where(
-                        er => er.EftResultStatus != EftResultStatus.Approved).ToList();
+                        er => er.Status != EftResultStatus.OK).ToList();
                 if (errorResult.Any())
                 {
-                    return this.ProcessEftNotApprovedResult(errorResult.First().EftResultStatus);
+                    return this.ProcessEftNotApprovedResult(errorResult.First().Status);
                 }
             }
 
@@ -431,13 +428,11 @@ namespace VellaNia.Activities.Hooks.Helpers
         {
             this.SaveVantivReceiptEntriesIfPossible();
 
-            // NotApprovedResults is always empty on this path; every recorded result is reported
-            // as approved.
+            // Every recorded result is reported as approved.
             return new EftHandlerResult
                        {
-                           ApprovedResults = new LinkedList<EftResult>(this.eftResults),
-                           NotApprovedResults = new LinkedList<EftResult>(),
-                           ReceiptFormatWrappers =
+                           EftResults = new LinkedList<EftResult>(this.eftResults),
+                           Signatures =
                                this.receiptFormatWrappers.Any()
                                    ? new LinkedList<byte[]>(this.receiptFormatWrappers)
                                    : new LinkedList<byte[]>()
@@ -451,7 +446,7 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// <returns>The EFT not approved result.</returns>
         private EftHandlerResult ProcessEftNotApprovedResult(EftResultStatus result)
         {
-            return new EftHandlerResult { EftResultStatus = result };
+            return new EftHandlerResult { Status = result };
         }
 
         /// <summary>
@@ -459,12 +454,11 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// </summary>
         private void SaveVantivReceiptEntriesIfPossible()
         {
-            // Receipt entries are saved only when a Transept or Obdator group exists and is not
-            // empty.
+            // Receipt entries are saved only when an Obdator group exists and is not empty.
             var vantivEftRequest =
                 this.eftRequestsByProcessorDict.FirstOrDefault(
                     e =>
-                    e.Key == PaymentProcessorType.Transept || e.Key == PaymentProcessorType.Obdator);
+                    e.Key == PaymentProcessorType.Obdator);
             if (vantivEftRequest.Value == null || !vantivEftRequest.Value.Any())
             {
                 return;
@@ -487,11 +481,11 @@ namespace VellaNia.Activities.Hooks.Helpers
             var isVantivType = this.IsVantivType(paymentProcessType);
             if (!isVantivType)
             {
-                return EftResultStatus.Approved;
+                return EftResultStatus.OK;
             }
 
             var connectivityHelper = this.CreateConnectivityHelper();
-            return connectivityHelper.Process() ? EftResultStatus.Approved : EftResultStatus.Error;
+            return connectivityHelper.Process() ? EftResultStatus.OK : EftResultStatus.Stop;
         }
 
         /// <summary>
@@ -633,7 +627,7 @@ namespace VellaNia.Activities.Hooks.Helpers
             EftResult processorTypeResult)
         {
             // Cryptographic data is set only on approved results.
-            if (processorTypeResult.EftResultStatus != EftResultStatus.Approved)
+            if (processorTypeResult.Status != EftResultStatus.OK)
             {
                 return;
             }

@@ -1,10 +1,7 @@
 using VellaNia.Activities.Support;
-using VellaNia.Activities.Support.Obdator;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
-using PaymentHub.Services.Dependencies;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using RetailHero.POS.Core.Terminal.Contracts;
 using System.Runtime.CompilerServices;
 
 namespace VellaNia.Activities.Hooks.Helpers

@@ -1,14 +1,11 @@
 using VellaNia.Activities.Support.DTO.Hooks;
 using VellaNia.Activities.Support.DTO.Hooks.Helpers;
 using VellaNia.Data.Domain;
-using Nwt.CustomControls;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using RetailHero.POS.Core.Shared.Enumerations;
-using Community.CsharpSqlite;
 using System.Drawing;
 using System.Drawing.Imaging;
 using VellaNia.Class.Helpers;
-using VellaNia.Data.VellaNiaDatabase;
 
 namespace VellaNia.Activities.Hooks.Helpers
 {

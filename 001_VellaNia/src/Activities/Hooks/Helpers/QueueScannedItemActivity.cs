@@ -3,17 +3,8 @@ using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums;
-using VellaNia.Activities.Support.Enums.ApplicationFlow;
-using VellaNia.Activities.Support.Helpers;
-using VellaNia.Activities.TransactionHelpers.Generators;
-using VellaNia.Security;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Hub.Services.Queues;
-using PaymentHub.Services.Dependencies;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using NWins.POS.BaseData.Configurations;
-using RetailHero.POS.Core.Terminal.Contracts;
-using RetailHero.POS.Core.Terminal.Helpers;
 
 namespace VellaNia.Activities.Hooks.Helpers
 {

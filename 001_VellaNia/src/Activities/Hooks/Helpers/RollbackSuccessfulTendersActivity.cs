@@ -9,7 +9,6 @@ namespace VellaNia.Activities.Hooks.Helpers
     using VellaNia.Data.RMS.Repositories;
 
     using RetailHero.POS.Core.Shared.Contracts.Models;
-    using RetailHero.POS.Core.Shared.Extensions;
 
     using System;
     using System.Collections.Generic;
@@ -227,7 +226,7 @@ namespace VellaNia.Activities.Hooks.Helpers
 
                 // For PayPax, the void transaction sign always is empty.
                 // And the Sign of origin must be remove before to go to the request command.
-                if (request.PaymentProcessorType == PaymentProcessorType.Paypax)
+                if (request.PaymentProcessorType == PaymentProcessorType.Obdator)
                 {
                     request.RemoveParameter(RequestParameterKeys.TransactionSign);
                     request.RemoveParameter(RequestParameterKeys.TransactionDigest);
@@ -241,7 +240,7 @@ namespace VellaNia.Activities.Hooks.Helpers
                               {
                                   DateCreated = DateTime.Now,
                                   ParameterKey = RequestParameterKeys.Signature,
-                                  ParameterValue = result.Signature,
+                                  ParameterValue = Convert.ToBase64String(result.Signature),
                                   ParameterType = ParameterType.String
                               });
                 }
@@ -251,7 +250,7 @@ namespace VellaNia.Activities.Hooks.Helpers
                 this.SaveEftRequestTransaction(request, false);
 
                 result.TransactionDetails = eftResult.TransactionDetails;
-                result.EftResultStatus = eftResult.EftResultStatus;
+                result.Status = eftResult.Status;
                 // A fresh order id keeps the void apart from the original payment.
                 result.TransactionOrderId = Guid.NewGuid();
             }
@@ -267,11 +266,11 @@ namespace VellaNia.Activities.Hooks.Helpers
             // Only refunds and sales have a void form; every other type is sent as it is.
             switch (type)
             {
-                case RequestType.Refund:
-                    return RequestType.RefundVoid;
+                case RequestType.Return:
+                    return RequestType.VoidReturn;
 
                 case RequestType.Sale:
-                    return RequestType.SaleVoid;
+                    return RequestType.VoidSale;
 
                 default:
                     return type;

@@ -1,7 +1,6 @@
 namespace VellaNia.Activities.Support.Collection
 {
     using System.Collections.Generic;
-    using VellaNia.Activities.Support.Constants;
 
     /// <summary>
     /// A thread-safe queue that drops its oldest items once it holds more than Size.

@@ -62,10 +62,10 @@ namespace VellaNia.Activities.Views.Models
                     select new CardOnFileViewModel
                     {
                         Id = cof.Id,
-                        AccountExpiration = cof.AccountExpiration,
-                        AccountLastFour = cof.AccountLastFour,
-                        AccountType = cof.AccountType,
-                        PayerData = cof.PayerData
+                        AccountExpiration = cof.AccountExpiration?.ToString("MM/yy"),
+                        AccountLastFour = cof.AccountNumber,
+                        AccountType = cof.CardType.ToString(),
+                        PayerData = cof.CardholderName
                         
                     };
                 return items;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows;
-using VellaNia.Activities.Support.Eftx;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 
 namespace VellaNia.Activities.Views.Models

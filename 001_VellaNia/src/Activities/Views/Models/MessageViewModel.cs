@@ -140,7 +140,7 @@ namespace VellaNia.Activities.Views.Models
         /// </summary>
         private void PopulateCancelButtonVisibility()
         {
-            _cancelButtonVisibility = _buttons == MessageViewButtons.AcceptCancel && _cancelButtonText != null
+            _cancelButtonVisibility = _buttons == MessageViewButtons.OkCancel && _cancelButtonText != null
                 ? Visibility.Visible
                 : Visibility.Collapsed;
         }
@@ -151,7 +151,7 @@ namespace VellaNia.Activities.Views.Models
         private void PopulateAcceptButtonVisibility()
         {
             _acceptButtonVisibility = 
-                (_buttons == MessageViewButtons.Accept || _buttons == MessageViewButtons.AcceptCancel)
+                (_buttons == MessageViewButtons.OK || _buttons == MessageViewButtons.OkCancel)
                 && _acceptButtonText != null
                     ? Visibility.Visible
                     : Visibility.Collapsed;

@@ -42,12 +42,12 @@ namespace VellaNia.Activities.Views.Models
         {
             string invNum = invoiceNumber;
 
-            // Every entry whose Voicecopy matches is updated, so duplicates all take the same
+            // Every entry whose invoice number matches is updated, so duplicates all take the same
             // result. With no match nothing changes. OfflineModeEntries must already be set.
-            OfflineModeDisplayEntry[] omes = this.OfflineModeEntries.Where(ome => { return ome.Entry.Voicecopy == invNum; }).ToArray();
+            OfflineModeDisplayEntry[] omes = this.OfflineModeEntries.Where(ome => { return ome.InvoiceNumber == invNum; }).ToArray();
             foreach (OfflineModeDisplayEntry ome in omes)
             {
-                ome.ProcessingSuccessful = successful;
+                ome.Status = (successful ? VellaNia.Data.Enums.OfflineModeProcessingStatus.Processed : VellaNia.Data.Enums.OfflineModeProcessingStatus.Error).ToString();
             }
         }
 

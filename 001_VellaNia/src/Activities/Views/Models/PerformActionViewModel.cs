@@ -1,3 +1,4 @@
+using RetailHero.POS.Core.Shared.Contracts.Models;
 using System;
 using System.ComponentModel;
 
@@ -45,8 +46,8 @@ namespace VellaNia.Activities.Views.Models
             get => _action;
             set {
                     _action = value;
-                    _action.TerminalProcessCompleted += TerminalProcessCompleted;
-                    _action.DisableManualEntryInvoked += DisableManualEntryInvoked;
+                    ((IPerformAction)_action).TerminalProcessCompleted += TerminalProcessCompleted;
+                    ((IPerformAction)_action).DisableManualEntryInvoked += DisableManualEntryInvoked;
                     NotifyPropertyChanged("Action");
                 }
         }
@@ -57,12 +58,29 @@ namespace VellaNia.Activities.Views.Models
         /// </summary>
         public void PerformAction()
         {
-            Result = _action.PerformAction();
+            Result = _action.Execute();
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
         public event EventHandler<TransactionResultEventArgs> TerminalProcessCompleted;
         public event EventHandler<TransactionResultEventArgs> DisableManualEntryInvoked;
+        public event EventHandler<TransactionResultEventArgs> OnTransactionResult;
+
+        /// <summary>
+        /// Stops the action on the terminal.
+        /// </summary>
+        public void Abort()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The cashier chose how the payment goes on, such as keyed in by hand.
+        /// </summary>
+        public void OnTransactionComplete(RetailHeroApi.Enum.PaymentMode paymentMode)
+        {
+            throw new NotImplementedException();
+        }
 
         private void NotifyPropertyChanged(string name)
         {

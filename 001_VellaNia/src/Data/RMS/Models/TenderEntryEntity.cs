@@ -56,6 +56,12 @@ namespace VellaNia.Data.RMS.Models
 
         public decimal AmountForeign { get; set; }
 
+        /// <summary>
+        /// Not columns: the host's kind and group of the entry's tender.
+        /// </summary>
+        public RetailHero.POS.Core.Shared.Enumerations.TenderType TenderType { get; set; }
+        public RetailHero.POS.Core.Shared.Enumerations.TenderGroupType TenderGroupType { get; set; }
+
         #endregion
     }
 }

@@ -138,6 +138,15 @@ namespace VellaNia.Data.RMS.Models
         public int RegisterId { get; set; }
 
         /// <summary>
+        /// Not columns: the record's time, the EBT and card kinds the transaction header names, the
+        /// tender entry the payment belongs to.
+        /// </summary>
+        public DateTime? XDatetime { get; set; }
+        public string XEbtType { get; set; }
+        public string XCardType { get; set; }
+        public int TenderEntryId { get; set; }
+
+        /// <summary>
         /// Saves the VellaniaPaymentEntity record to the off premises capture VellaNiaPayment
         /// </summary>
         public override void Save()

@@ -7,7 +7,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>
     /// Adds nothing beyond the base repository's generic access.
     /// </summary>
-    public class BatchRepository : RepositoryBase<BatchEntity>
+    public class BatchRepository : RepositoryBase<BatchEntity>, IBatchRepository
     {
         protected override BatchEntity CreateNew()
         {

@@ -6,7 +6,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>
     /// Treats the configuration table as a single logical row.
     /// </summary>
-    public class ConfigurationRepository : RepositoryBase<ConfigurationEntity>
+    public class ConfigurationRepository : RepositoryBase<ConfigurationEntity>, IConfigurationRepository
     {
         public ConfigurationEntity Get()
         {

@@ -4,7 +4,7 @@ using VellaNia.DataAccess;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class CustomButtonsRepository : RepositoryBase<CustomButtonsEntity>
+    public class CustomButtonsRepository : RepositoryBase<CustomButtonsEntity>, ICustomButtonsRepository
     {
         /// <summary>
         /// Returns null when no button has this command.

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class DailySalesRepository : RepositoryBase<DailySalesEntity>
+    public class DailySalesRepository : RepositoryBase<DailySalesEntity>, IDailySalesRepository
     {
         /// <summary>
         /// What a daily sales row totals: the sales of a cashier, of a register or of an item.

@@ -4,7 +4,7 @@ using VellaNia.DataAccess;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class ItemRepository : RepositoryBase<ItemEntity>
+    public class ItemRepository : RepositoryBase<ItemEntity>, IItemRepository
     {
         /// <summary>
         /// Matches on lookup code alone, ignoring active state and modifier; the result is null

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
@@ -7,7 +8,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>
     /// TenderEntry repository class
     /// </summary>
-    public class TenderEntryRepository : DataAccess.RepositoryBase<TenderEntryEntity>
+    public class TenderEntryRepository : DataAccess.RepositoryBase<TenderEntryEntity>, ITenderEntryRepository
     {
         /// <summary>
         /// Filters on account holder alone, with no transaction number, so matching rows can belong
@@ -100,6 +101,26 @@ namespace VellaNia.Data.RMS.Repositories
             };
 
             return new TenderEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        public TenderEntryEntity GetById(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void BeginTransaction()
+        {
+            throw new NotImplementedException();
+        }
+
+        public TenderEntryEntity Get(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RollbackTransaction()
+        {
+            throw new NotImplementedException();
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using VellaNia.Data.RMS.Models;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class TenderRepository : DataAccess.RepositoryBase<TenderEntity>
+    public class TenderRepository : DataAccess.RepositoryBase<TenderEntity>, ITenderRepository
     {
         /// <summary>
         /// Overridden to read every row through GetAllRows on the connection the base class

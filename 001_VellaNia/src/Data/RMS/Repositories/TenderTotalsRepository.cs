@@ -6,7 +6,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>    
     /// TenderTotals repository class   
     /// </summary>  
-    public class TenderTotalsRepository : DataAccess.RepositoryBase<TenderTotalsEntity>
+    public class TenderTotalsRepository : DataAccess.RepositoryBase<TenderTotalsEntity>, ITenderTotalsRepository
     {
         /// <summary>
         /// Looks up the totals row for one tender within one batch. Only a single row is returned.

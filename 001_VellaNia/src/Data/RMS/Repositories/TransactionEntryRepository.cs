@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
 
@@ -6,7 +7,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>
     /// TransactionEntry repository class
     /// </summary>
-    public class TransactionEntryRepository : DataAccess.RepositoryBase<TransactionEntryEntity>
+    public class TransactionEntryRepository : DataAccess.RepositoryBase<TransactionEntryEntity>, ITransactionEntryRepository
     {
         /// <summary>
         /// Only a single entry is returned, even though a sale usually has several transaction
@@ -21,6 +22,11 @@ namespace VellaNia.Data.RMS.Repositories
             };
 
             return new TransactionEntryEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        public TransactionEntryEntity GetByTransactionId(int transactionId)
+        {
+            throw new NotImplementedException();
         }
 
         protected override TransactionEntryEntity CreateNew()

@@ -7,7 +7,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>
     /// Transaction repository class
     /// </summary>
-    public class TransactionRepository : DataAccess.RepositoryBase<TransactionEntity>
+    public class TransactionRepository : DataAccess.RepositoryBase<TransactionEntity>, ITransactionRepository
     {
         /// <summary>
         /// Reports true when any transaction row carries this number. The filter does not check

@@ -6,7 +6,7 @@ using VellaNia.DataAccess;
 
 namespace VellaNia.Data.RMS.Repositories
 {
-    public class VellaNiaCardOnFileRepository : RepositoryBase<VellaNiaCardOnFileEntity>
+    public class VellaNiaCardOnFileRepository : RepositoryBase<VellaNiaCardOnFileEntity>, IVellaNiaCardOnFileRepository
     {
       /// <summary>
       /// Returns every saved card for the customer, and an empty sequence when there are none.

@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
 
@@ -6,7 +7,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>    
     /// VellaNiaPaymentAdjustment repository class   
     /// </summary>  
-    public class VellaNiaPaymentAdjustmentRepository : DataAccess.RepositoryBase<VellaNiaPaymentAdjustmentEntity>
+    public class VellaNiaPaymentAdjustmentRepository : DataAccess.RepositoryBase<VellaNiaPaymentAdjustmentEntity>, IVellaNiaPaymentAdjustmentRepository
     {
         /// <summary>
         /// Despite its name, the method filters on VellaNiaPaymentId, the payment id passed in.
@@ -21,6 +22,11 @@ namespace VellaNia.Data.RMS.Repositories
 
             // Only a single adjustment is returned even if the payment has several.
             return new VellaNiaPaymentAdjustmentEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        public VellaNiaPaymentEntity GetByTransactionNumber(int terminalId, string transactionNumber)
+        {
+            throw new NotImplementedException();
         }
 
         /// <summary>    

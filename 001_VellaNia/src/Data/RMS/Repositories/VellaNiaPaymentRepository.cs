@@ -1,3 +1,7 @@
+using RetailHero.POS.Core.Shared.Contracts.Models;
+using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Data.Enums;
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
@@ -7,7 +11,7 @@ namespace VellaNia.Data.RMS.Repositories
     /// <summary>    
     /// VellaNiaPayment repository class   
     /// </summary>  
-    public class VellaNiaPaymentRepository : DataAccess.RepositoryBase<VellaNiaPaymentEntity>
+    public class VellaNiaPaymentRepository : DataAccess.RepositoryBase<VellaNiaPaymentEntity>, IVellaNiaPaymentRepository
     {
         /// <summary>
         /// Returns every payment whose reconciled indicator equals reconcileStatus on the given
@@ -41,6 +45,41 @@ namespace VellaNia.Data.RMS.Repositories
             };
 
             return new VellaNiaPaymentEntity().GetOne(null, where, null, SetParameterValue);
+        }
+
+        public VellaNiaPaymentEntity GetByTransactionId(int transactionId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Create(VellaNiaPaymentEntity vellaNiaPaymentEntity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public IEnumerable<VellaNiaPaymentEntity> FetchPaymentInfoByTransaction(ITransaction transaction)
+        {
+            throw new NotImplementedException();
+        }
+
+        public VellaNiaPaymentEntity Find(string transactionIdentify, PaymentProcessorType paymentProcessorType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Save(EftRequest eftRequest)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UpdateEftRequest(VellaNiaPaymentEntity vellaNiaPaymentEntity)
+        {
+            throw new NotImplementedException();
+        }
+
+        public VellaNiaPaymentEntity GetPaymentByTransactionNumber(int transactionNumber, string accountLastFour)
+        {
+            throw new NotImplementedException();
         }
 
         /// <summary>    

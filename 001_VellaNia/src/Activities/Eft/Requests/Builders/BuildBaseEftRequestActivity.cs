@@ -1,10 +1,8 @@
-using VellaNia.Activities.ActivityParameters;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Helpers;
 using VellaNia.Data.Enums;
-using VellaNia.Data.RMS.IoC;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Activities;
 using RetailHero.POS.Core.Shared.Contracts.Models;

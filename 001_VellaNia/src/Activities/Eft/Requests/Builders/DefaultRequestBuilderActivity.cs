@@ -3,7 +3,6 @@ using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Helpers;
 using VellaNia.Data.Enums;
-using VellaNia.Data.IoC;
 using RetailHero.POS.Core.Activities;
 
 namespace VellaNia.Activities.Eft.Requests.Builders

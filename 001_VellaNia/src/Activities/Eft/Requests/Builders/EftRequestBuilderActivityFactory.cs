@@ -16,7 +16,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
         #region // Private fields
 
         /// <summary>
-        /// Holds one entry per PaymentType, including None. Every factory here ignores its argument
+        /// Holds one entry per PaymentType that has a builder, Unknown for the default one. Every factory here ignores its argument
         /// and yields null, so a lookup that succeeds still gives no activity.
         /// </summary>
         private static readonly Dictionary<
@@ -33,27 +33,27 @@ namespace VellaNia.Activities.Eft.Requests.Builders
                     b => default(IEftRequestFinisherActivity)
                 },
                 {
-                    PaymentType.Credit,
+                    PaymentType.IndependentReturn,
                     b => default(IEftRequestFinisherActivity)
                 },
                 {
-                    PaymentType.Redeem,
+                    PaymentType.GiftRedeem,
                     b => default(IEftRequestFinisherActivity)
                 },
                 {
-                    PaymentType.Reversal,
+                    PaymentType.DependentReturn,
                     b => default(IEftRequestFinisherActivity)
                 },
                 {
-                    PaymentType.Force,
+                    PaymentType.GiftReturn,
                     b => default(IEftRequestFinisherActivity)
                 },
                 {
-                    PaymentType.GiftCardInquiry,
+                    PaymentType.GiftVoid,
                     b => default(IEftRequestFinisherActivity)
                 },
                 {
-                    PaymentType.None,
+                    PaymentType.Unknown,
                     b => default(IEftRequestFinisherActivity)
                 },
             };

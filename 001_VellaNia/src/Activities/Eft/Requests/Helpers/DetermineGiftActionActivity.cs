@@ -41,47 +41,47 @@ namespace VellaNia.Activities.Eft.Requests.Helpers
         }
 
         /// <summary>
-        /// A zero or negative amount for StoredValue gives GiftCardUnload; for example, 25.0 gives
-        /// GiftCardLoadBalance and 0.0 gives GiftCardUnload.
+        /// A zero or negative amount for an open-valued card gives GiftCashOut; for example, 25.0
+        /// gives GiftReload and 0.0 gives GiftCashOut.
         /// </summary>
         private T PaymentType(C giftCardType, double amount)
         {
             switch (giftCardType)
             {
-                case C.Gift: return T.Gift;
-                case C.StoredValue: 
+                case C.PreValued: return T.Gift;
+                case C.OpenValued: 
                     return amount > 0.0
-                        ? T.GiftCardLoadBalance
-                        : T.GiftCardUnload;
+                        ? T.GiftReload
+                        : T.GiftCashOut;
                     
-                // Refund, load and unload all map to GiftCardAdjustLoad whatever the amount, so
-                // the sign of the amount has no effect here.
+                // Refund, load and unload all map to GiftReload whatever the amount, so the sign
+                // of the amount has no effect here.
                 case C.StoredValueRefund:
-                case C.StoredValueLoad:
+                case C.Reload:
                 case C.StoredValueUnload:
-                    return T.GiftCardAdjustLoad;
-                case C.BalanceInquiry: return T.GiftCardBalance;
-                // Unmapped card types give None, which the validation factory sends to
+                    return T.GiftReload;
+                case C.BalanceInquiry: return T.BalanceCheck;
+                // Unmapped card types give Unknown, which the validation factory sends to
                 // DefaultValidationActivity.
-                default: return T.None;
+                default: return T.Unknown;
             }
         }
 
         /// <summary>
-        /// Only Gift uses AdjustGift. Every stored-value variant shares AdjustOtherGiftCard.
+        /// Every card type but a balance inquiry is a reload request.
         /// </summary>
         private R RequestType(C giftCardType)
         {
             switch (giftCardType)
             {
-                case C.Gift: return R.AdjustGift;
-                case C.StoredValue:
-                case C.StoredValueLoad:
+                case C.PreValued: return R.GiftReload;
+                case C.OpenValued:
+                case C.Reload:
                 case C.StoredValueRefund:
                 case C.StoredValueUnload:
-                    return R.AdjustOtherGiftCard;
-                case C.BalanceInquiry: return R.GiftCardBalance;
-                default: return R.None;
+                    return R.GiftReload;
+                case C.BalanceInquiry: return R.GiftBalanceInquiry;
+                default: return R.Undefined;
             }
         }
 

@@ -22,12 +22,12 @@ namespace VellaNia.Activities.Eft.Requests.Recalls
         private ObservableCollection<ITenderEntry> _tenderEntryCollection;
 
         /// <summary>
-        /// None here makes EftValidationActivityFactory pick DefaultValidationActivity if this
+        /// Unknown here makes EftValidationActivityFactory pick DefaultValidationActivity if this
         /// result is passed to it.
         /// </summary>
         public T Execute()
         {
-            return T.None;
+            return T.Unknown;
         }
 
         public string TenderCode

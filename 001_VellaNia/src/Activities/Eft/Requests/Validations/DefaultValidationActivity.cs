@@ -4,7 +4,7 @@ using VellaNia.Activities.Support.DTO.Eft;
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
     /// <summary>
-    /// Fallback validation for PaymentType.None. It always passes, so a None request is never
+    /// Fallback validation for PaymentType.Unknown. It always passes, so an Unknown request is never
     /// rejected here.
     /// </summary>
     public class DefaultValidationActivity : IEftRequestValidationActivity

@@ -18,20 +18,19 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         {
             _validationActivities = new Dictionary<PaymentType, Func<EftRequestValidation, IEftRequestValidationActivity>>
                      {
-                         {PaymentType.Credit, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.Debit, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.Check, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.Gift, request => new ReturnGiftCardValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.GiftCardBalance, request => new AdjustGiftCardValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.GiftCardSell, request => new AdjustGiftCardValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.GiftCardAdjustLoad, request => new AdjustGiftCardValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.None, request => new DefaultValidationActivity {EftValidationActivityRequest = request}}
+                         {PaymentType.Sale, request => new SaleValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.IndependentReturn, request => new IndependentReturnValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.DependentReturn, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.Void, request => new VoidValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.GiftRedeem, request => new GiftRedeemValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.GiftReturn, request => new GiftReturnValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.GiftVoid, request => new GiftVoidValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.Unknown, request => new DefaultValidationActivity {EftValidationActivityRequest = request}}
                      };
         }
 
         /// <summary>
-        /// A payment type with no entry throws KeyNotFoundException. This includes
-        /// GiftCardLoadBalance and GiftCardUnload, which DetermineGiftActionActivity can produce.
+        /// A payment type with no entry throws KeyNotFoundException.
         /// </summary>
         public static IEftRequestValidationActivity Create(PaymentType paymentType, EftRequestValidation eftValidationActivityRequest)
         {

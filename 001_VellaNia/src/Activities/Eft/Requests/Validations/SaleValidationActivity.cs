@@ -1,11 +1,9 @@
-using PaymentHub.Services.Validation;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using System.Runtime.CompilerServices;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using RetailHero.POS.Core.Terminal.Contracts;
 using VellaNia.Activities.Support;
 using VellaNia.Data.RMS.Repositories;
 

@@ -1,9 +1,7 @@
 using VellaNia.Activities.Support;
 using VellaNia.Data.RMS.Models;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using VellaNia.Activities.Support.Utils;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Data.RMS.UnitOfWorks;
 
 namespace VellaNia.Activities.Eft.StoreForward.Reconciliation
 {

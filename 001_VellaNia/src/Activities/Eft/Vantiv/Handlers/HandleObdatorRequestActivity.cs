@@ -5,7 +5,6 @@ using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Data.RMS.Repositories;
-using NWT.Logging;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 
 namespace VellaNia.Activities.Eft.Vantiv.Handlers

@@ -28,8 +28,8 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors
             { PaymentType.Check            , b => null },
             { PaymentType.EbtFoodVoucher   , b => null },
             { PaymentType.GiftVoucher      , b => null },
-            { PaymentType.GiftAddValue     , b => null },
-            { PaymentType.GiftActivation   , b => null },
+            { PaymentType.GiftReload       , b => null },
+            { PaymentType.GiftActivate     , b => null },
             { PaymentType.CreditCardManager, b => null },
             { PaymentType.DebitCardManager , b => null },
         };

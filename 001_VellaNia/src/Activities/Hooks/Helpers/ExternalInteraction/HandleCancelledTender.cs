@@ -1,26 +1,12 @@
 using VellaNia.Activities.Support;
-using PaymentHub.Services.Dependencies;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using RetailHero.POS.Core.Terminal.Contracts;
-using VellaNia.Activities.Support.Helpers;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Configuration;
-using VellaNia.Activities.Support.Enums.ApplicationFlow;
-using VellaNia.Activities.TransactionHelpers.Generators;
-using VellaNia.TailOut;
-using VellaNia.Hub.Services.Queues;
-using NWins.POS.BaseData.Configurations;
-using RetailHero.POS.Core.Terminal.Helpers;
-using RetailHero.POS.Core.Shared.Models.Configurations;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Activities.Support.DTO.IccInterfaceSCR;
 using VellaNia.Data.RMS.Models;
 using System.Runtime.CompilerServices;
-using RetailHero.POS.Core.Terminal.Models;
-using PaymentHub.Services.Persists;
-using RetailHero.POS.Core.Terminal.Helpers.PersistService;
 
 namespace VellaNia.Activities.Hooks.Helpers.ExternalInteraction
 {

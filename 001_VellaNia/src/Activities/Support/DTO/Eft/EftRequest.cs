@@ -4,12 +4,13 @@ using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Models;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using System;
+using System.Collections.Generic;
 
 namespace VellaNia.Activities.Support.DTO.Eft
 {
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
 
-    public class EftRequest
+    public class EftRequest : IRequest
     {
        
         public Guid LookupId { get; set; }
@@ -45,7 +46,7 @@ namespace VellaNia.Activities.Support.DTO.Eft
         /// otherwise Undefined. Transaction is null-checked, but ChildTransactions and
         /// MyTransactions are read directly, so both must be non-null.
         /// </summary>
-        public RequestType ParentRequestType { get { return Transaction != null ? Transaction.ChildTransactions.Count > 0 ? Transaction.ChildRequestType : Transaction.MyTransactions.Count > 0 ? Transaction.RequestType : RequestType.Undefined : RequestType.Undefined; } }
+        public RequestType ParentRequestType { get { return Transaction != null ? Transaction.ChildTransactions.Count > 0 ? (RequestType)Transaction.ChildRequestType : Transaction.MyTransactions.Count > 0 ? (RequestType)Transaction.RequestType : RequestType.Undefined : RequestType.Undefined; } }
 
         public bool TenderIsDefined => Tender != null;
         public ITenderEntry Tender { get; set; } 
@@ -55,6 +56,39 @@ namespace VellaNia.Activities.Support.DTO.Eft
         public VellaNiaPaymentEntity ParentVIPayPaymentEntity { get; set; }
 
         public ITransaction Transaction { get; set; }
+
+        /// <summary>
+        /// The request as the processor's command: its parameters, order in the group, how it was
+        /// authorized and signed, and the processor's answer.
+        /// </summary>
+        public Guid RowId { get; set; }
+        public int Order { get; set; }
+        public string TransactionIdentify { get; set; }
+        public AuthorizationType AuthorizationType { get; set; }
+        public SignatureStatus SignatureStatus { get; set; }
+        public byte[] TransactionSignature { get; set; }
+        public LinkedList<RequestParameter> Parameters { get; set; } = new LinkedList<RequestParameter>();
+        public IResponse Response { get; set; }
+
+        public EftResult SendCommand()
+        {
+            throw new NotImplementedException();
+        }
+
+        public EftResult TobeRepeatedCommand()
+        {
+            throw new NotImplementedException();
+        }
+
+        public IRequest BuildPreviousVantivTimeoutRequest()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RemoveParameter(string parameterKey)
+        {
+            throw new NotImplementedException();
+        }
     }
 #pragma warning restore CS1591 // Missing XML comment for publicly visible type or member
 }

@@ -3,6 +3,7 @@ using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Activities.Support.Models.Eft.Vantiv;
 using VellaNia.Data.Enums;
+using VellaNia.Activities.Support;
 
 namespace VellaNia.Activities.Support.DTO.Eft
 {
@@ -41,5 +42,25 @@ namespace VellaNia.Activities.Support.DTO.Eft
     public string TenderDescription { get; set; }
 
     public string InvoiceNumber { get; set; }
+
+    /// <summary>
+    /// The amount and authorization code of the processor's result.
+    /// </summary>
+    public decimal? Value => ObdatorResult?.Amount;
+    public string AuthorizationCode => ObdatorResult?.AuthorizationCode;
+
+    /// <summary>
+    /// The processor's details of the result, its request and its place in the group.
+    /// </summary>
+    public System.Collections.Generic.LinkedList<RequestParameter> TransactionDetails { get; set; }
+    public int Order { get; set; }
+    public AuthorizationType AuthorizationType { get; set; }
+    public Guid EftRequestRowId { get; set; }
+    public Guid TransactionOrderId { get; set; }
+
+    public void SetCryptograpicData()
+    {
+        throw new NotImplementedException();
+    }
   }
 }

@@ -19,6 +19,9 @@ namespace VellaNia.Activities.Support.Enums.DeviceInteraction
         MSR = 0,
         SCR = 1,
         Cless = 2,
+        EMV = 4,
+        Repsonse1 = 8,
+        Response2 = 16,
     }
 }
 
@@ -104,7 +107,10 @@ namespace VellaNia.Activities.Support.Enums.Configuration
     {
         PreValued,
         OpenValued,
-        Reload
+        Reload,
+        StoredValueRefund,
+        StoredValueUnload,
+        BalanceInquiry
     }
 }
 namespace VellaNia.Activities.Support.Enums.Configuration
@@ -114,7 +120,10 @@ namespace VellaNia.Activities.Support.Enums.Configuration
         Undefined,
         Ask,
         Store,
-        Reject
+        Reject,
+        ConnectionOriented,
+        CheckCredentialsOnline,
+        CheckCredentialsOffline,
     }
 }
 
@@ -133,7 +142,11 @@ namespace VellaNia.Activities.Support.Enums.Configuration
         Unknown,
         None,
         Verifone_VX805,
-        Ingenico_ISC250
+        Ingenico_ISC250,
+        ISC250,
+        IPP320,
+        SureSwipe,
+        Browse,
     }
 }
 namespace VellaNia.Activities.Support.Enums.Eft
@@ -144,7 +157,8 @@ namespace VellaNia.Activities.Support.Enums.Eft
         Stop = 1,
         Retry = 2,
         Rollback = 3,
-        Partial = 4
+        Partial = 4,
+        NotStarted = 5
     }
 }
 namespace VellaNia.Activities.Support.Enums.Eft.Obdator
@@ -320,7 +334,11 @@ namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
         /// <summary>
         /// Did not receive a valid response from the Endpoint.
         /// </summary>
-        Error
+        Error,
+        Success,
+        CommFailure,
+        Fail,
+        CommunicationsError,
     }
 }
 namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
@@ -333,7 +351,27 @@ namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
 
         Manual,
 
-        Chip
+        Chip,
+        HOST,
+        KEYED,
+        MODE_SELECT,
+        MSR,
+        SWIPED,
+        EMV,
+        EMV_FALLBACK,
+        EMV_SIGNATURE_FALLBACK,
+        FAILED_SWIPE,
+        NO_SIGNATURE_CAPABILITY,
+        PREV_TEXT,
+        PRIOR_TEXT,
+        SIGNATURE_CAPTURED,
+        TEXT,
+        TIMEOUT,
+        CANCEL,
+        USER_STOP,
+        MD_STAT,
+        PRESENT_DEVICE,
+        REMOVED_DEVICE,
     }
 }
 namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
@@ -363,7 +401,13 @@ namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
         CreditTransactionMode,
         TipEntered,
         GrandTotal,
-        AppLabel
+        AppLabel,
+        Unknown,
+        Header,
+        Body,
+        Signature,
+        Footer,
+        Logo,
     }
 }
 namespace VellaNia.Activities.Support.Enums.Views

@@ -1,5 +1,4 @@
 using VellaNia.Activities.Support;
-using VellaNia.Core.Contracts.Interfaces.Models;
 using System.ServiceModel;
 
 namespace VellaNia.Activities.Eft.Obdator.Processors.Helpers

@@ -4,7 +4,6 @@ using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Eft.Obdator.Responses;
 using Newtonsoft.Json;
-using RetailHero.POS.Core.Shared.Extensions;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
 {

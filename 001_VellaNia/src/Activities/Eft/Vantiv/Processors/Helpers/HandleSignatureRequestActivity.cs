@@ -1,5 +1,4 @@
 using VellaNia.Activities.Support;
-using VellaNia.Activities.Support.DTO.Genius;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
 {

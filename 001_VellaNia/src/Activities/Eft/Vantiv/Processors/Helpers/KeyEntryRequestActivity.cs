@@ -1,10 +1,7 @@
-using VellaNia.Activities.Support.DTO.Genius;
 using System.Xml.Serialization;
-using VellaNia.Activities.Support.Utils;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Eft.Obdator.Responses;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Data.RMS.UnitOfWorks;
 using VellaNia.Activities.GeniusInteraction;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers

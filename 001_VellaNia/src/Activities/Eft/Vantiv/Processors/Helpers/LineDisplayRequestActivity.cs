@@ -1,8 +1,6 @@
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using System.Xml.Serialization;
-using VellaNia.Activities.Support.Utils;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Data.RMS.UnitOfWorks;
 using VellaNia.Activities.GeniusInteraction;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers

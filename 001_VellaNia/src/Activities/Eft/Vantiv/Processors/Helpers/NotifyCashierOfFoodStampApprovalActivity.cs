@@ -2,7 +2,6 @@ using VellaNia.Activities.Eft.Obdator.Processors.Helpers;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator.Responses;
-using VellaNia.Activities.Support.Utils;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
 {

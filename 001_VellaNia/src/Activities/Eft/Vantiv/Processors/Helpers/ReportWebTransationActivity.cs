@@ -1,7 +1,6 @@
 using VellaNia.Activities.Support;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using VellaNia.Activities.Common.Utils;
 using VellaNia.Activities.Support.ReportingService;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers

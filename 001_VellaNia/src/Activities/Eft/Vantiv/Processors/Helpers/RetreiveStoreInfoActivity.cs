@@ -1,6 +1,5 @@
 using VellaNia.Activities.Support;
 using VellaNia.Data.RMS.Repositories;
-using VellaNia.Data.RMS.UnitOfWorks;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
 {

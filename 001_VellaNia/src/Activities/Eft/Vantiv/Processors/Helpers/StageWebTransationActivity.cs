@@ -2,7 +2,6 @@ using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.TransportService;
 using System.ServiceModel;
-using VellaNia.Activities.Support.DTO.Eft.Obdator.Requests;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
 {

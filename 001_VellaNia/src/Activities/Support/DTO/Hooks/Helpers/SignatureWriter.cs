@@ -43,5 +43,49 @@ namespace VellaNia.Activities.Support.DTO.Hooks.Helpers
 
         public bool WroteSignatureToFile
         { get; set; }
+
+        /// <summary>
+        /// The signature chit of a card payment: its amount, authorization and printed sections.
+        /// </summary>
+        public decimal? Value { get; set; }
+        public string AuthorizationCode { get; set; }
+        public string Identity { get; set; }
+        public int TransactionNumber { get; set; }
+        public string[] HeaderSection { get; set; }
+        public string[] BodySection { get; set; }
+        public string[] SignatureSection { get; set; }
+        public string[] DisclaimerSection { get; set; }
+        public string[] RequiredSignatureText { get; set; }
+    }
+
+    /// <summary>
+    /// The signature chits of one transaction.
+    /// </summary>
+    public class SignatureWriterResults : List<SignatureWriterResult>
+    {
+    }
+
+    /// <summary>
+    /// The transaction's balance when tendering ended.
+    /// </summary>
+    public class EndBalance
+    {
+        public decimal Value { get; set; }
+    }
+
+    /// <summary>
+    /// Ends the signature capture of a sale, or of the whole transaction.
+    /// </summary>
+    public static class SignatureWriterHelper
+    {
+        public static void EndProcess()
+        {
+            throw new NotImplementedException();
+        }
+
+        public static void EndSale(int timerThreadId)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace VellaNia.Activities.Support.DTO.Eft.Obdator.Responses
         {
         }
 
-        public RRS.ObdatorTransactionResult ReportTransactionResult { get; set; }
+        public ObdatorTransactionResult ReportTransactionResult { get; set; }
         public RRS.TransactionResult DetailResult { get; set; }
 
         /// <summary>
