@@ -41,127 +41,159 @@ namespace VellaNia.Activities.Support.ExtensionService {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Amount {
             get {
-                return default(string);
+                return this.amountField;
             }
             set {
+                this.amountField = value;
+                this.RaisePropertyChanged("Amount");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string ApprovalStatus {
             get {
-                return default(string);
+                return this.approvalStatusField;
             }
             set {
+                this.approvalStatusField = value;
+                this.RaisePropertyChanged("ApprovalStatus");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string CardBalance {
             get {
-                return default(string);
+                return this.cardBalanceField;
             }
             set {
+                this.cardBalanceField = value;
+                this.RaisePropertyChanged("CardBalance");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string CardNumber {
             get {
-                return default(string);
+                return this.cardNumberField;
             }
             set {
+                this.cardNumberField = value;
+                this.RaisePropertyChanged("CardNumber");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public int EntryMode {
             get {
-                return default(int);
+                return this.entryModeField;
             }
             set {
+                this.entryModeField = value;
+                this.RaisePropertyChanged("EntryMode");
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string ErrorMessage {
             get {
-                return default(string);
+                return this.errorMessageField;
             }
             set {
+                this.errorMessageField = value;
+                this.RaisePropertyChanged("ErrorMessage");
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string ExtraData {
             get {
-                return default(string);
+                return this.extraDataField;
             }
             set {
+                this.extraDataField = value;
+                this.RaisePropertyChanged("ExtraData");
             }
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public string InvoiceNumber {
             get {
-                return default(string);
+                return this.invoiceNumberField;
             }
             set {
+                this.invoiceNumberField = value;
+                this.RaisePropertyChanged("InvoiceNumber");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public string MiscMessage {
             get {
-                return default(string);
+                return this.miscMessageField;
             }
             set {
+                this.miscMessageField = value;
+                this.RaisePropertyChanged("MiscMessage");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string ResponseMessage {
             get {
-                return default(string);
+                return this.responseMessageField;
             }
             set {
+                this.responseMessageField = value;
+                this.RaisePropertyChanged("ResponseMessage");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
         public string Token {
             get {
-                return default(string);
+                return this.tokenField;
             }
             set {
+                this.tokenField = value;
+                this.RaisePropertyChanged("Token");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
         public string TransactionDate {
             get {
-                return default(string);
+                return this.transactionDateField;
             }
             set {
+                this.transactionDateField = value;
+                this.RaisePropertyChanged("TransactionDate");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public int TransactionType {
             get {
-                return default(int);
+                return this.transactionTypeField;
             }
             set {
+                this.transactionTypeField = value;
+                this.RaisePropertyChanged("TransactionType");
             }
         }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
+                this.propertyChangedHandler += value;
             }
             remove {
+                this.propertyChangedHandler -= value;
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedHandler;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 }

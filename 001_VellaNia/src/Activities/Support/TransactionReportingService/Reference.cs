@@ -42,135 +42,165 @@ namespace VellaNia.Activities.Support.TransactionReportingService {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Amount {
             get {
-                return null;
+                return this.amountField;
             }
             set {
+                this.amountField = value;
+                this.RaisePropertyChanged("Amount");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string ApprovalStatus {
             get {
-                return null;
+                return this.approvalStatusField;
             }
             set {
+                this.approvalStatusField = value;
+                this.RaisePropertyChanged("ApprovalStatus");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string AuthorizationCode {
             get {
-                return null;
+                return this.authorizationCodeField;
             }
             set {
+                this.authorizationCodeField = value;
+                this.RaisePropertyChanged("AuthorizationCode");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string Cardholder {
             get {
-                return null;
+                return this.cardholderField;
             }
             set {
+                this.cardholderField = value;
+                this.RaisePropertyChanged("Cardholder");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string CardNumber {
             get {
-                return null;
+                return this.cardNumberField;
             }
             set {
+                this.cardNumberField = value;
+                this.RaisePropertyChanged("CardNumber");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public int CardType {
             get {
-                return default;
+                return this.cardTypeField;
             }
             set {
+                this.cardTypeField = value;
+                this.RaisePropertyChanged("CardType");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string ErrorMessage {
             get {
-                return null;
+                return this.errorMessageField;
             }
             set {
+                this.errorMessageField = value;
+                this.RaisePropertyChanged("ErrorMessage");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public string InvoiceNumber {
             get {
-                return null;
+                return this.invoiceNumberField;
             }
             set {
+                this.invoiceNumberField = value;
+                this.RaisePropertyChanged("InvoiceNumber");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public string MerchantTransactionId {
             get {
-                return null;
+                return this.merchantTransactionIdField;
             }
             set {
+                this.merchantTransactionIdField = value;
+                this.RaisePropertyChanged("MerchantTransactionId");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string Token {
             get {
-                return null;
+                return this.tokenField;
             }
             set {
+                this.tokenField = value;
+                this.RaisePropertyChanged("Token");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
         public string TransactionDate {
             get {
-                return null;
+                return this.transactionDateField;
             }
             set {
+                this.transactionDateField = value;
+                this.RaisePropertyChanged("TransactionDate");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
         public int TransactionType {
             get {
-                return default;
+                return this.transactionTypeField;
             }
             set {
+                this.transactionTypeField = value;
+                this.RaisePropertyChanged("TransactionType");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string BatchNumber {
             get {
-                return null;
+                return this.batchNumberField;
             }
             set {
+                this.batchNumberField = value;
+                this.RaisePropertyChanged("BatchNumber");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=13)]
         public int EbtBasisType {
             get {
-                return default;
+                return this.ebtBasisTypeField;
             }
             set {
+                this.ebtBasisTypeField = value;
+                this.RaisePropertyChanged("EbtBasisType");
             }
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool EbtBasisTypeSpecified {
             get {
-                return true;
+                return this.ebtBasisTypeFieldSpecified;
             }
             set {
+                this.ebtBasisTypeFieldSpecified = value;
+                this.RaisePropertyChanged("EbtBasisTypeSpecified");
             }
         }
 
@@ -178,12 +208,18 @@ namespace VellaNia.Activities.Support.TransactionReportingService {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
+                this.propertyChangedHandler += value;
             }
             remove {
+                this.propertyChangedHandler -= value;
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedHandler;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 
@@ -205,36 +241,44 @@ namespace VellaNia.Activities.Support.TransactionReportingService {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string ExternalReference {
             get {
-                return null;
+                return this.externalReferenceField;
             }
             set {
+                this.externalReferenceField = value;
+                this.RaisePropertyChanged("ExternalReference");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string Recommendation {
             get {
-                return null;
+                return this.recommendationField;
             }
             set {
+                this.recommendationField = value;
+                this.RaisePropertyChanged("Recommendation");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string Score {
             get {
-                return null;
+                return this.scoreField;
             }
             set {
+                this.scoreField = value;
+                this.RaisePropertyChanged("Score");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string Status {
             get {
-                return null;
+                return this.statusField;
             }
             set {
+                this.statusField = value;
+                this.RaisePropertyChanged("Status");
             }
         }
 
@@ -242,12 +286,18 @@ namespace VellaNia.Activities.Support.TransactionReportingService {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
+                this.propertyChangedHandler += value;
             }
             remove {
+                this.propertyChangedHandler -= value;
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedHandler;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 
@@ -267,27 +317,33 @@ namespace VellaNia.Activities.Support.TransactionReportingService {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int TransactionType {
             get {
-                return default;
+                return this.transactionTypeField;
             }
             set {
+                this.transactionTypeField = value;
+                this.RaisePropertyChanged("TransactionType");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int TransactionCurrencyCode {
             get {
-                return default;
+                return this.transactionCurrencyCodeField;
             }
             set {
+                this.transactionCurrencyCodeField = value;
+                this.RaisePropertyChanged("TransactionCurrencyCode");
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string TransactionStatusInformation {
             get {
-                return null;
+                return this.transactionStatusInformationField;
             }
             set {
+                this.transactionStatusInformationField = value;
+                this.RaisePropertyChanged("TransactionStatusInformation");
             }
         }
 
@@ -295,12 +351,18 @@ namespace VellaNia.Activities.Support.TransactionReportingService {
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
+                this.propertyChangedHandler += value;
             }
             remove {
+                this.propertyChangedHandler -= value;
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedHandler;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 }

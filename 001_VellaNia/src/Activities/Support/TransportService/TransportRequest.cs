@@ -97,180 +97,219 @@ namespace VellaNia.Activities.Support.TransportService {
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
-                return null;
+                return this.extensionDataField;
             }
             set {
+                this.extensionDataField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
         public string TransactionType {
             get {
-                return null;
+                return this.TransactionTypeField;
             }
             set {
+                this.TransactionTypeField = value;
+                this.RaisePropertyChanged("TransactionType");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=1)]
         public decimal Amount {
             get {
-                return default(decimal);
+                return this.AmountField;
             }
             set {
+                this.AmountField = value;
+                this.RaisePropertyChanged("Amount");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
         public string ClerkId {
             get {
-                return null;
+                return this.ClerkIdField;
             }
             set {
+                this.ClerkIdField = value;
+                this.RaisePropertyChanged("ClerkId");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
         public string OrderNumber {
             get {
-                return null;
+                return this.OrderNumberField;
             }
             set {
+                this.OrderNumberField = value;
+                this.RaisePropertyChanged("OrderNumber");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
         public string Dba {
             get {
-                return null;
+                return this.DbaField;
             }
             set {
+                this.DbaField = value;
+                this.RaisePropertyChanged("Dba");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=5)]
         public string SoftwareName {
             get {
-                return null;
+                return this.SoftwareNameField;
             }
             set {
+                this.SoftwareNameField = value;
+                this.RaisePropertyChanged("SoftwareName");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=6)]
         public string SoftwareVersion {
             get {
-                return null;
+                return this.SoftwareVersionField;
             }
             set {
+                this.SoftwareVersionField = value;
+                this.RaisePropertyChanged("SoftwareVersion");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=7)]
         public string AddressLine1 {
             get {
-                return null;
+                return this.AddressLine1Field;
             }
             set {
+                this.AddressLine1Field = value;
+                this.RaisePropertyChanged("AddressLine1");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=8)]
         public string Zip {
             get {
-                return null;
+                return this.ZipField;
             }
             set {
+                this.ZipField = value;
+                this.RaisePropertyChanged("Zip");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=9)]
         public string Cardholder {
             get {
-                return null;
+                return this.CardholderField;
             }
             set {
+                this.CardholderField = value;
+                this.RaisePropertyChanged("Cardholder");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=10)]
         public string LogoLocation {
             get {
-                return null;
+                return this.LogoLocationField;
             }
             set {
+                this.LogoLocationField = value;
+                this.RaisePropertyChanged("LogoLocation");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=11)]
         public string RedirectLocation {
             get {
-                return null;
+                return this.RedirectLocationField;
             }
             set {
+                this.RedirectLocationField = value;
+                this.RaisePropertyChanged("RedirectLocation");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=12)]
         public string TransactionId {
             get {
-                return null;
+                return this.TransactionIdField;
             }
             set {
+                this.TransactionIdField = value;
+                this.RaisePropertyChanged("TransactionId");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=13)]
         public bool ForceDuplicate {
             get {
-                return true;
+                return this.ForceDuplicateField;
             }
             set {
+                this.ForceDuplicateField = value;
+                this.RaisePropertyChanged("ForceDuplicate");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=14)]
         public string CustomerCode {
             get {
-                return null;
+                return this.CustomerCodeField;
             }
             set {
+                this.CustomerCodeField = value;
+                this.RaisePropertyChanged("CustomerCode");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=15)]
         public string PoNumber {
             get {
-                return null;
+                return this.PoNumberField;
             }
             set {
+                this.PoNumberField = value;
+                this.RaisePropertyChanged("PoNumber");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=16)]
         public decimal TaxAmount {
             get {
-                return default(decimal);
+                return this.TaxAmountField;
             }
             set {
+                this.TaxAmountField = value;
+                this.RaisePropertyChanged("TaxAmount");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=17)]
         public DisplayColors DisplayColors {
             get {
-                return null;
+                return this.DisplayColorsField;
             }
             set {
+                this.DisplayColorsField = value;
+                this.RaisePropertyChanged("DisplayColors");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=18)]
         public DisplayOptions DisplayOptions {
             get {
-                return null;
+                return this.DisplayOptionsField;
             }
             set {
+                this.DisplayOptionsField = value;
+                this.RaisePropertyChanged("DisplayOptions");
             }
         }
 
@@ -289,9 +328,11 @@ namespace VellaNia.Activities.Support.TransportService {
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=20)]
         public string AuthorizationCode {
             get {
-                return null;
+                return this.AuthorizationCodeField;
             }
             set {
+                this.AuthorizationCodeField = value;
+                this.RaisePropertyChanged("AuthorizationCode");
             }
         }
 
@@ -322,34 +363,42 @@ namespace VellaNia.Activities.Support.TransportService {
         [System.Runtime.Serialization.DataMemberAttribute(Order=23)]
         public System.Nullable<bool> EnablePartialAuthorization {
             get {
-                return null;
+                return this.EnablePartialAuthorizationField;
             }
             set {
+                this.EnablePartialAuthorizationField = value;
+                this.RaisePropertyChanged("EnablePartialAuthorization");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=24)]
         public LoyaltyAmountDetails LoyaltyAmountDetails {
             get {
-                return null;
+                return this.LoyaltyAmountDetailsField;
             }
             set {
+                this.LoyaltyAmountDetailsField = value;
+                this.RaisePropertyChanged("LoyaltyAmountDetails");
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=25)]
         public TipDetails TipDetails {
             get {
-                return null;
+                return this.TipDetailsField;
             }
             set {
+                this.TipDetailsField = value;
+                this.RaisePropertyChanged("TipDetails");
             }
         }
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
+                this.propertyChangedHandler += value;
             }
             remove {
+                this.propertyChangedHandler -= value;
             }
         }
 
