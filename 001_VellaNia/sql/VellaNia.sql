@@ -23,6 +23,7 @@ CREATE TABLE VellaNia.VellaNiaPayment (
     OfflineRecordNumber nvarchar(50) NULL,
     AccountExpiration datetime NULL,
     StoreForwardTransactionDate datetime NULL,
+    TransactionDate datetime NULL,
     RequestedAmount money NULL,
     AuthorizedAmount money NULL,
     OfflineAuthorizedAmount money NULL,
@@ -37,19 +38,36 @@ CREATE PROCEDURE VellaNia.sp_VellaNiaPayment_Insert
     @RequestedAmount money = NULL, @AuthorizedAmount money = NULL, @OfflineAuthorizedAmount money = NULL,
     @AuthorizationCode nvarchar(50) = NULL, @RecordNumber nvarchar(50) = NULL, @MerchantTransactionId nvarchar(50) = NULL,
     @VellaNiaVersion int = NULL, @Tip money = NULL, @OfflineRecordNumber nvarchar(50) = NULL,
-    @ReconciledIndicator int = NULL, @StoreForwardTransactionDate datetime = NULL, @RegisterId int = NULL
+    @ReconciledIndicator int = NULL, @StoreForwardTransactionDate datetime = NULL, @RegisterId int = NULL,
+    @TransactionDate datetime = NULL
 AS
 BEGIN
+    -- A payment that has an id is updated; one without is inserted. The id is returned.
     SET NOCOUNT ON;
+    UPDATE VellaNia.VellaNiaPayment SET ParentVellaNiaPaymentId = @ParentVellaNiaPaymentId,
+        OriginalTransactionNumber = @OriginalTransactionNumber, CashierId = @CashierId, CardOnFileId = @CardOnFileId,
+        RequestType = @RequestType, PaymentProcessorType = @PaymentProcessorType, CardType = @CardType,
+        AccountNumber = @AccountNumber, AccountLastFour = @AccountLastFour, AccountExpiration = @AccountExpiration,
+        TransactionType = @TransactionType, InvoiceNumber = @InvoiceNumber, RequestedAmount = @RequestedAmount,
+        AuthorizedAmount = @AuthorizedAmount, OfflineAuthorizedAmount = @OfflineAuthorizedAmount,
+        AuthorizationCode = @AuthorizationCode, RecordNumber = @RecordNumber, MerchantTransactionId = @MerchantTransactionId,
+        VellaNiaVersion = @VellaNiaVersion, Tip = @Tip, OfflineRecordNumber = @OfflineRecordNumber,
+        ReconciledIndicator = @ReconciledIndicator, StoreForwardTransactionDate = @StoreForwardTransactionDate,
+        RegisterId = @RegisterId, TransactionDate = @TransactionDate
+    WHERE VellaNiaPaymentId = @VellaNiaPaymentId;
     INSERT INTO VellaNia.VellaNiaPayment (ParentVellaNiaPaymentId, OriginalTransactionNumber, CashierId, CardOnFileId,
         RequestType, PaymentProcessorType, CardType, AccountNumber, AccountLastFour, AccountExpiration, TransactionType,
         InvoiceNumber, RequestedAmount, AuthorizedAmount, OfflineAuthorizedAmount, AuthorizationCode, RecordNumber,
-        MerchantTransactionId, VellaNiaVersion, Tip, OfflineRecordNumber, ReconciledIndicator, StoreForwardTransactionDate, RegisterId)
-    VALUES (@ParentVellaNiaPaymentId, @OriginalTransactionNumber, @CashierId, @CardOnFileId,
+        MerchantTransactionId, VellaNiaVersion, Tip, OfflineRecordNumber, ReconciledIndicator, StoreForwardTransactionDate,
+        RegisterId, TransactionDate)
+    SELECT @ParentVellaNiaPaymentId, @OriginalTransactionNumber, @CashierId, @CardOnFileId,
         @RequestType, @PaymentProcessorType, @CardType, @AccountNumber, @AccountLastFour, @AccountExpiration, @TransactionType,
         @InvoiceNumber, @RequestedAmount, @AuthorizedAmount, @OfflineAuthorizedAmount, @AuthorizationCode, @RecordNumber,
-        @MerchantTransactionId, @VellaNiaVersion, @Tip, @OfflineRecordNumber, @ReconciledIndicator, @StoreForwardTransactionDate, @RegisterId);
-    SELECT CAST(SCOPE_IDENTITY() AS int) AS VellaNiaPaymentId;
+        @MerchantTransactionId, @VellaNiaVersion, @Tip, @OfflineRecordNumber, @ReconciledIndicator, @StoreForwardTransactionDate,
+        @RegisterId, @TransactionDate
+    WHERE NOT EXISTS (SELECT 1 FROM VellaNia.VellaNiaPayment WHERE VellaNiaPaymentId = @VellaNiaPaymentId);
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM VellaNia.VellaNiaPayment WHERE VellaNiaPaymentId = @VellaNiaPaymentId)
+        THEN @VellaNiaPaymentId ELSE SCOPE_IDENTITY() END AS int) AS VellaNiaPaymentId;
 END
 GO
 CREATE TABLE VellaNiaPaymentAdjustment (

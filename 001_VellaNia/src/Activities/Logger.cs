@@ -17,8 +17,8 @@ namespace VellaNia.Activities
 
         private static void Log(bool force, string message)
         {
-            // Unforced messages are dropped without a trace. Only ForceLog writes to the file.
-            if (force)
+            // Unforced messages are written only while the ApplicationLoggingEnabled setting is on.
+            if (force || VellaNia.Configuration.VellaNiaConfiguration.Instance.ApplicationLoggingEnabled)
             {
                 var t = DateTime.Now.ToLongTimeString();
                 var filePath = string.Format("{0}/InfoLogs.txt", RetailHero.Persistance.Support.FileSystemManager.LogDirPath);

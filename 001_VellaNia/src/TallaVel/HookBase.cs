@@ -10,7 +10,10 @@ namespace TallaVel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected bool InvokeHookActivity(IHookActivity hookActivity)
         {
-            return true;
+            return new VellaNia.Activities.Hooks.CaptureExceptionActivity
+            {
+                Activity = new VellaNia.Activities.Hooks.HookActivity { Activity = hookActivity }
+            }.Execute();
         }
     }
 }

@@ -13,6 +13,16 @@ using RetailHero.POS.Core.Shared.MetaData;
 using System.Data.SqlClient;
 using TorvoLor.TrackSoftwareService;
 using TORLERA.Payments.Configuration;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Lorberio_VellaNia.Common.Utilities;
+using VellaNia.Activities.DataInteraction;
+using VellaNia.Activities.Hooks;
+using VellaNia.Activities.Hooks.Helpers;
+using VellaNia.Activities.Support.Enums.DeviceInteraction;
+using VellaNia.Configuration;
+using VellaNia.Data.RMS.Repositories;
 
 namespace TallaVel
 {
@@ -29,32 +39,53 @@ namespace TallaVel
     /// </summary>
     private ServiceProvider serviceProvider = new ServiceProvider();
 
+    private readonly VellaNiaPaymentRepository paymentRepository = new VellaNiaPaymentRepository();
+    private readonly TenderEntryRepository tenderEntryRepository = new TenderEntryRepository();
+    private bool handlersAttached;
     private void OnLoaded(object sender, EventArgs e)
     {
+      TransactionViewModel = serviceProvider.GetService<ITransactionViewModel>();
+      LayoutView = serviceProvider.GetService<ILayoutView>();
+      ApplicationContext.Context.MainRegisterID = (short)Session.POSId;
+      VellaNiaConfiguration.Instance.StoreRepository = new StoreRepository();
+      VellaNiaConfiguration.Instance.RegisterRepository = new RegisterRepository();
+      VellaNiaConfiguration.Instance.VellaNiaConfigurationRepository = new VellaNiaConfigurationRepository();
+      RefreshTransaction();
+      AttachHandlers();
     }
 
     private void OnTransactionChanged(EventArgs e)
     {
+      RefreshTransaction();
+      UpdateLayout();
     }
 
     private void OnItemAdded(ITransactionItem item, EventArgs e)
     {
+      InvokeHookActivity(new AddItemActivity { Transaction = Transaction, Item = item, DisplayAction = LineDisplayAction.AddItem });
     }
 
     private void OnItemChanged(ITransactionItem item, EventArgs e)
     {
+      InvokeHookActivity(new AddItemActivity { Transaction = Transaction, Item = item, DisplayAction = LineDisplayAction.ChangeItem });
     }
 
     private void OnItemRemoved(ITransactionItem item, EventArgs e)
     {
+      InvokeHookActivity(new AddItemActivity { Transaction = Transaction, Item = item, DisplayAction = LineDisplayAction.DeleteItem });
     }
 
     private void OnTransactionClosing(object sender, CancelEventArgs e)
     {
+      RefreshTransaction();
+      InvokeHookActivity(new TenderCompletedActivity { Transaction = Transaction });
+      new UpdateVellaNiaPaymentTransactionNumberActivity { Transaction = Transaction, VIPayPaymentRepository = paymentRepository }.Execute();
+      ResetState();
     }
 
     private void OnTransactionStarted(int transactionNumber, TransactionType transactionType)
     {
+      HandleTransaction(transactionNumber);
     }
 
     /// <summary>
@@ -63,34 +94,78 @@ namespace TallaVel
     /// </summary>
     private void AttachHandlers()
     {
+      if (handlersAttached || TransactionViewModel == null)
+        return;
+      TransactionViewModel.TransactionStarted += OnTransactionStarted;
+      TransactionViewModel.TransactionChanged += OnTransactionChanged;
+      TransactionViewModel.TransactionClosing += OnTransactionClosing;
+      TransactionViewModel.ItemAdded += OnItemAdded;
+      TransactionViewModel.ItemChanged += OnItemChanged;
+      TransactionViewModel.ItemRemoved += OnItemRemoved;
+      TransactionViewModel.TenderAdded += OnTenderAdded;
+      TransactionViewModel.TenderChanged += OnTenderChanged;
+      TransactionViewModel.TenderClosing += OnTenderClosing;
+      handlersAttached = true;
     }
 
     private void DetachHandlers()
     {
+      if (!handlersAttached)
+        return;
+      TransactionViewModel.TransactionStarted -= OnTransactionStarted;
+      TransactionViewModel.TransactionChanged -= OnTransactionChanged;
+      TransactionViewModel.TransactionClosing -= OnTransactionClosing;
+      TransactionViewModel.ItemAdded -= OnItemAdded;
+      TransactionViewModel.ItemChanged -= OnItemChanged;
+      TransactionViewModel.ItemRemoved -= OnItemRemoved;
+      TransactionViewModel.TenderAdded -= OnTenderAdded;
+      TransactionViewModel.TenderChanged -= OnTenderChanged;
+      TransactionViewModel.TenderClosing -= OnTenderClosing;
+      handlersAttached = false;
     }
 
+    /// <summary>
+    /// Tendering: entries of zero leave, previous totals reset by the tender's group, and the
+    /// tenders that are blocked are taken off.
+    /// </summary>
     private void OnTenderChanged(EventArgs e)
     {
+      RefreshTransaction();
+      if (Transaction == null || Transaction.TenderEntries.Count == 0)
+        return;
+      InvokeHookActivity(new TenderBeginActivity { Transaction = Transaction, TenderEntryRepository = tenderEntryRepository });
+      LinkedList<ITenderEntry> allowed = new FilterBlockedTendersActivity { Transaction = Transaction, TenderEntryCollection = new ObservableCollection<ITenderEntry>(Transaction.TenderEntries) }.Execute();
+      Transaction.RemoveTenderEntry(entry => !allowed.Contains(entry));
+      UpdateLayout();
     }
 
     private void RefreshTransaction()
     {
+      if (TransactionViewModel != null)
+        Transaction = TransactionViewModel.Transaction;
     }
 
     private void HandleTransaction(int transactionNumber)
     {
+      RefreshTransaction();
+      InvokeHookActivity(new InitializeTransactionActivity { Transaction = Transaction, VellaNiaPaymentRepository = paymentRepository });
     }
 
     private void UpdateLayout()
     {
+      if (LayoutView != null)
+        LayoutView.Refresh();
     }
 
     private void ResetState()
     {
+      Transaction = null;
     }
 
     private void OnTenderAdded(ITenderEntry tenderEntry, EventArgs e)
     {
+      RefreshTransaction();
+      InvokeHookActivity(new TenderBeforeActivity { Transaction = Transaction, TenderEntry = tenderEntry, TenderEntryRepository = tenderEntryRepository });
     }
 
     /// <summary>
@@ -98,18 +173,36 @@ namespace TallaVel
     /// </summary>
     private void ProcessPayment()
     {
+      InvokeHookActivity(new TenderEndActivity
+      {
+        Transaction = Transaction,
+        TenderEntry = Transaction.TenderEntries.LastOrDefault(),
+        TenderEntryCollection = new LinkedList<ITenderEntry>(Transaction.TenderEntries)
+      });
     }
 
     private void CancelPayment()
     {
+      InvokeHookActivity(new TenderCancelActivity { Transaction = Transaction });
     }
 
+    /// <summary>
+    /// The host closes the tender screen: a cancelled tender is cancelled, else it ends.
+    /// </summary>
     private void OnTenderClosing(object sender, CancelEventArgs e)
     {
+      RefreshTransaction();
+      if (Transaction == null || Transaction.TenderEntries.Count == 0)
+        return;
+      if (e.Cancel)
+        CancelPayment();
+      else
+        ProcessPayment();
     }
 
     private void OnWindowClosing(object sender, CancelEventArgs e)
     {
+      DetachHandlers();
     }
 
     /// <summary>
@@ -128,6 +221,12 @@ namespace TallaVel
     /// </summary>
     public TorvoLorController()
     {
+      MainWindow = serviceProvider.GetService<IPOSMainWindow>();
+      if (MainWindow != null)
+      {
+        MainWindow.Loaded += OnLoaded;
+        MainWindow.Closing += OnWindowClosing;
+      }
     }
   }
 }

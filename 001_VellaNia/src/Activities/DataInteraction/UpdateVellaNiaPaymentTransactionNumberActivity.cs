@@ -39,7 +39,7 @@ namespace VellaNia.Activities.DataInteraction
             // quietly.
             if (paymentEntity!=null)
             {
-                paymentEntity.TransactionNumber = Transaction.Id;
+                paymentEntity.TransactionNumber = Transaction.Number;
                 this.VIPayPaymentRepository.SaveMany(new[] { paymentEntity });
             }
         }

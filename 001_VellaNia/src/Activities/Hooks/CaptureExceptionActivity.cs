@@ -14,11 +14,19 @@ namespace VellaNia.Activities.Hooks
         public IHookContainerActivity Activity { get; set; }
 
         /// <summary>
-        /// Returns true without running Activity, so a null Activity is accepted.
+        /// Runs Activity; what it throws is logged and reported as failure.
         /// </summary>
         public bool Execute()
         {
-            return true;
+            try
+            {
+                return Activity.Execute();
+            }
+            catch (System.Exception ex)
+            {
+                Logger.ForceLog(ex.ToString());
+                return false;
+            }
         }
     }
 

@@ -12,8 +12,7 @@ namespace VellaNia.Activities.Hooks
         /// <inheritdoc/>
         public bool Execute()
         {
-            // Reports success without running Activity, so a null Activity causes no error here.
-            return true;
+            return Activity.Execute();
         }
 
         /// <inheritdoc />

@@ -118,17 +118,17 @@ namespace VellaNia.Activities.Hooks
 
         private string Identify()
         {
-            throw new NotImplementedException();
+            return Transaction.Id.ToString();
         }
 
         private int GetTransactionNumber()
         {
-            throw new NotImplementedException();
+            return Transaction.Number;
         }
 
         private string[] GetBodySection()
         {
-            throw new NotImplementedException();
+            return new[] { "Transaction " + Transaction.Number, DateTime.Now.ToString("g"), string.Empty };
         }
 
         private SignatureWriterResult GetPosSignatureWriterResult()

@@ -3,23 +3,29 @@ using System;
 namespace VellaNia.Activities.Support
 {
     /// <summary>
-    /// The host's settings by key, such as "PAY.CardProcessing" and "Generic.TimerThreadId".
+    /// The host's settings by key, such as "PAY.CardProcessing" and "Generic.TimerThreadId": the
+    /// application settings of the host program; a missing or unreadable one is false or 0.
     /// </summary>
     public static class ConfigurationManager
     {
         public static bool GetBool(string key)
         {
-            throw new NotImplementedException();
+            bool value;
+            return bool.TryParse(System.Configuration.ConfigurationManager.AppSettings[key], out value) && value;
         }
 
         public static int GetInt(string key)
         {
-            throw new NotImplementedException();
+            int value;
+            return int.TryParse(System.Configuration.ConfigurationManager.AppSettings[key], out value) ? value : 0;
         }
 
+        /// <summary>
+        /// Whether signatures are captured ("PAY.SignatureCapture").
+        /// </summary>
         public static bool IsSignatureEnabled
         {
-            get { throw new NotImplementedException(); }
+            get { return GetBool("PAY.SignatureCapture"); }
         }
     }
 }

@@ -80,9 +80,8 @@ namespace VellaNia.Activities.Support
     /// <summary>
     /// Runs a hook, or the hook it wraps; false when the hook failed.
     /// </summary>
-    public interface IHookContainerActivity
+    public interface IHookContainerActivity : IResultActivity<bool>
     {
-        bool Execute();
     }
 
     public interface IEftResultActivity : IResultActivity<DTO.Eft.EftResult>

@@ -9,10 +9,13 @@ namespace VellaNia.Activities.Support
     /// </summary>
     public static class RmhPairingManager
     {
-        public static GatewayPairing Gateway
+        /// <summary>
+        /// The pairing in force: no loyalty restrictions unless they are set.
+        /// </summary>
+        public static GatewayPairing Gateway { get; set; } = new GatewayPairing
         {
-            get { throw new NotImplementedException(); }
-        }
+            LoyaltyOptions = new LoyaltyOptions { MapTenders = new Dictionary<string, string>(), NotRestrictedTenders = new LinkedList<Tender>() }
+        };
     }
 
     public class GatewayPairing

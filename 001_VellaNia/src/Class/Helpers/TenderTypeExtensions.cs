@@ -10,7 +10,15 @@ namespace VellaNia.Class.Helpers
         /// </summary>
         public static string GetSupportedRMSType(this TenderType tenderType)
         {
-            throw new NotImplementedException();
+            switch (tenderType)
+            {
+                case TenderType.Credit: return "Credit Card";
+                case TenderType.Debit: return "Debit Card";
+                case TenderType.Gift: return "Gift Card";
+                case TenderType.Ebt: return "EBT";
+                case TenderType.Account: return "Store Account";
+                default: return tenderType.ToString();
+            }
         }
     }
 }

@@ -22,6 +22,7 @@ namespace VellaNia.Data.RMS.Models
             // other fields use fully qualified names, so the select list must expose both forms.
             Reconciled = (int)record.GetInt32OrDBNull("ReconciledIndicator");
             StoreForwardTransactionDate = (DateTime?)record.GetDateTimeOrDBNull("StoreForwardTransactionDate");
+            XDatetime = (DateTime?)record.GetDateTimeOrDBNull("TransactionDate");
             // The GetSqlInt32 values are cast to int, so a NULL in these columns would fail the
             // cast. These columns must be non-null.
             Id = (int)record.GetSqlInt32("RhPOS.VellaNia.VellaNiaPayment.VellaNiaPaymentId");
@@ -83,6 +84,7 @@ namespace VellaNia.Data.RMS.Models
             record["OfflineRecordNumber"] = OfflineRecordNumber;
             record["ReconciledIndicator"] = Reconciled;
             record["StoreForwardTransactionDate"] = StoreForwardTransactionDate;
+            record["TransactionDate"] = XDatetime;
             record["RegisterId"] = RegisterId;
         }
 
@@ -138,10 +140,14 @@ namespace VellaNia.Data.RMS.Models
         public int RegisterId { get; set; }
 
         /// <summary>
-        /// Not columns: the record's time, the EBT and card kinds the transaction header names, the
-        /// tender entry the payment belongs to.
+        /// When the record was made (column TransactionDate).
         /// </summary>
         public DateTime? XDatetime { get; set; }
+
+        /// <summary>
+        /// Not columns: the EBT and card kinds the transaction header names, the tender entry the
+        /// payment belongs to.
+        /// </summary>
         public string XEbtType { get; set; }
         public string XCardType { get; set; }
         public int TenderEntryId { get; set; }
@@ -183,6 +189,7 @@ namespace VellaNia.Data.RMS.Models
                 parameters.AddWithValue("@ReconciledIndicator", Reconciled);
                 parameters.AddWithValue("@StoreForwardTransactionDate", StoreForwardTransactionDate);
                 parameters.AddWithValue("@RegisterId", RegisterId);
+                parameters.AddWithValue("@TransactionDate", XDatetime);
             };
             // Save always calls the insert procedure, so calling it on an entity that already has
             // an Id still goes to the insert procedure.

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using RetailHero.POS.Core.Shared.Enumerations;
+using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Models;
+using HostTenderType = RetailHero.POS.Core.Shared.Enumerations.TenderType;
+using TenderType = VellaNia.Data.Enums.TenderType;
 
 namespace VellaNia.Data.RMS.Repositories
 {
@@ -103,9 +107,50 @@ namespace VellaNia.Data.RMS.Repositories
             return new TenderEntryEntity().GetOne(null, where, null, SetParameterValue);
         }
 
+        /// <summary>
+        /// The tender entry with its tender's kind and group, or null.
+        /// </summary>
         public TenderEntryEntity GetById(int id)
         {
-            throw new NotImplementedException();
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@Id", id);
+            };
+            TenderEntryEntity entry = new TenderEntryEntity().GetOne(null, "ID = @Id", null, SetParameterValue);
+            if (entry == null)
+            {
+                return null;
+            }
+
+            TenderEntity tender = new TenderEntity().GetOne(null, "ID = @TenderId", null, parameters => parameters.AddWithValue("@TenderId", entry.TenderId));
+            switch (tender == null ? TenderType.Other : tender.AdditionalDetailType)
+            {
+                case TenderType.Credit:
+                    entry.TenderType = HostTenderType.Credit;
+                    entry.TenderGroupType = TenderGroupType.Credit;
+                    break;
+                case TenderType.Debit:
+                    entry.TenderType = HostTenderType.Debit;
+                    entry.TenderGroupType = TenderGroupType.Credit;
+                    break;
+                case TenderType.GiftCard:
+                    entry.TenderType = HostTenderType.Gift;
+                    entry.TenderGroupType = TenderGroupType.Other;
+                    break;
+                case TenderType.StoreAccount:
+                    entry.TenderType = HostTenderType.Account;
+                    entry.TenderGroupType = TenderGroupType.BalanceOfDue;
+                    break;
+                case TenderType.FoodStamp:
+                    entry.TenderType = HostTenderType.Ebt;
+                    entry.TenderGroupType = TenderGroupType.Other;
+                    break;
+                default:
+                    entry.TenderType = HostTenderType.Cash;
+                    entry.TenderGroupType = TenderGroupType.Other;
+                    break;
+            }
+            return entry;
         }
 
         public void BeginTransaction()

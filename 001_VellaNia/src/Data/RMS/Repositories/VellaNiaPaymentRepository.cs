@@ -47,14 +47,30 @@ namespace VellaNia.Data.RMS.Repositories
             return new VellaNiaPaymentEntity().GetOne(null, where, null, SetParameterValue);
         }
 
+        /// <summary>
+        /// The payment record of the host's transaction, or null.
+        /// </summary>
         public VellaNiaPaymentEntity GetByTransactionId(int transactionId)
         {
-            throw new NotImplementedException();
+            string where = "OriginalTransactionNumber = @TransactionId";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionId", transactionId);
+            };
+
+            return new VellaNiaPaymentEntity().GetOne(null, where, null, SetParameterValue);
         }
 
+        /// <summary>
+        /// Writes a new payment record, stamped with the time it was made.
+        /// </summary>
         public void Create(VellaNiaPaymentEntity vellaNiaPaymentEntity)
         {
-            throw new NotImplementedException();
+            if (vellaNiaPaymentEntity.XDatetime == null)
+            {
+                vellaNiaPaymentEntity.XDatetime = DateTime.Now;
+            }
+            vellaNiaPaymentEntity.Save();
         }
 
         public IEnumerable<VellaNiaPaymentEntity> FetchPaymentInfoByTransaction(ITransaction transaction)

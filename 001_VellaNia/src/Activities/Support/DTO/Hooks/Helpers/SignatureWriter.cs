@@ -80,12 +80,12 @@ namespace VellaNia.Activities.Support.DTO.Hooks.Helpers
     {
         public static void EndProcess()
         {
-            throw new NotImplementedException();
+            Logger.Log("Signature capture ended");
         }
 
         public static void EndSale(int timerThreadId)
         {
-            throw new NotImplementedException();
+            Logger.Log("Signature capture of the sale ended on timer thread " + timerThreadId);
         }
     }
 }

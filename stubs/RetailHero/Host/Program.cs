@@ -1,0 +1,208 @@
+// Stand-in for the POS host (not the real one): loads the extensions in its folder through MEF as
+// the host does, gives them its objects through the ServiceProvider and plays a sale from typed
+// commands or a script file, printing what the extension did.
+// Start: mono RetailHeroHost.exe [--program BelraLio] [script.txt]
+using System;
+using System.ComponentModel.Composition.Hosting;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using RetailHero.POS.Core.Shared.Contracts.Extensions;
+using RetailHero.POS.Core.Shared.Contracts.Models;
+using RetailHero.POS.Core.Shared.Contracts.ViewModels;
+using RetailHero.POS.Core.Shared.Contracts.Views;
+using RetailHero.POS.Core.Shared.Enumerations;
+using RetailHero.POS.Core.Shared.Services;
+using TORLERA.Payments.Configuration;
+
+namespace RetailHero.Host
+{
+    public class PosHost
+    {
+        public readonly HostTransactionViewModel ViewModel = new HostTransactionViewModel();
+        public readonly HostMainWindow MainWindow = new HostMainWindow();
+        public readonly HostLayoutView LayoutView = new HostLayoutView();
+        public ICustomExtension[] Extensions;
+        public HostTransaction Transaction;
+        private readonly TextWriter output;
+
+        public PosHost(TextWriter output)
+        {
+            this.output = output;
+        }
+
+        /// <summary>
+        /// Registers the host's objects, creates the extensions of the folder and opens the window.
+        /// </summary>
+        public void Load(string folder)
+        {
+            var services = new ServiceProvider();
+            services.Register<ITransactionViewModel>(ViewModel);
+            services.Register<IPOSMainWindow>(MainWindow);
+            services.Register<ILayoutView>(LayoutView);
+            Session.POSId = 1;
+            // The parts are the exported types of the folder's assemblies that load here: under Mono
+            // the WPF windows and view models do not, so a DirectoryCatalog would refuse them all.
+            var container = new CompositionContainer(new TypeCatalog(Directory.GetFiles(folder, "*.dll").SelectMany(LoadableTypes)
+                .Where(t => t.IsDefined(typeof(System.ComponentModel.Composition.ExportAttribute), false))));
+            Extensions = container.GetExportedValues<ICustomExtension>().ToArray();
+            output.WriteLine("loaded " + string.Join(", ", Extensions.Select(e => e.GetType().FullName)));
+            MainWindow.Load();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Type> LoadableTypes(string file)
+        {
+            try
+            {
+                return System.Reflection.Assembly.LoadFrom(file).GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException ex)
+            {
+                return ex.Types.Where(t => t != null);
+            }
+            catch (BadImageFormatException)
+            {
+                return Enumerable.Empty<Type>();
+            }
+        }
+
+        private static SqlConnection Store()
+        {
+            var connection = new SqlConnection(((SqlConnection)RMSDatabase.Store).ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
+        /// <summary>
+        /// The rows of the query; its values are the parameters @p0, @p1...
+        /// </summary>
+        private static System.Collections.Generic.List<object[]> Query(string sql, params object[] values)
+        {
+            using (SqlConnection connection = Store())
+            using (var command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                var rows = new System.Collections.Generic.List<object[]>();
+                using (SqlDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        var row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        rows.Add(row);
+                    }
+                }
+                return rows;
+            }
+        }
+
+        /// <summary>
+        /// Runs one command; false for quit.
+        /// </summary>
+        public bool Execute(string line)
+        {
+            string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || words[0].StartsWith("#"))
+                return true;
+            output.WriteLine("> " + line);
+            switch (words[0].ToLowerInvariant())
+            {
+                case "start":
+                    int number = (int)Query("INSERT INTO [Transaction] (StoreID, BatchNumber, CashierID, Time) VALUES (1, 1, 1, GETDATE()); SELECT CAST(SCOPE_IDENTITY() AS int)")[0][0];
+                    Transaction = new HostTransaction { Id = number, Number = number, User = new HostUser { Id = 1 }, Type = words.Length > 1 && words[1] == "recall" ? TransactionType.Recall : TransactionType.Sale };
+                    ViewModel.StartTransaction(Transaction);
+                    break;
+                case "item":
+                    var item = new HostItem { LookupCode = words[1], Quantity = words.Length > 2 ? decimal.Parse(words[2]) : 1 };
+                    var found = Query("SELECT Description, Price FROM Item WHERE ItemLookupCode = @p0", item.LookupCode).FirstOrDefault();
+                    if (found == null)
+                    {
+                        output.WriteLine("no item " + item.LookupCode);
+                        return true;
+                    }
+                    item.Description = (string)found[0];
+                    item.Price = (decimal)found[1];
+                    Transaction.Items.Add(item);
+                    ViewModel.AddItem(item);
+                    break;
+                case "change":
+                    var changed = Transaction.Items[int.Parse(words[1]) - 1];
+                    changed.Quantity = decimal.Parse(words[2]);
+                    ViewModel.ChangeItem(changed);
+                    break;
+                case "remove":
+                    var removed = Transaction.Items[int.Parse(words[1]) - 1];
+                    Transaction.Items.Remove(removed);
+                    ViewModel.RemoveItem(removed);
+                    break;
+                case "tender":
+                    var entry = new HostTenderEntry { Amount = decimal.Parse(words[2]), Tender = new HostTender { TenderCode = words[1] } };
+                    var tender = Query("SELECT ID, Description, AdditionalDetailType FROM Tender WHERE Code = @p0", words[1]).FirstOrDefault();
+                    if (tender == null)
+                    {
+                        output.WriteLine("no tender " + words[1]);
+                        return true;
+                    }
+                    entry.TenderTypeID = tender[0].ToString();
+                    entry.Description = (string)tender[1];
+                    int kind = (int)tender[2];
+                    entry.Type = kind == 1 ? TenderType.Credit : kind == 2 ? TenderType.Gift : kind == 4 ? TenderType.Account : kind == 5 ? TenderType.Debit : kind == 6 ? TenderType.Ebt : TenderType.Cash;
+                    entry.Id = (int)Query("INSERT INTO TenderEntry (TransactionNumber, TenderID, Description, Amount) VALUES (@p0, @p1, @p2, @p3); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                        Transaction.Number, int.Parse(entry.TenderTypeID), entry.Description, entry.Amount)[0][0];
+                    Transaction.TenderEntries.Add(entry);
+                    ViewModel.AddTender(entry);
+                    break;
+                case "closetender":
+                    ViewModel.CloseTender(words.Length > 1 && words[1] == "cancel");
+                    break;
+                case "close":
+                    ViewModel.CloseTransaction();
+                    break;
+                case "quit":
+                    MainWindow.Close();
+                    return false;
+                default:
+                    output.WriteLine("commands: start [recall], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, quit");
+                    return true;
+            }
+            Print();
+            return true;
+        }
+
+        private void Print()
+        {
+            if (Transaction == null)
+                return;
+            output.WriteLine("  items: " + string.Join(", ", Transaction.Items.Select(i => i.Description + " x" + i.Quantity + " @" + i.Price)));
+            output.WriteLine("  tender entries: " + string.Join(", ", Transaction.TenderEntries.Select(t => t.Description + " " + t.Amount)));
+            output.WriteLine("  balance: " + Transaction.Balance);
+            foreach (var property in ((HostUserProperties)Transaction.UserProperties).Properties)
+                output.WriteLine("  user property " + property.Key + ": " + Newtonsoft.Json.JsonConvert.SerializeObject(property.Value.Value));
+            foreach (object added in Transaction.Where(o => !(o is ITenderEntry)))
+                output.WriteLine("  added: " + added.GetType().Name + " " + Newtonsoft.Json.JsonConvert.SerializeObject(added));
+            foreach (object[] row in Query("SELECT VellaNiaPaymentId, OriginalTransactionNumber, InvoiceNumber, CashierId, RegisterId, TransactionDate FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", Transaction.Number))
+                output.WriteLine("  VellaNiaPayment: id " + row[0] + ", transaction " + row[1] + ", invoice " + row[2] + ", cashier " + row[3] + ", register " + row[4] + ", time " + row[5]);
+        }
+
+        private static int Main(string[] args)
+        {
+            string script = null;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--program") RMSDatabase.SetProgramName(args[++i]);
+                else script = args[i];
+            }
+            var host = new PosHost(Console.Out);
+            host.Load(AppDomain.CurrentDomain.BaseDirectory);
+            TextReader input = script == null ? Console.In : new StringReader(File.ReadAllText(script));
+            string line;
+            while ((line = input.ReadLine()) != null)
+            {
+                if (!host.Execute(line))
+                    break;
+            }
+            return 0;
+        }
+    }
+}
