@@ -22,9 +22,11 @@ namespace TORLERA.Tests
         }
 
         /// <summary>Starts a stand-in server on a free port, once it listens; Kill it when done.</summary>
-        public static Process StartServer(string exe, string arguments, out int port)
+        public static Process StartServer(string exe, string arguments, out int port) => StartServer(exe, arguments, port = FreePort());
+
+        /// <summary>Starts a stand-in server on the given port, once it listens.</summary>
+        public static Process StartServer(string exe, string arguments, int port)
         {
-            port = FreePort();
             var info = new ProcessStartInfo("mono", "\"" + Output(exe) + "\" --port " + port + " " + arguments)
             {
                 UseShellExecute = false,

@@ -1,8 +1,17 @@
-// Stand-in for the gateway's web services (not the real ones): a small HTTP/SOAP server on
-// 127.0.0.1. So far it answers the activity tracker: each TrackActivity is appended to the
-// activities file and printed, and the answer says whether it was kept.
-// Start: mono Gateway.exe [--port 18085] [--activities activities.txt]
+// Stand-in for the gateway's web services and the payment terminal (not the real ones): a small
+// HTTP/SOAP server on 127.0.0.1 that keeps what it is sent and answers from it.
+// - activity tracker: each TrackActivity is appended to the activities file and printed;
+// - transport service: CreateTransaction stages a sale under a new transport key;
+// - terminal (GET /v2/pos?TransportKey=...): the customer's card (--card, with its limit --limit)
+//   pays the staged sale: approved up to what is left of the limit, declined above it;
+//   Action=Cancel cancels the open sale; --lose-answers drops each answer after taking the card;
+// - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
+// - credit service: Void voids a kept sale by its token, and gives its amount back to the limit.
+// Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
+//        [--limit 100] [--lose-answers]
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -14,15 +23,32 @@ namespace GatewayStandIn
     internal static class Program
     {
         private static readonly string[] ActivityFields = { "company", "productName", "registerName", "productVersion", "storeName", "actionType", "processorId" };
+        private static readonly XNamespace Reporting = "http://schemas.merchantwarehouse.com/genius/10/Reporting";
+        private static readonly XNamespace CreditTypes = "http://schemas.merchantwarehouse.com/merchantware/40/Credit";
+
+        /// <summary>A staged sale and what became of it.</summary>
+        private class Sale
+        {
+            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Status = "OPEN";
+            public decimal Amount, Approved;
+        }
+
+        private static readonly List<Sale> Sales = new List<Sale>();
+        private static string card = "4111111111111111";
+        private static decimal limit = 100m;
+        private static bool loseAnswers;
 
         private static void Main(string[] args)
         {
             int port = 18085;
             string activities = "activities.txt";
-            for (int i = 0; i + 1 < args.Length; i += 2)
+            for (int i = 0; i < args.Length; i++)
             {
-                if (args[i] == "--port") port = int.Parse(args[i + 1]);
-                else if (args[i] == "--activities") activities = args[i + 1];
+                if (args[i] == "--port") port = int.Parse(args[++i]);
+                else if (args[i] == "--activities") activities = args[++i];
+                else if (args[i] == "--card") card = args[++i];
+                else if (args[i] == "--limit") limit = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
+                else if (args[i] == "--lose-answers") loseAnswers = true;
             }
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -33,11 +59,34 @@ namespace GatewayStandIn
                 HttpListenerContext context = listener.GetContext();
                 try
                 {
+                    if (context.Request.HttpMethod == "GET")
+                    {
+                        Terminal(context);
+                        continue;
+                    }
                     XDocument request = XDocument.Load(context.Request.InputStream);
                     XElement operation = request.Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
-                    if (operation.Name.LocalName != "TrackActivity")
-                        throw new InvalidOperationException("Unknown operation " + operation.Name.LocalName);
-                    Answer(context, operation.Name, "TrackActivityResult", TrackActivity(operation, activities) ? "true" : "false");
+                    Func<string, string> value = name => (string)operation.Descendants().FirstOrDefault(e => e.Name.LocalName == name);
+                    switch (operation.Name.LocalName)
+                    {
+                        case "TrackActivity":
+                            Answer(context, operation.Name, "TrackActivityResult", TrackActivity(operation, activities) ? "true" : "false");
+                            break;
+                        case "CreateTransaction":
+                            Answer(context, operation.Name, "CreateTransactionResult", CreateTransaction(value, operation.Name.Namespace));
+                            break;
+                        case "DetailsByTransportKey":
+                            Answer(context, operation.Name, "DetailsByTransportKeyResult", Details(Sales.FirstOrDefault(s => s.TransportKey == value("TransportKey"))));
+                            break;
+                        case "DetailsByTransactionId":
+                            Answer(context, operation.Name, "DetailsByTransactionIdResult", Details(Sales.FirstOrDefault(s => s.TransactionId == value("merchantTransactionId"))));
+                            break;
+                        case "Void":
+                            Answer(context, operation.Name, "VoidResult", Void(value("token")));
+                            break;
+                        default:
+                            throw new InvalidOperationException("Unknown operation " + operation.Name.LocalName);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -61,7 +110,141 @@ namespace GatewayStandIn
             return true;
         }
 
-        private static void Answer(HttpListenerContext context, XName operation, string resultName, string result)
+        /// <summary>
+        /// Stages the sale under a new transport key; a request without merchant or amount gets a
+        /// message and no key.
+        /// </summary>
+        private static object[] CreateTransaction(Func<string, string> value, XNamespace ns)
+        {
+            decimal amount;
+            if (string.IsNullOrEmpty(value("merchantName")) || !decimal.TryParse(value("Amount"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || amount <= 0)
+                return new object[] { new XElement(ns + "Messages", new XElement(ns + "string", "merchant and a positive amount are required")) };
+            var sale = new Sale { TransportKey = Guid.NewGuid().ToString("N"), Amount = amount, OrderNumber = value("OrderNumber"), TransactionId = value("TransactionId") };
+            Sales.Add(sale);
+            Console.WriteLine("transport: staged " + value("TransactionType") + " " + amount.ToString(CultureInfo.InvariantCulture) + " order " + sale.OrderNumber + " transaction " + sale.TransactionId + " -> key " + sale.TransportKey);
+            return new object[] { new XElement(ns + "TransportKey", sale.TransportKey), new XElement(ns + "ValidationKey", sale.TransportKey.Substring(0, 8)) };
+        }
+
+        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED").Sum(s => s.Approved);
+
+        private static string CardType => card.StartsWith("4") ? "VISA" : card.StartsWith("5") ? "MASTERCARD" : card.StartsWith("3") ? "AMEX" : card.StartsWith("6") ? "DISCOVER" : "UNKNOWN";
+
+        private static string MaskedCard => new string('*', card.Length - 4) + card.Substring(card.Length - 4);
+
+        /// <summary>
+        /// The terminal: takes the card for a staged sale, or cancels the open one.
+        /// </summary>
+        private static void Terminal(HttpListenerContext context)
+        {
+            string key = context.Request.QueryString["TransportKey"];
+            if (context.Request.QueryString["Action"] == "Cancel")
+            {
+                foreach (var open in Sales.Where(s => s.Status == "OPEN"))
+                    open.Status = "POSCANCELLED";
+                Console.WriteLine("terminal: cancelled");
+                Reply(context, new XElement("StatusResult", new XElement("Status", "Cancelled")));
+                return;
+            }
+            var sale = Sales.FirstOrDefault(s => s.TransportKey == key);
+            if (sale == null || sale.Status != "OPEN")
+            {
+                Reply(context, new XElement("TransactionResult", new XElement("Status", "FAILED"), new XElement("ErrorMessage", "no open transaction for this transport key")));
+                return;
+            }
+            if (sale.Amount <= LeftOnCard)
+            {
+                sale.Status = "APPROVED";
+                sale.Approved = sale.Amount;
+                sale.Token = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                sale.AuthorizationCode = "A" + (Sales.IndexOf(sale) + 1).ToString("00000");
+            }
+            else
+            {
+                sale.Status = "DECLINED";
+            }
+            Console.WriteLine("terminal: card " + MaskedCard + " " + sale.Status + " " + sale.Amount.ToString(CultureInfo.InvariantCulture) + " (left on card " + LeftOnCard.ToString(CultureInfo.InvariantCulture) + ")");
+            if (loseAnswers)
+            {
+                Console.WriteLine("terminal: answer lost");
+                context.Response.StatusCode = 504;
+                context.Response.Close();
+                return;
+            }
+            Reply(context, new XElement("TransactionResult",
+                new XElement("Status", sale.Status),
+                new XElement("AmountApproved", sale.Approved.ToString(CultureInfo.InvariantCulture)),
+                new XElement("AuthorizationCode", sale.AuthorizationCode),
+                new XElement("Cardholder", "CARD HOLDER"),
+                new XElement("AccountNumber", MaskedCard),
+                new XElement("PaymentType", CardType),
+                new XElement("EntryMode", "SWIPE"),
+                new XElement("ErrorMessage", sale.Status == "APPROVED" ? "" : "over the card's limit"),
+                new XElement("Token", sale.Token),
+                new XElement("TransactionDate", DateTime.Now.ToString("s")),
+                new XElement("TransactionType", "SALE"),
+                new XElement("ValidationKey", sale.TransportKey.Substring(0, 8))));
+        }
+
+        /// <summary>
+        /// The reporting service's details of a kept sale.
+        /// </summary>
+        private static object[] Details(Sale sale)
+        {
+            XNamespace r = Reporting;
+            if (sale == null)
+                return new object[] { new XElement(r + "Status", "FAILED"), new XElement(r + "ErrorMessage", "no such transaction") };
+            string status = sale.Status == "APPROVED" ? "APPROVED" : sale.Status == "DECLINED" ? "DECLINED" : sale.Status == "OPEN" ? "UNKNOWN" : "FAILED";
+            Console.WriteLine("reporting: transaction " + sale.TransactionId + " " + sale.Status);
+            return new object[]
+            {
+                new XElement(r + "Status", status),
+                new XElement(r + "TotalAmountApproved", sale.Approved.ToString(CultureInfo.InvariantCulture)),
+                new XElement(r + "RequestedAmount", sale.Amount.ToString(CultureInfo.InvariantCulture)),
+                new XElement(r + "PaymentDetails", new XElement(r + "PaymentDetail",
+                    new XElement(r + "PaymentType", CardType),
+                    new XElement(r + "Status", status),
+                    new XElement(r + "TransactionType", "SALE"),
+                    new XElement(r + "Token", sale.Token),
+                    new XElement(r + "AuthorizationCode", sale.AuthorizationCode),
+                    new XElement(r + "Customer", "CARD HOLDER"),
+                    new XElement(r + "AccountNumber", MaskedCard),
+                    new XElement(r + "EntryMode", "SWIPE")))
+            };
+        }
+
+        /// <summary>
+        /// Voids an approved sale by its token.
+        /// </summary>
+        private static object[] Void(string token)
+        {
+            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED");
+            XNamespace c = CreditTypes;
+            if (sale == null)
+            {
+                Console.WriteLine("credit: void of " + token + " DECLINED");
+                return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "Token", token), new XElement(c + "ErrorMessage", "no approved sale for this token") };
+            }
+            sale.Status = "VOIDED";
+            Console.WriteLine("credit: void of " + token + " (transaction " + sale.TransactionId + ", " + sale.Approved.ToString(CultureInfo.InvariantCulture) + ") APPROVED");
+            return new object[]
+            {
+                new XElement(c + "ApprovalStatus", "APPROVED"),
+                new XElement(c + "Token", token),
+                new XElement(c + "AuthorizationCode", sale.AuthorizationCode),
+                new XElement(c + "Amount", sale.Approved.ToString(CultureInfo.InvariantCulture))
+            };
+        }
+
+        private static void Reply(HttpListenerContext context, XElement answer)
+        {
+            byte[] body = Encoding.UTF8.GetBytes(answer.ToString(SaveOptions.DisableFormatting));
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
+        }
+
+        private static void Answer(HttpListenerContext context, XName operation, string resultName, object result)
         {
             XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
             XName response = operation.Namespace == soap ? operation : operation.Namespace + (operation.LocalName + "Response");

@@ -3,8 +3,17 @@ INSERT INTO Store (Name, StoreCode) VALUES (N'Sample Store', N'S001');
 INSERT INTO Configuration (StoreID, StoreName, StoreState, ProcessorID) VALUES (1, N'Sample Store', N'WA', N'PROC-1001');
 INSERT INTO Register (Number) VALUES (1);
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (1, 0, N'CASH', N'Cash');
-INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (2, 3, N'CREDIT', N'Credit Card');
+INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (2, 1, N'CREDIT', N'Credit Card');
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (3, 0, N'GIFT', N'Gift Card');
 INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES (N'1001', N'Coffee', 2.50, 100);
 INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES (N'1002', N'Sandwich', 6.75, 40);
 INSERT INTO Item (ItemType, ItemLookupCode, Description, PriceMustBeEntered) VALUES (0, N'TIP', N'Tip', 1);
+-- The register's card settings: the merchant at the gateway, the terminal (the gateway stand-in's port) and the card tender.
+INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES
+    (N'ObdatorMerchantName', N'ObdatorMerchantName', N'Sample Store', N'S001', 1),
+    (N'ObdatorMerchantSiteId', N'ObdatorMerchantSiteId', N'SITE-1', N'S001', 1),
+    (N'ObdatorMerchantKey', N'ObdatorMerchantKey', N'KEY-1', N'S001', 1),
+    (N'TerminalId', N'TerminalId', N'T-1', N'S001', 1),
+    (N'ObdatorTerminalIPAddress', N'ObdatorTerminalIPAddress', N'127.0.0.1', N'S001', 1),
+    (N'GeniusPortNumber', N'GeniusPortNumber', N'18085', N'S001', 1),
+    (N'Tender', N'Tender', N'{"Code":"CREDIT","TenderId":2,"Type":1,"DisplayOrder":2,"Description":"Credit Card","CardType":0,"MinimumPrice":0.0}', N'S001', 1);

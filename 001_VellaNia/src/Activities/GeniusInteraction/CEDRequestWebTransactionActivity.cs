@@ -1,21 +1,39 @@
-using System;
+using System.Net;
+using VellaNia.Configuration;
 
 namespace VellaNia.Activities.GeniusInteraction
 {
     /// <summary>
-    /// A request to the payment terminal's (CED) web interface; each kind reads the terminal's XML
-    /// answer its own way.
+    /// A request to the payment terminal (the CED): XML over HTTP at the register's terminal
+    /// address and port.
     /// </summary>
     public abstract class CEDRequestWebTransactionActivity
     {
-        protected virtual string HandleGeniusResponse(string geniusXMLResponse)
+        /// <summary>
+        /// Sends the query to the terminal and returns its answer.
+        /// </summary>
+        protected string SendTerminalRequest(string query)
         {
-            throw new NotImplementedException();
+            var configuration = VellaNiaConfiguration.Instance;
+            using (var client = new WebClient())
+            {
+                return HandleGeniusResponse(client.DownloadString(string.Format("http://{0}:{1}/{2}/pos?{3}&Format=XML",
+                    configuration.ObdatorTerminalIP, configuration.GeniusPortNumber, Ver, query)));
+            }
         }
 
+        protected virtual string HandleGeniusResponse(string geniusXMLResponse)
+        {
+            Logger.Log("Terminal response: " + geniusXMLResponse);
+            return geniusXMLResponse;
+        }
+
+        /// <summary>
+        /// The version of the terminal's web interface.
+        /// </summary>
         protected virtual string Ver
         {
-            get { throw new NotImplementedException(); }
+            get { return "v2"; }
         }
     }
 }

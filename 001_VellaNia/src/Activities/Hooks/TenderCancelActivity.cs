@@ -4,6 +4,7 @@ using RetailHero.POS.Core.Shared.Contracts.Models;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.Enums.Eft;
+using VellaNia.Activities.Hooks.Helpers.ExternalInteraction;
 using VellaNia.Data.Enums;
 using ConfigurationManager = VellaNia.Activities.Support.ConfigurationManager;
 
@@ -25,6 +26,9 @@ namespace VellaNia.Activities.Hooks
         /// </returns>
         public bool Execute()
         {
+            // The approved card sales are voided first.
+            new HandleCancelledTender { Transaction = Transaction }.Execute();
+
             // Set when the last refute succeeded, or when the last sale did not.
             bool isVoid;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace VellaNia.Activities.Support
 {
@@ -18,6 +19,15 @@ namespace VellaNia.Activities.Support
         {
             int value;
             return int.TryParse(System.Configuration.ConfigurationManager.AppSettings[key], out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// The address of the host program's client endpoint of that name (system.serviceModel).
+        /// </summary>
+        public static System.ServiceModel.EndpointAddress GetEndpointAddress(string endpointName)
+        {
+            var client = (System.ServiceModel.Configuration.ClientSection)System.Configuration.ConfigurationManager.GetSection("system.serviceModel/client");
+            return new System.ServiceModel.EndpointAddress(client.Endpoints.Cast<System.ServiceModel.Configuration.ChannelEndpointElement>().First(e => e.Name == endpointName).Address);
         }
 
         /// <summary>

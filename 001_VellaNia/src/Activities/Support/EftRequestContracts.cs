@@ -1,6 +1,7 @@
 namespace VellaNia.Activities.Support
 {
     using System;
+    using VellaNia.Data.Enums;
 
     /// <summary>
     /// A request sent to the card processor.
@@ -23,14 +24,33 @@ namespace VellaNia.Activities.Support
     /// </summary>
     public class CompletionBuilder
     {
+        private DTO.Eft.EftRequest request;
+
+        /// <summary>
+        /// The completion asks the gateway for the approved sale by its merchant transaction id.
+        /// </summary>
         public CompletionBuilder BuildRequest(DTO.Eft.EftRequest request, DTO.Eft.EftResult result)
         {
-            throw new NotImplementedException();
+            this.request = new DTO.Eft.EftRequest
+            {
+                LookupId = Guid.NewGuid(),
+                Order = request.Order,
+                Transaction = request.Transaction,
+                Tender = request.Tender,
+                TenderType = request.TenderType,
+                InvoiceNumber = request.InvoiceNumber,
+                MerchantTransactionId = result.ObdatorResult.MerchantTransanctionId,
+                PaymentType = request.PaymentType,
+                PaymentProcessorType = request.PaymentProcessorType,
+                RequestType = RequestType.QuerySale,
+                AuthorizationType = result.AuthorizationType,
+            };
+            return this;
         }
 
         public IRequest Request
         {
-            get { throw new NotImplementedException(); }
+            get { return this.request; }
         }
     }
 
@@ -39,9 +59,15 @@ namespace VellaNia.Activities.Support
     /// </summary>
     public class ConnectionHelper
     {
+        /// <summary>
+        /// The gateway is reached only with the merchant's credentials set.
+        /// </summary>
         public bool Process()
         {
-            throw new NotImplementedException();
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            return !string.IsNullOrEmpty(configuration.ObdatorMerchantName)
+                && !string.IsNullOrEmpty(configuration.ObdatorMerchantSiteId)
+                && !string.IsNullOrEmpty(configuration.ObdatorMerchantKey);
         }
     }
 }
@@ -50,6 +76,8 @@ namespace VellaNia.Activities.Support
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
+    using System.Linq;
     using VellaNia.Activities.Support.DTO.Eft;
     using VellaNia.Activities.Support.Models.Eft.Vantiv;
     using VellaNia.Data.Enums;
@@ -135,39 +163,113 @@ namespace VellaNia.Activities.Support
 
     public static class EftExtensions
     {
+        /// <summary>
+        /// Card tenders (credit, debit) are Card payments and gift card tenders Gift payments, as
+        /// the register's tender settings type them; any other code is Unknown.
+        /// </summary>
         public static PaymentType GetPaymentType(this string tenderCode)
         {
-            throw new NotImplementedException();
+            var tender = VellaNia.Configuration.VellaNiaConfiguration.Instance.Tenders?.FirstOrDefault(t => t.Code == tenderCode);
+            if (tender == null)
+                return PaymentType.Unknown;
+            switch (tender.Type)
+            {
+                case TenderType.Credit:
+                case TenderType.Debit:
+                    return PaymentType.Card;
+                case TenderType.GiftCard:
+                    return PaymentType.Gift;
+                default:
+                    return PaymentType.Unknown;
+            }
         }
 
+        /// <summary>
+        /// The gateway processes the card and gift tenders; the others have no processor.
+        /// </summary>
         public static PaymentProcessorType GetPaymentProcessorType(this string tenderCode)
         {
-            throw new NotImplementedException();
+            return tenderCode.GetPaymentType() == PaymentType.Unknown ? PaymentProcessorType.Undefined : PaymentProcessorType.Obdator;
         }
 
+        /// <summary>
+        /// A payment keyed in outside the extension is taken once and cannot be voided from here.
+        /// </summary>
         public static bool IsOneShotTender(this PaymentProcessorType paymentProcessorType)
         {
-            throw new NotImplementedException();
+            return paymentProcessorType == PaymentProcessorType.PosManual;
         }
 
+        /// <summary>
+        /// The builder and validation key of a request: its kind, from its request type.
+        /// </summary>
+        public static PaymentType ToRequestKind(this EftRequest eftRequest)
+        {
+            switch (eftRequest.RequestType)
+            {
+                case RequestType.Sale:
+                    return PaymentType.Sale;
+                case RequestType.Return:
+                    return eftRequest.ParentVIPayPaymentEntityIsDefined ? PaymentType.DependentReturn : PaymentType.IndependentReturn;
+                case RequestType.VoidSale:
+                case RequestType.VoidReturn:
+                    return PaymentType.Void;
+                default:
+                    return PaymentType.Unknown;
+            }
+        }
+
+        /// <summary>
+        /// The stored payment as a request on it: the payment is the request's parent, its
+        /// merchant transaction id identifies it.
+        /// </summary>
         public static EftRequest ToEftRequest(this VellaNiaPaymentEntity payment)
         {
-            throw new NotImplementedException();
+            var request = new EftRequest
+            {
+                LookupId = Guid.NewGuid(),
+                InvoiceNumber = payment.InvoiceNumber,
+                MerchantTransactionId = payment.MerchantTransactionId,
+                TransactionIdentify = payment.MerchantTransactionId,
+                TenderedAmount = payment.AuthorizedAmount,
+                PaymentType = payment.PaymentType,
+                RequestType = payment.RequestType,
+                PaymentProcessorType = payment.PaymentProcessorType,
+                CashierId = payment.CashierId,
+                RegisterId = payment.RegisterId,
+                ParentVIPayPaymentEntity = payment
+            };
+            request.Parameters.AddLast(new RequestParameter { DateCreated = DateTime.Now, ParameterKey = RequestParameterKeys.Amount, ParameterValue = payment.AuthorizedAmount.ToString(CultureInfo.InvariantCulture), ParameterType = ParameterType.Number });
+            return request;
         }
 
         public static void FromEftRequest(this VellaNiaPaymentEntity payment, EftRequest eftRequest)
         {
-            throw new NotImplementedException();
+            payment.RequestType = eftRequest.RequestType;
+            payment.PaymentType = eftRequest.PaymentType;
+            payment.PaymentProcessorType = eftRequest.PaymentProcessorType;
+            payment.InvoiceNumber = eftRequest.InvoiceNumber;
+            payment.MerchantTransactionId = eftRequest.TransactionIdentify;
+            payment.RequestedAmount = eftRequest.TenderedAmount;
+            payment.CashierId = eftRequest.CashierId;
+            payment.RegisterId = eftRequest.RegisterId;
         }
 
         public static void RemoveList<T>(this LinkedList<T> list, Func<T, bool> match)
         {
-            throw new NotImplementedException();
+            foreach (var item in list.Where(match).ToList())
+                list.Remove(item);
         }
 
+        /// <summary>
+        /// The parameters by key; a later parameter of the same key wins.
+        /// </summary>
         public static Dictionary<string, string> ToKeyValueDictionary(this LinkedList<RequestParameter> parameters)
         {
-            throw new NotImplementedException();
+            var values = new Dictionary<string, string>();
+            foreach (var parameter in parameters)
+                values[parameter.ParameterKey] = parameter.ParameterValue;
+            return values;
         }
 
         public static LinkedList<RequestParameter> ReplaceKeysValues(this LinkedList<RequestParameter> parameters, Dictionary<string, string> values)

@@ -38,7 +38,11 @@ namespace VellaNia.Activities.Views
 
         private void ActionWindow_SourceInitialized(object sender, EventArgs e)
         {
-            
+            ForceWindowToTop();
+            // The action runs off the window's thread, so Cancel and Manual Entry stay usable; the
+            // window closes when it ends.
+            System.Threading.Tasks.Task.Run(() => viewModel.PerformAction())
+                .ContinueWith(t => Dispatcher.BeginInvoke(new Action(Close)));
         }
 
         private void Card_MessageTimeout(object sender, EventArgs e)

@@ -2,23 +2,46 @@ namespace VellaNia.Activities.Support
 {
     using System;
     using VellaNia.Activities.Support.Enums.Views;
+    using VellaNia.Activities.Views;
+    using VellaNia.Activities.Views.Models;
 
     /// <summary>
-    /// Opens the extension's windows over the register screen.
+    /// Opens the extension's own windows: the Card Transaction window and the message window.
     /// </summary>
     public static class ViewManager
     {
         /// <summary>
-        /// Shows the message and waits; true when it was accepted.
+        /// Shows the message window and tells whether it was accepted. WPF cannot load under Mono,
+        /// so there the tests put in its place what answers the message.
         /// </summary>
+        public static Func<string, string, MessageViewButtons, bool> ShowMessageWindow = (message, header, buttons) =>
+            new MessageView(new MessageViewModel { Caption = header, Message = message, AcceptButtonText = "OK", CancelButtonText = "Cancel", Buttons = buttons }).ShowDialog() == true;
+
+        /// <summary>
+        /// Shows the Card Transaction window, which performs its view model's action. Under Mono
+        /// the tests put in its place what drives the view model.
+        /// </summary>
+        public static Action<IPerformAction> ShowCardTransactionWindow = viewModel => new PerformActionView(viewModel).ShowDialog();
+
         public static bool ShowMessageView(string message, string header, MessageViewButtons buttons)
         {
-            throw new NotImplementedException();
+            Logger.Log(header + ": " + message);
+            return ShowMessageWindow(message, header, buttons);
         }
 
         public static void ShowExitRestartView()
         {
-            throw new NotImplementedException();
+            ShowMessageView("The payment was not approved. Close the tender screen and tender again.", "Card Transaction", MessageViewButtons.OK);
+        }
+
+        /// <summary>
+        /// Runs the action in the Card Transaction window and returns its result.
+        /// </summary>
+        public static T ShowPerformActionView<T>(IResultActivity<T> action)
+        {
+            var viewModel = new PerformActionViewModel<T> { Caption = "Card Transaction", Action = action };
+            ShowCardTransactionWindow(viewModel);
+            return viewModel.Result;
         }
     }
 }

@@ -5,6 +5,7 @@ using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity;
 using VellaNia.Data.Enums;
+using VellaNia.Data.RMS.Repositories;
 
 namespace VellaNia.Activities.Eft.Processors
 {
@@ -19,7 +20,7 @@ namespace VellaNia.Activities.Eft.Processors
         private static readonly Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>> ProcessorEftActivities =
             new Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>>
             {
-                { PaymentProcessorType.Obdator, b => new HandleObdatorRequestActivity { EftRequest = b } },
+                { PaymentProcessorType.Obdator, b => new HandleObdatorRequestActivity { EftRequest = b, VellaNiaPaymentRepository = new VellaNiaPaymentRepository() } },
                 { PaymentProcessorType.Undefined, b => new DefaultProcessorHandlerActivity { EftRequest = b } },
             };
 

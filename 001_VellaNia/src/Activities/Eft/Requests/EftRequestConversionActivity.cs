@@ -1,8 +1,12 @@
 namespace VellaNia.Activities.Eft.Requests
 {
     using System.Collections.Generic;
+    using System.Linq;
 
     using VellaNia.Activities.Eft.Requests.Builders;
+    using VellaNia.Activities.Eft.Requests.Validations;
+    using VellaNia.Configuration;
+    using VellaNia.Data.RMS.Repositories;
     using VellaNia.Activities.Support;
     using VellaNia.Activities.Support.DTO.Configuration;
     using VellaNia.Activities.Support.DTO.Eft;
@@ -31,12 +35,12 @@ namespace VellaNia.Activities.Eft.Requests
         #region // Public methods and operators
 
         /// <summary>
-        /// Always returns null rather than an empty list. Callers that enumerate the result must
-        /// guard against null.
+        /// The requests of the transaction's tender entries.
         /// </summary>
         public LinkedList<EftRequest> Execute()
         {
-            return default(LinkedList<EftRequest>);
+            processorTenders = VellaNiaConfiguration.Instance.Tenders ?? new LinkedList<Tender>();
+            return new LinkedList<EftRequest>(CreateEftRequestsCollection());
         }
 
         #endregion
@@ -44,11 +48,27 @@ namespace VellaNia.Activities.Eft.Requests
         #region // Private methods
 
         /// <summary>
-        /// Yields no elements, so enumerating it gives an empty sequence.
+        /// A request for each entry of a processor's tender not yet processed (the processed ones
+        /// carry the transaction sign) that its validation accepts, in order from 1.
         /// </summary>
         private IEnumerable<EftRequest> CreateEftRequestsCollection()
         {
-            yield break;
+            var order = 0;
+            foreach (var entry in TenderEntryCollection)
+            {
+                if (entry.TenderProperties.ContainsKey(TransactionPropertiesKey.TransactionSign))
+                    continue;
+                var tender = processorTenders.FirstOrDefault(t => t.Code == entry.Tender.TenderCode);
+                if (tender == null || tender.Code.GetPaymentProcessorType() == PaymentProcessorType.Undefined)
+                    continue;
+                var request = new BuildBaseEftRequestActivity { VellaNiaPaymentRepository = new VellaNiaPaymentRepository(), TorvoLorTender = tender, Transaction = Transaction, RmsTender = entry }.Execute();
+                var validation = new EftRequestValidation { ConnectionIsOnline = ConnectivityQueryResult != null && ConnectivityQueryResult.CanConnect, TorvoLorTender = tender, Transaction = Transaction, RmsTender = entry };
+                if (!EftValidationActivityFactory.Create(request.ToRequestKind(), validation).Execute())
+                    continue;
+                request.Order = ++order;
+                request.ConnectivityQueryResult = ConnectivityQueryResult;
+                yield return EftRequestBuilderActivityFactory.Create(request).Execute();
+            }
         }
 
         /// <summary>

@@ -446,7 +446,8 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// <returns>The EFT not approved result.</returns>
         private EftHandlerResult ProcessEftNotApprovedResult(EftResultStatus result)
         {
-            return new EftHandlerResult { Status = result };
+            // The results go along, so the approved ones can be rolled back.
+            return new EftHandlerResult { Status = result, EftResults = new LinkedList<EftResult>(this.eftResults) };
         }
 
         /// <summary>

@@ -23,11 +23,6 @@ namespace VellaNia.Activities.Hooks.Helpers
     public class RollbackSuccessfulTendersActivity : IResultActivity<LinkedList<EftResult>>
     {
         /// <summary>
-        /// The message view.
-        /// </summary>
-        private MessageView messageView;
-
-        /// <summary>
         /// The eft results tobe removed.
         /// </summary>
         private LinkedList<EftResult> eftResultTobeRemoved;
@@ -41,6 +36,11 @@ namespace VellaNia.Activities.Hooks.Helpers
         /// The eft results.
         /// </summary>
         private IEnumerable<EftResult> eftResults;
+
+        /// <summary>
+        /// A result for each tender kept in the transaction, with only its processor set.
+        /// </summary>
+        private IEnumerable<EftResult> keptTenderResults;
 
         /// <summary>
         /// Gets or sets the eft results tobe removed.
@@ -86,8 +86,8 @@ namespace VellaNia.Activities.Hooks.Helpers
         {
             // Remove still attached.
             this.RemoveOneShotTenders();
-            // This must follow RemoveOneShotTenders, which fills the removal list and replaces
-            // eftResults with the tenders still in the transaction.
+            // This must follow RemoveOneShotTenders, which fills the removal list and the results
+            // of the tenders still in the transaction.
             this.RemoveDetachedTenders();
 
             // Void approved results.
@@ -129,7 +129,7 @@ namespace VellaNia.Activities.Hooks.Helpers
         {
             // Each call to EftRequestsBuilder reads the repository again, so this lookup can hit
             // the store twice.
-            var eftRequest = this.EftRequestsBuilder().FirstOrDefault(result.Equals);
+            var eftRequest = this.EftRequestsBuilder().FirstOrDefault(r => r.TransactionIdentify == result.ObdatorResult?.MerchantTransanctionId);
             if (eftRequest != null)
             {
                 return eftRequest;
@@ -184,7 +184,7 @@ namespace VellaNia.Activities.Hooks.Helpers
 
             // Tenders kept are those not attached, or card tenders that carry a transaction sign;
             // each gives a result with only its processor set.
-            this.eftResults = this.Transaction.Tenders.Where(
+            this.keptTenderResults = this.Transaction.Tenders.Where(
                 pp =>
                 !pp.IsAttached
                 || (pp.Tender.TenderCode.GetPaymentType() == PaymentType.Card
@@ -206,7 +206,7 @@ namespace VellaNia.Activities.Hooks.Helpers
             // are kept, All is true and every result is removed.
             this.EftResultsTobeRemoved.RemoveList(
                 r =>
-                this.eftResults.All(
+                this.keptTenderResults.All(
                     e =>
                     e.PaymentProcessorType == r.PaymentProcessorType));
         }
@@ -251,6 +251,7 @@ namespace VellaNia.Activities.Hooks.Helpers
 
                 result.TransactionDetails = eftResult.TransactionDetails;
                 result.Status = eftResult.Status;
+                result.RequestType = request.RequestType;
                 // A fresh order id keeps the void apart from the original payment.
                 result.TransactionOrderId = Guid.NewGuid();
             }

@@ -71,7 +71,7 @@ namespace VellaNia.Activities.Views.Models
         /// </summary>
         public void Abort()
         {
-            throw new NotImplementedException();
+            ((IPerformAction)_action).Abort();
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace VellaNia.Activities.Views.Models
         /// </summary>
         public void OnTransactionComplete(RetailHeroApi.Enum.PaymentMode paymentMode)
         {
-            throw new NotImplementedException();
+            ((IPerformAction)_action).OnTransactionComplete(paymentMode);
         }
 
         private void NotifyPropertyChanged(string name)

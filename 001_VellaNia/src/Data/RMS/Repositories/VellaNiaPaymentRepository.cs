@@ -1,4 +1,5 @@
 using RetailHero.POS.Core.Shared.Contracts.Models;
+using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Data.Enums;
 using System;
@@ -73,24 +74,45 @@ namespace VellaNia.Data.RMS.Repositories
             vellaNiaPaymentEntity.Save();
         }
 
+        /// <summary>
+        /// The card payments of the open transaction (its records carry its id until it closes).
+        /// </summary>
         public IEnumerable<VellaNiaPaymentEntity> FetchPaymentInfoByTransaction(ITransaction transaction)
         {
-            throw new NotImplementedException();
+            string where = "OriginalTransactionNumber = @TransactionId AND MerchantTransactionId IS NOT NULL";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionId", transaction.Id);
+            };
+
+            return new VellaNiaPaymentEntity().GetSome(null, where, null, SetParameterValue);
         }
 
         public VellaNiaPaymentEntity Find(string transactionIdentify, PaymentProcessorType paymentProcessorType)
         {
-            throw new NotImplementedException();
+            string where = "MerchantTransactionId = @TransactionId AND PaymentProcessorType = @ProcessorType";
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionId", transactionIdentify);
+                parameters.AddWithValue("@ProcessorType", (int)paymentProcessorType);
+            };
+
+            return new VellaNiaPaymentEntity().GetOne(null, where, null, SetParameterValue);
         }
 
+        /// <summary>
+        /// A new record of the request, on its transaction.
+        /// </summary>
         public void Save(EftRequest eftRequest)
         {
-            throw new NotImplementedException();
+            var payment = new VellaNiaPaymentEntity { TransactionNumber = eftRequest.Transaction != null ? eftRequest.Transaction.Id : 0 };
+            payment.FromEftRequest(eftRequest);
+            Create(payment);
         }
 
         public void UpdateEftRequest(VellaNiaPaymentEntity vellaNiaPaymentEntity)
         {
-            throw new NotImplementedException();
+            vellaNiaPaymentEntity.Save();
         }
 
         public VellaNiaPaymentEntity GetPaymentByTransactionNumber(int transactionNumber, string accountLastFour)

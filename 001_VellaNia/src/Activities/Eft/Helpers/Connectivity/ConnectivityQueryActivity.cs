@@ -11,7 +11,23 @@ namespace VellaNia.Activities.Eft.Helpers.Connectivity
 
         public ConnectivityQueryResult Execute()
         {
-            return null;
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            if (string.IsNullOrEmpty(configuration.ObdatorTerminalIP))
+                return null;
+            var result = new ConnectivityQueryResult();
+            try
+            {
+                using (var client = new System.Net.Sockets.TcpClient())
+                {
+                    result.CanConnect = client.ConnectAsync(configuration.ObdatorTerminalIP, int.Parse(configuration.GeniusPortNumber)).Wait(5000);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                result.CanConnect = false;
+                result.ResponseText = ex.GetBaseException().Message;
+            }
+            return result;
         }
 
         #endregion

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
@@ -28,9 +30,34 @@ namespace VellaNia.Activities.Eft.Requests.Builders
 
         #region Public Methods
 
+        /// <summary>
+        /// The request for a tender entry of the processor's tender: a sale, or a return for a
+        /// negative amount, under the transaction's invoice number.
+        /// </summary>
         public EftRequest Execute()
         {
-            return null;
+            var payment = VellaNiaPaymentRepository.GetByTransactionId(Transaction.Id);
+            var merchantTransactionId = string.Format("{0}-{1}-{2}", Session.POSId, Transaction.Id, RmsTender.Id);
+            var request = new EftRequest
+            {
+                LookupId = Guid.NewGuid(),
+                RowId = Guid.NewGuid(),
+                InvoiceNumber = payment != null ? payment.InvoiceNumber : Transaction.Number.ToString(),
+                MerchantTransactionId = merchantTransactionId,
+                TransactionIdentify = merchantTransactionId,
+                TenderType = TorvoLorTender.Type,
+                TenderedAmount = Math.Abs(RmsTender.Amount),
+                PaymentType = TorvoLorTender.Code.GetPaymentType(),
+                RequestType = RmsTender.Amount < 0 ? RequestType.Return : RequestType.Sale,
+                PaymentProcessorType = TorvoLorTender.Code.GetPaymentProcessorType(),
+                CashierId = Transaction.User.Id,
+                RegisterId = Session.POSId,
+                Tender = RmsTender,
+                Transaction = Transaction,
+                AuthorizationType = AuthorizationType.Online
+            };
+            request.Parameters.AddLast(new RequestParameter { DateCreated = DateTime.Now, ParameterKey = RequestParameterKeys.Amount, ParameterValue = request.TenderedAmount.ToString(CultureInfo.InvariantCulture), ParameterType = ParameterType.Number });
+            return request;
         }
 
         #endregion

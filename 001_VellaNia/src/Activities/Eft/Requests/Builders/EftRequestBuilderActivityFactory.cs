@@ -6,18 +6,17 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using VellaNia.Activities.Support;
     using VellaNia.Activities.Support.DTO.Eft;
     using VellaNia.Data.Enums;
+    using VellaNia.Data.RMS.Repositories;
 
     /// <summary>
-    /// Maps a tender's payment type to the activity that finishes its EFT request. Callers should
-    /// be ready for a null result.
+    /// Maps a request's kind to the activity that finishes it.
     /// </summary>
     public static class EftRequestBuilderActivityFactory
     {
         #region // Private fields
 
         /// <summary>
-        /// Holds one entry per PaymentType that has a builder, Unknown for the default one. Every factory here ignores its argument
-        /// and yields null, so a lookup that succeeds still gives no activity.
+        /// Holds one entry per request kind that has a builder, Unknown for the default one.
         /// </summary>
         private static readonly Dictionary<
             PaymentType, Func<EftRequest, IEftRequestFinisherActivity>
@@ -26,35 +25,35 @@ namespace VellaNia.Activities.Eft.Requests.Builders
             {
                 {
                     PaymentType.Sale,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new SaleRequestBuilderActivity { EftRequest = b, TenderEntryRepository = new TenderEntryRepository() }
                 },
                 {
                     PaymentType.Void,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new VoidRequestBuilderActivity { EftRequest = b }
                 },
                 {
                     PaymentType.IndependentReturn,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new IndependentReturnRequestBuilderActivity { EftRequest = b }
                 },
                 {
                     PaymentType.GiftRedeem,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new GiftRedeemBuilderActivity { EftRequest = b }
                 },
                 {
                     PaymentType.DependentReturn,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new DependentReturnRequestBuilderActivity { EftRequest = b }
                 },
                 {
                     PaymentType.GiftReturn,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new GiftReturnBuilderActivity { EftRequest = b }
                 },
                 {
                     PaymentType.GiftVoid,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new GiftVoidBuilderActivity { EftRequest = b }
                 },
                 {
                     PaymentType.Unknown,
-                    b => default(IEftRequestFinisherActivity)
+                    b => new DefaultRequestBuilderActivity { EftRequest = b }
                 },
             };
 
@@ -63,12 +62,11 @@ namespace VellaNia.Activities.Eft.Requests.Builders
         #region // Public methods and operators
 
         /// <summary>
-        /// Always returns null for any request, including a null one, without consulting the map.
-        /// Callers must check the result before calling Execute.
+        /// The finisher of the request's kind (ToRequestKind).
         /// </summary>
         public static IEftRequestFinisherActivity Create(EftRequest eftRequest)
         {
-            return default(IEftRequestFinisherActivity);
+            return sRequestBuildersMap[eftRequest.ToRequestKind()](eftRequest);
         }
 
         #endregion

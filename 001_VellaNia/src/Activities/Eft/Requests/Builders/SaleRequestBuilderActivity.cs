@@ -6,8 +6,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using RetailHero.POS.Core.Shared.Contracts.Models;
 
     /// <summary>
-    /// Request finisher for sale tenders. It exposes a tender entry repository in addition to the
-    /// request. Both are settable properties with no guard against null.
+    /// Request finisher for sale tenders.
     /// </summary>
     public class SaleRequestBuilderActivity : IEftRequestFinisherActivity
     {
@@ -20,12 +19,17 @@ namespace VellaNia.Activities.Eft.Requests.Builders
         #region // Public methods and operators
 
         /// <summary>
-        /// Always returns null. Neither TenderEntryRepository nor EftRequest is read, so leaving
-        /// them unset has no effect here.
+        /// A sale is split when the transaction has other tenders; it asks for the customer's
+        /// signature from the register's minimum amount on.
         /// </summary>
         public EftRequest Execute()
         {
-            return default(EftRequest);
+            saleResponse = EftRequest;
+            saleResponse.IsSplitTender = saleResponse.Transaction.TenderEntries.Count > 1;
+            saleResponse.SignatureStatus = saleResponse.TenderedAmount >= VellaNia.Configuration.VellaNiaConfiguration.Instance.AmountSignatureCaptureMinimum
+                ? SignatureStatus.Required
+                : SignatureStatus.NotRequired;
+            return saleResponse;
         }
 
         #endregion

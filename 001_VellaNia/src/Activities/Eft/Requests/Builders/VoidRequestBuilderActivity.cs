@@ -4,8 +4,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using VellaNia.Activities.Support.DTO.Eft;
 
     /// <summary>
-    /// Request finisher for voids. The EftRequest property and the voidResponse field are
-    /// independent, so setting one leaves the other unchanged.
+    /// Request finisher for voids.
     /// </summary>
     public class VoidRequestBuilderActivity : IEftRequestFinisherActivity
     {
@@ -18,11 +17,14 @@ namespace VellaNia.Activities.Eft.Requests.Builders
         #region // Public methods and operators
 
         /// <summary>
-        /// Always returns null, whatever EftRequest holds.
+        /// The void is a new request on the voided payment; it needs no signature.
         /// </summary>
         public EftRequest Execute()
         {
-            return default(EftRequest);
+            voidResponse = EftRequest;
+            voidResponse.LookupId = System.Guid.NewGuid();
+            voidResponse.SignatureStatus = SignatureStatus.NotRequired;
+            return voidResponse;
         }
 
         #endregion

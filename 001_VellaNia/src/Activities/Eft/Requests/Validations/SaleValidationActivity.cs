@@ -10,7 +10,7 @@ using VellaNia.Data.RMS.Repositories;
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
     /// <summary>
-    /// Validates sale requests; every request passes.
+    /// Validates sale requests: the gateway online and a tender amount from the tender's minimum on.
     /// </summary>
     public class SaleValidationActivity : IEftRequestValidationActivity
     {
@@ -18,24 +18,20 @@ namespace VellaNia.Activities.Eft.Requests.Validations
 
         private EftRequestValidation _eftRequestValidation;
 
-        /// <summary>
-        /// Always returns true, so a null or empty EftValidationActivityRequest is accepted.
-        /// </summary>
         public bool Execute()
         {
-            return true;
+            _eftRequestValidation = EftValidationActivityRequest;
+            return _eftRequestValidation.ConnectionIsOnline && IsTenderValid(_eftRequestValidation.TorvoLorTender);
         }
 
         public void PopulateCorrectPartialTenders()
         {
         }
 
-        /// <summary>
-        /// Every tender counts as valid, including null.
-        /// </summary>
         private bool IsTenderValid(Tender tender)
         {
-            return true;
+            var amount = _eftRequestValidation.RmsTender.Amount;
+            return tender != null && amount > 0 && amount >= tender.MinimumPrice;
         }
 
     }

@@ -6,6 +6,13 @@ using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Shared.Contracts.Models;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using VellaNia.Activities.Eft.Vantiv.Processors;
+using VellaNia.Activities.Support.Enums.Eft.Obdator;
+using VellaNia.Data.Enums;
+using VellaNia.Data.RMS.Models;
 
 namespace VellaNia.Activities.Eft.Vantiv.Handlers
 {
@@ -20,85 +27,144 @@ namespace VellaNia.Activities.Eft.Vantiv.Handlers
         #endregion
 
         #region Fields
+        private ObdatorResult obdatorResult;
         #endregion
 
         #region Methods
         /// <summary>
-        /// Returns null, so callers must handle a missing result.
+        /// The request runs on the gateway; an approved sale is written to the transaction's
+        /// payment record.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EftResult Execute()
         {
-            return null;
+            obdatorResult = ObdatorActivityFactory.Create(EftRequest).Execute();
+            var status = GetEftResultStatus(obdatorResult, GetEftResultAmount(EftRequest, obdatorResult));
+            return status == EftResultStatus.OK
+                ? GetObdatorTransactionApprovedEftResult(obdatorResult, EftRequest.Tender)
+                : GetObdatorTransactionDeclinedEftResult(obdatorResult);
         }
 
-        /// <summary>
-        /// Returns the enum's default value, which is whichever member equals zero.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private EftResultStatus GetObdatorResultStatus()
         {
-            return default(EftResultStatus);
+            return obdatorResult.Status == ObdatorStatus.APPROVED ? EftResultStatus.OK : EftResultStatus.Stop;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private EftResult GetObdatorTransactionApprovedEftResult(ObdatorResult ObdatorResult, ITenderEntry VantivTenderEntry)
         {
-            return default(EftResult);
+            var result = GetApprovedResult(ObdatorResult, EftResultStatus.OK, VantivTenderEntry);
+            if (EftRequest.RequestType != RequestType.Sale)
+                return result;
+
+            // A sale fills the transaction's payment record; a second card of the sale gets a
+            // record of its own.
+            var payment = VellaNiaPaymentRepository.GetByTransactionId(EftRequest.Transaction.Id);
+            if (payment == null || !string.IsNullOrEmpty(payment.MerchantTransactionId))
+            {
+                payment = new VellaNiaPaymentEntity { TransactionNumber = EftRequest.Transaction.Id, RegisterId = EftRequest.RegisterId, InvoiceNumber = EftRequest.InvoiceNumber, CashierId = EftRequest.CashierId };
+            }
+            payment.RequestType = EftRequest.RequestType;
+            payment.PaymentType = EftRequest.PaymentType;
+            payment.PaymentProcessorType = EftRequest.PaymentProcessorType;
+            payment.TransactionType = ObdatorTransactionType.SALE;
+            payment.CardType = ObdatorResult.CardType;
+            payment.AccountNumber = ObdatorResult.AccountNumber;
+            payment.AccountLastFour = ObdatorResult.AccountNumber?.Substring(Math.Max(0, ObdatorResult.AccountNumber.Length - 4));
+            payment.RequestedAmount = EftRequest.TenderedAmount;
+            payment.AuthorizedAmount = ObdatorResult.Amount;
+            payment.AuthorizationCode = ObdatorResult.AuthorizationCode;
+            payment.RecordNumber = ObdatorResult.RecordNumber;
+            payment.MerchantTransactionId = ObdatorResult.MerchantTransanctionId;
+            VellaNiaPaymentRepository.Create(payment);
+            return result;
         }
 
-        /// <summary>
-        /// Returns 0m, so any status that depends on this amount always sees zero.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private decimal GetEftResultAmount(EftRequest EftRequest, ObdatorResult ObdatorResult)
         {
-            return default(decimal);
+            return ObdatorResult.Amount;
         }
 
         /// <summary>
-        /// Receives the amount from GetEftResultAmount, which makes that method run first.
+        /// Approved for less than requested is a partial approval.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private EftResultStatus GetEftResultStatus(ObdatorResult ObdatorResult, decimal EftResultAmount)
         {
-            return default(EftResultStatus);
+            var status = GetObdatorResultStatus();
+            if (status == EftResultStatus.OK && EftResultAmount < EftRequest.TenderedAmount)
+            {
+                LogWarningMessage(string.Format("Partial approval: {0} of {1}", EftResultAmount, EftRequest.TenderedAmount));
+                return EftResultStatus.Partial;
+            }
+            return status;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private EftResult GetObdatorTransactionDeclinedEftResult(ObdatorResult ObdatorResult)
         {
-            return default(EftResult);
+            LogWarningMessage(string.Format("Card request {0} not approved: {1} {2}", EftRequest.RequestType, ObdatorResult.Status, ObdatorResult.ResponseText));
+            return GetApprovedResult(ObdatorResult, GetEftResultStatus(ObdatorResult, GetEftResultAmount(EftRequest, ObdatorResult)), EftRequest.Tender);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LogWarningMessage(string Message)
         {
-
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private EftResult GetApprovedResult(ObdatorResult ObdatorResult, EftResultStatus EftResultStatus, ITenderEntry VantivTenderEntry)
-        {
-            return default(EftResult);
+            Logger.Log(Message);
         }
 
         /// <summary>
-        /// Returns null rather than an empty string.
+        /// The result of the request, with its change due in the transaction details.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private EftResult GetApprovedResult(ObdatorResult ObdatorResult, EftResultStatus EftResultStatus, ITenderEntry VantivTenderEntry)
+        {
+            ObdatorResult.MerchantTransanctionId = ObdatorResult.MerchantTransanctionId ?? GetExternalReference(EftRequest);
+            ObdatorResult.InvoiceNumber = ObdatorResult.InvoiceNumber ?? EftRequest.InvoiceNumber;
+            var changeDue = EftResultStatus == EftResultStatus.OK && IsTotalPayment() ? -EftRequest.Transaction.Balance : 0m;
+            return new EftResult
+            {
+                RequestLookupId = EftRequest.LookupId,
+                EftRequestRowId = EftRequest.RowId,
+                TransactionOrderId = Guid.NewGuid(),
+                Status = EftResultStatus,
+                TenderType = EftRequest.TenderType,
+                PaymentType = EftRequest.PaymentType,
+                RequestType = EftRequest.RequestType,
+                PaymentProcessorType = EftRequest.PaymentProcessorType,
+                Order = EftRequest.Order,
+                AuthorizationType = EftRequest.AuthorizationType,
+                InvoiceNumber = EftRequest.InvoiceNumber,
+                ObdatorResult = ObdatorResult,
+                Signature = ObdatorResult.Signature,
+                AccountHolder = ObdatorResult.CardholderName,
+                TenderKey = VantivTenderEntry?.TenderTypeID,
+                TenderDescription = VantivTenderEntry?.Description,
+                TransactionDetails = new LinkedList<RequestParameter>(new[]
+                {
+                    new RequestParameter { DateCreated = DateTime.Now, ParameterKey = TransactionPropertiesKey.ChangeDue, ParameterValue = changeDue.ToString(CultureInfo.InvariantCulture), ParameterType = ParameterType.Number }
+                })
+            };
+        }
+
+        /// <summary>
+        /// The merchant's reference of the request at the gateway.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetExternalReference(EftRequest EftRequest)
         {
-            return default(string);
+            return EftRequest.MerchantTransactionId;
         }
 
         /// <summary>
-        /// Always returns true, so every payment is treated as the total payment.
+        /// The tender pays the rest of the sale: what it pays over the balance is change due.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsTotalPayment()
         {
-            return true;
+            return EftRequest.Transaction != null && EftRequest.Transaction.Balance < 0;
         }
         #endregion
     }

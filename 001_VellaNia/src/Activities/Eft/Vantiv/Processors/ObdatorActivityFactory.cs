@@ -14,13 +14,13 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors
     public static class ObdatorActivityFactory
     {
         /// <summary>
-        /// Keyed by payment type. Every entry shown maps its type to a builder that returns null
-        /// for any request, so a lookup yields no EMV activity.
+        /// Keyed by payment type: credit and debit cards have their EMV activity; the others have
+        /// none yet.
         /// </summary>
         private static Dictionary<PaymentType, Func<EftRequest, IObdatorEmvActivity>> paymentTypeActivityDictionary = new Dictionary<PaymentType, Func<EftRequest, IObdatorEmvActivity>>
         {
-            { PaymentType.Credit           , b => null },
-            { PaymentType.Debit            , b => null },
+            { PaymentType.Credit           , BuildCreditOptInActivity },
+            { PaymentType.Debit            , BuildDebitActivity },
             { PaymentType.Gift             , b => null },
             { PaymentType.Cash             , b => null },
             { PaymentType.EbtFood          , b => null },
@@ -35,38 +35,27 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors
         };
 
         /// <summary>
-        /// Returns null for every request, whatever its payment type; callers must handle a null
-        /// activity.
+        /// The activity for the request's tender: a debit card tender is a Debit payment, any
+        /// other card tender a Credit one.
         /// </summary>
         public static IObdatorActivity Create(EftRequest eftRequest)
         {
-            return null;
+            var paymentType = eftRequest.TenderType == TenderType.Debit ? PaymentType.Debit : PaymentType.Credit;
+            return new Actions.ObdatorActivity { VantivEftActivity = paymentTypeActivityDictionary[paymentType](eftRequest) };
         }
 
-        /// <summary>
-        /// Takes the request and returns null.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IObdatorEmvActivity BuildCreditOptInActivity(EftRequest b) =>
-            null;
+            new Actions.ObdatorEmvActivity { EftRequest = b };
 
-        /// <summary>
-        /// Takes the request and returns null.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IObdatorEmvActivity BuildDebitActivity(EftRequest b) =>
-            null;
+            new Actions.ObdatorEmvActivity { EftRequest = b };
 
-        /// <summary>
-        /// Takes the request and returns null.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IObdatorEmvActivity BuildGiftActivity(EftRequest b) =>
             null;
 
-        /// <summary>
-        /// Takes the request and returns null.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IObdatorEmvActivity BuildCashActivity(EftRequest b) =>
             null;

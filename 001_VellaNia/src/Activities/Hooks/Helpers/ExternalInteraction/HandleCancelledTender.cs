@@ -6,7 +6,10 @@ using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Data.RMS.Repositories;
 using VellaNia.Data.RMS.Models;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using VellaNia.Activities.Support.Enums.Eft;
+using VellaNia.Data.Enums;
 
 namespace VellaNia.Activities.Hooks.Helpers.ExternalInteraction
 {
@@ -18,25 +21,31 @@ namespace VellaNia.Activities.Hooks.Helpers.ExternalInteraction
         public ITransaction Transaction { get; set; }
 
         /// <summary>
-        /// Does nothing and returns nothing, so callers get no signal and a null Transaction is
-        /// accepted.
+        /// Voids the approved card sales of the cancelled tender and takes their entries off.
         /// </summary>
         public void Execute()
         {
+            ProcessCancelledResults();
+            ResetTenderState();
         }
 
         /// <summary>
-        /// Has no effect on the cancelled results.
+        /// The transaction's approved card sales are voided; each result then tells the void.
         /// </summary>
         private void ProcessCancelledResults()
         {
+            var approvedSales = Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.RequestType == RequestType.Sale).ToList();
+            if (!approvedSales.Any())
+                return;
+            new RollbackSuccessfulTendersActivity { Transaction = Transaction, EftResults = approvedSales, VellaNiaPaymentRepository = new VellaNiaPaymentRepository() }.Execute();
         }
 
         /// <summary>
-        /// Leaves the tender state unchanged.
+        /// The entries of processed card payments leave the transaction.
         /// </summary>
         private void ResetTenderState()
         {
+            Transaction.RemoveTenderEntry(entry => entry.TenderProperties.ContainsKey(TransactionPropertiesKey.TransactionSign));
         }
     }
 

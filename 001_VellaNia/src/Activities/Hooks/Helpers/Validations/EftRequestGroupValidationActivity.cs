@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using RetailHero.POS.Core.Shared.Contracts.Models;
@@ -19,12 +20,17 @@ namespace VellaNia.Activities.Hooks.Helpers.Validations
         /// <inheritdoc cref="IResultActivity{TResult}"/>
         public bool Execute()
         {
-            // The group result is always true. The child list in _validationActivities is not
-            // consulted, so none of its activities can make the group fail.
-            return true;
+            // Every validation of the group must pass, each on the group's requests.
+            _validationActivities = new List<IEftRequestGroupValidationActivity> { new ValidEftRequestExistsValidationActivity() };
+            foreach (var validation in _validationActivities)
+            {
+                validation.Transaction = Transaction;
+                validation.ConnectionIsOnline = ConnectionIsOnline;
+                validation.EftRequests = EftRequests;
+            }
+            return _validationActivities.All(v => v.Execute());
         }
 
-        /// <inheritdoc cref="IEftRequestGroupValidationActivity"/>
         public ITransaction Transaction { get; set; }
 
         /// <inheritdoc cref="IEftRequestGroupValidationActivity"/>

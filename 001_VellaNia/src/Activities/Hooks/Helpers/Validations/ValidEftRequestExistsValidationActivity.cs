@@ -8,6 +8,7 @@ namespace VellaNia.Activities.Hooks.Helpers.Validations
     using RetailHero.POS.Core.Shared.Contracts.Models;
 
     using System.Collections.Generic;
+    using System.Linq;
 
     /// <summary>
     /// Represents an activity that valid the existence of elements in the EFT requests parameter.
@@ -67,8 +68,7 @@ namespace VellaNia.Activities.Hooks.Helpers.Validations
         /// <returns>A new instance of the result of this method.</returns>
         public bool Execute()
         {
-            // Always true; none of the set properties are checked.
-            return true;
+            return this.eftRequests != null && this.eftRequests.Any();
         }
     }
 }

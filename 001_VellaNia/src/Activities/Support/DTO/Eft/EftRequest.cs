@@ -72,12 +72,14 @@ namespace VellaNia.Activities.Support.DTO.Eft
 
         public EftResult SendCommand()
         {
-            throw new NotImplementedException();
+            // The request goes to the handler of its processor.
+            return global::VellaNia.Activities.Eft.Processors.ProcessorHandlerActivityFactory.Create(PaymentProcessorType, this).Execute();
         }
 
         public EftResult TobeRepeatedCommand()
         {
-            throw new NotImplementedException();
+            // The request is built again for its request type (a void, say), then sent.
+            return global::VellaNia.Activities.Eft.Requests.Builders.EftRequestBuilderActivityFactory.Create(this).Execute().SendCommand();
         }
 
         public IRequest BuildPreviousVantivTimeoutRequest()
@@ -87,7 +89,7 @@ namespace VellaNia.Activities.Support.DTO.Eft
 
         public void RemoveParameter(string parameterKey)
         {
-            throw new NotImplementedException();
+            Parameters.RemoveList(p => p.ParameterKey == parameterKey);
         }
     }
 #pragma warning restore CS1591 // Missing XML comment for publicly visible type or member

@@ -58,9 +58,21 @@ namespace VellaNia.Activities.Support.DTO.Eft
     public Guid EftRequestRowId { get; set; }
     public Guid TransactionOrderId { get; set; }
 
+    /// <summary>
+    /// The card's EMV application data joins the transaction details, for the receipt.
+    /// </summary>
     public void SetCryptograpicData()
     {
-        throw new NotImplementedException();
+        var data = ObdatorResult?.ApplicationData;
+        if (data == null)
+            return;
+        var values = new[] { new { Key = "AID", Value = data.AID }, new { Key = "TVR", Value = data.TVR }, new { Key = "IAD", Value = data.IAD }, new { Key = "TSI", Value = data.TSI },
+            new { Key = "ARC", Value = data.ARC }, new { Key = "CVM", Value = data.CVM }, new { Key = "AppLabel", Value = data.AppLabel } };
+        foreach (var value in values)
+        {
+            if (!string.IsNullOrEmpty(value.Value))
+                TransactionDetails.AddLast(new RequestParameter { DateCreated = DateTime.Now, ParameterKey = value.Key, ParameterValue = value.Value, ParameterType = ParameterType.String });
+        }
     }
   }
 }

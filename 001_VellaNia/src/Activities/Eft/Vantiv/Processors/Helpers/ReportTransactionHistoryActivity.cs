@@ -14,11 +14,15 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
         private string _token;
 
         /// <summary>
-        /// As written, this returns null, so callers must check the result before reading it.
+        /// The gateway's details of the transaction that the token names.
         /// </summary>
         public ObdatorResponse Execute()
         {
-            return default;
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            using (var client = new MustangReportingSoapClient(httpBinding ?? new BasicHttpBinding(), endPoint ?? ConfigurationManager.GetEndpointAddress(Properties.Resources.EndpointReportConfigurationName)))
+            {
+                return new ObdatorResponse(client.DetailsByTransactionId(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey, _token), null);
+            }
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using VellaNia.Activities.Support;
 using System.ServiceModel;
 using System.Xml.Serialization;
+using VellaNia.Activities.Properties;
+using VellaNia.Configuration;
 using VellaNia.Activities.Support.ReportingService;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
@@ -16,11 +18,20 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
 
         public TransactionResult Execute()
         {
-            return default;
+            var configuration = VellaNiaConfiguration.Instance;
+            endPoint = ConfigurationManager.GetEndpointAddress(Resources.EndpointReportConfigurationName);
+            using (var client = new MustangReportingSoapClient(httpBinding ?? new BasicHttpBinding(), endPoint))
+            {
+                var result = client.DetailsByTransportKey(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey, _transportKey);
+                SetTransportInformation(result);
+                return result;
+            }
         }
 
         private void SetTransportInformation(TransactionResult transactionTransportResult)
         {
+            _transportUrl = endPoint.Uri.ToString();
+            _validationKey = transactionTransportResult.PaymentDetails?.PaymentDetail?.Token;
         }
 
         /// <summary>

@@ -1,7 +1,10 @@
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.TransportService;
+using System;
 using System.ServiceModel;
+using VellaNia.Activities.Properties;
+using VellaNia.Configuration;
 
 namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
 {
@@ -29,26 +32,46 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
         /// </summary>
         protected virtual string EndPointTransaportURL { get; }
 
+        /// <summary>
+        /// Stages the sale with the transport service: the host's endpoint configuration gives
+        /// its address, unless a subclass names its own (store and forward).
+        /// </summary>
         public TransportResponse Execute()
         {
-            // As written, callers receive null and must check for it before reading the response.
-            return default;
+            endPoint = EndPointTransaportURL == null
+                ? ConfigurationManager.GetEndpointAddress(Resources.EndpointTransportConfigurationName)
+                : new EndpointAddress(EndPointTransaportURL);
+            using (var client = new TransportServiceSoapClient(httpBinding ?? new BasicHttpBinding(), endPoint))
+            {
+                PrepareTransportRequest(TransactionTransportRequest);
+                var configuration = VellaNiaConfiguration.Instance;
+                webTranstractionResponse = client.CreateTransaction(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey, TransactionTransportRequest);
+            }
+            HandleTransportResponse(webTranstractionResponse);
+            return webTranstractionResponse;
+        }
+
+        private bool CheckStatus(bool status)
+        {
+            return status;
         }
 
         /// <summary>
-        /// Returns true whatever status is passed in.
+        /// A sale the service did not stage has no transport key: its messages tell why.
         /// </summary>
-        private bool CheckStatus(bool status)
-        {
-            return true;
-        }
-
         private void HandleTransportResponse(TransportResponse response)
         {
+            if (!CheckStatus(!string.IsNullOrEmpty(response.TransportKey)))
+                throw new InvalidOperationException("The transport service staged no transaction: " + string.Join("; ", response.Messages ?? new string[0]));
+            Logger.Log("Transport key " + response.TransportKey + " for order " + TransactionTransportRequest.OrderNumber);
         }
 
+        /// <summary>
+        /// The amount goes to the service rounded to cents.
+        /// </summary>
         private void PrepareTransportRequest(TransportRequest request)
         {
+            request.Amount = decimal.Round(request.Amount, 2);
         }
     }
 }

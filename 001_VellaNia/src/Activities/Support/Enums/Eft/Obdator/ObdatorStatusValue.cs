@@ -13,23 +13,44 @@ namespace VellaNia.Activities.Support.Enums.Eft.Obdator
         private static ObdatorStatusValue _instance = null;
 
         /// <summary>
-        /// Looks up the ObdatorStatus for a status string. Unknown strings should be handled by the
-        /// caller, because default(ObdatorStatus) is not a distinct "not found" value.
+        /// Looks up the ObdatorStatus for a status string; an unknown string throws
+        /// KeyNotFoundException, as in its Vantiv twin.
         /// </summary>
         public ObdatorStatus GetCommandStatus(string value)
         {
-            return default(ObdatorStatus);
+            return _statusValues[value];
         }
 
+        /// <summary>
+        /// The statuses by the words of the terminal (its order statuses), the gateway services and
+        /// the reporting service.
+        /// </summary>
         private ObdatorStatusValue()
         {
+            _statusValues = new Dictionary<string, ObdatorStatus>
+            {
+                { GeniusOrderStatus.Success, ObdatorStatus.APPROVED },
+                { GeniusOrderStatus.Declined, ObdatorStatus.DECLINED },
+                { GeniusOrderStatus.Failed, ObdatorStatus.FAILED },
+                { "UNKNOWN", ObdatorStatus.NOTDEFINED },
+                { "APPROVED", ObdatorStatus.APPROVED },
+                { "DECLINED", ObdatorStatus.DECLINED },
+                { "DECLINED_DUPLICATE", ObdatorStatus.DECLINED },
+                { "FAILED", ObdatorStatus.FAILED },
+                { "REFERRAL", ObdatorStatus.REFERRAL },
+                { "USERCANCELLED", ObdatorStatus.USERCANCELLED },
+                { "POSCANCELLED", ObdatorStatus.POSCANCELLED }
+            };
         }
 
         public static ObdatorStatusValue Instance
         {
             get
             {
-                return null;
+                if (_instance == null)
+                    _instance = new ObdatorStatusValue();
+
+                return _instance;
             }
         }
     }

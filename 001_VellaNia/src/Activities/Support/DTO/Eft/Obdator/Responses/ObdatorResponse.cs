@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Eft.Helpers;
 using VellaNia.Activities.Support.ReportingService;
+using VellaNia.Data.Enums;
 
 using CreditResponse = VellaNia.Activities.Support.RetailTransactionService.CreditResponse4;
 using GiftResponse = VellaNia.Activities.Support.ExtensionService.GiftResponse4;
@@ -19,16 +20,83 @@ namespace VellaNia.Activities.Support.DTO.Eft.Obdator.Responses
         {
         }
 
+        /// <summary>
+        /// The terminal's answer.
+        /// </summary>
         public ObdatorResponse(ObdatorTransactionResult obdatorTransactionResult, CardOnFileSelectionResult cardOnFileSelectionResult)
         {
+            WebServiceType = ObdatorServiceType.TransportService;
+            CardOnFileSelectionResult = cardOnFileSelectionResult;
+            ObdatorTransactionStatus = ObdatorStatusValue.Instance.GetCommandStatus(obdatorTransactionResult.Status);
+            AmountApproved = ToDecimal(obdatorTransactionResult.AmountApproved);
+            AuthorizationCode = obdatorTransactionResult.AuthorizationCode;
+            Cardholder = obdatorTransactionResult.Cardholder;
+            AccountNumber = obdatorTransactionResult.AccountNumber;
+            PaymentType = obdatorTransactionResult.PaymentType;
+            CardType = (int)ToEnum<ObdatorCardType>(obdatorTransactionResult.PaymentType);
+            EntryMode = (int)ToEnum<ObdatorEntryMethod>(obdatorTransactionResult.EntryMode);
+            ErrorMessage = obdatorTransactionResult.ErrorMessage;
+            Token = obdatorTransactionResult.Token;
+            TransactionDate = obdatorTransactionResult.TransactionDate;
+            TransactionType = (int)ToEnum<ObdatorTransactionType>(obdatorTransactionResult.TransactionType);
+            ResponseType = obdatorTransactionResult.ResponseType;
+            ValidationKey = obdatorTransactionResult.ValidationKey;
+            VaultToken = obdatorTransactionResult.VaultToken;
+            SignatureData = obdatorTransactionResult.AdditionalParameters?.SignatureData;
+            EMV = obdatorTransactionResult.AdditionalParameters?.EMV;
         }
 
+        /// <summary>
+        /// The reporting service's details of a transaction.
+        /// </summary>
         public ObdatorResponse(TransactionResult DetailResult, CardOnFileSelectionResult cardOnFileSelectionResult)
         {
+            WebServiceType = ObdatorServiceType.ReportingService;
+            CardOnFileSelectionResult = cardOnFileSelectionResult;
+            ObdatorTransactionStatus = ObdatorStatusValue.Instance.GetCommandStatus(DetailResult.Status.ToString());
+            AmountApproved = DetailResult.TotalAmountApproved;
+            ErrorMessage = DetailResult.ErrorMessage;
+            var detail = DetailResult.PaymentDetails?.PaymentDetail;
+            if (detail == null)
+                return;
+            AuthorizationCode = detail.AuthorizationCode;
+            Cardholder = detail.Customer;
+            AccountNumber = detail.AccountNumber;
+            PaymentType = detail.PaymentType.ToString();
+            CardType = (int)ToEnum<ObdatorCardType>(PaymentType);
+            EntryMode = (int)ToEnum<ObdatorEntryMethod>(detail.EntryMode.ToString());
+            Token = detail.Token;
+            TransactionDate = detail.TransactionDate;
+            TransactionType = (int)ToEnum<ObdatorTransactionType>(detail.TransactionType.ToString());
         }
 
+        /// <summary>
+        /// The credit service's answer.
+        /// </summary>
         public ObdatorResponse(CreditResponse creditResponse4, CardOnFileSelectionResult cardOnFileSelectionResult)
         {
+            WebServiceType = ObdatorServiceType.RetailTransactionService;
+            CardOnFileSelectionResult = cardOnFileSelectionResult;
+            ObdatorTransactionStatus = ObdatorStatusValue.Instance.GetCommandStatus(creditResponse4.ApprovalStatus);
+            AmountApproved = ToDecimal(creditResponse4.Amount);
+            AuthorizationCode = creditResponse4.AuthorizationCode;
+            Token = creditResponse4.Token;
+            ErrorMessage = creditResponse4.ErrorMessage;
+            TransactionDate = creditResponse4.TransactionDate;
+        }
+
+        private static decimal ToDecimal(string value)
+        {
+            return string.IsNullOrEmpty(value) ? 0m : decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The member of that name, or the enum's zero (UNKNOWN) for a name it does not have.
+        /// </summary>
+        private static T ToEnum<T>(string name) where T : struct
+        {
+            T value;
+            return System.Enum.TryParse(name, true, out value) ? value : default(T);
         }
 
         public ObdatorResponse(GiftResponse giftResponse4, CardOnFileSelectionResult cardOnFileSelectionResult)

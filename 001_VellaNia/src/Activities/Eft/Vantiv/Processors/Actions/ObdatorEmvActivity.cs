@@ -1,0 +1,104 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Xml.Serialization;
+using VellaNia.Activities.Eft.Vantiv.Processors.Helpers;
+using VellaNia.Activities.GeniusInteraction;
+using VellaNia.Activities.Properties;
+using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Activities.Support.DTO.Eft.Obdator;
+using VellaNia.Activities.Support.DTO.Eft.Obdator.Responses;
+using VellaNia.Activities.Support.RetailTransactionService;
+using VellaNia.Activities.Support.TransportService;
+using VellaNia.Configuration;
+using VellaNia.Data.Enums;
+using RetailHero.POS.Core.Shared.Contracts.Models;
+
+namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
+{
+    /// <summary>
+    /// A card request on the gateway and the terminal, run by the Card Transaction window: a sale
+    /// is staged with the transport service and taken on the terminal (the reporting service
+    /// tells the result when the terminal's answer is lost); a void goes to the credit service
+    /// with the sale's token; a query asks the reporting service.
+    /// </summary>
+    public class ObdatorEmvActivity : CEDRequestWebTransactionActivity, IObdatorEmvActivity, IPerformAction
+    {
+        public EftRequest EftRequest { get; set; }
+
+        public event EventHandler<TransactionResultEventArgs> TerminalProcessCompleted;
+        public event EventHandler<TransactionResultEventArgs> DisableManualEntryInvoked;
+        public event EventHandler<TransactionResultEventArgs> OnTransactionResult;
+
+        public ObdatorResponse Execute()
+        {
+            var configuration = VellaNiaConfiguration.Instance;
+            switch (EftRequest.RequestType)
+            {
+                case RequestType.VoidSale:
+                case RequestType.VoidReturn:
+                    using (var client = new CreditSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Resources.EndpointRetailConfigurationName)))
+                    {
+                        return new ObdatorResponse(client.Void(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey,
+                            EftRequest.ParentVIPayPaymentEntity.RecordNumber, EftRequest.RegisterId.ToString(), EftRequest.MerchantTransactionId), null);
+                    }
+                case RequestType.QuerySale:
+                    return new ReportTransactionHistoryActivity { Token = EftRequest.MerchantTransactionId }.Execute();
+                default:
+                    return Sale(configuration);
+            }
+        }
+
+        private ObdatorResponse Sale(VellaNiaConfiguration configuration)
+        {
+            var staged = new StageWebTransationActivity
+            {
+                TransactionTransportRequest = new TransportRequest
+                {
+                    TransactionType = ObdatorTransactionType.SALE.ToString(),
+                    Amount = EftRequest.TenderedAmount,
+                    ClerkId = EftRequest.CashierId.ToString(CultureInfo.InvariantCulture),
+                    OrderNumber = EftRequest.InvoiceNumber,
+                    TransactionId = EftRequest.MerchantTransactionId,
+                    TerminalId = configuration.ObdatorTerminalID,
+                    EntryMode = EntryMode.Swiped
+                }
+            }.Execute();
+
+            string answer;
+            try
+            {
+                answer = SendTerminalRequest("TransportKey=" + Uri.EscapeDataString(staged.TransportKey));
+            }
+            catch (WebException ex)
+            {
+                Logger.Log("The terminal's answer was lost (" + ex.Message + "); asking the reporting service.");
+                return new ObdatorResponse(new ReportWebTransationActivity { TransactionTransportKey = staged.TransportKey }.Execute(), null);
+            }
+
+            var result = (ObdatorTransactionResult)new XmlSerializer(typeof(ObdatorTransactionResult)).Deserialize(new StringReader(answer));
+            OnTransactionResult?.Invoke(this, new TransactionResultEventArgs { TerminalTransactionResult = answer, TransactionResult = new TerminalTransactionStatus { ExitEvent = true } });
+            return new ObdatorResponse(result, null);
+        }
+
+        public void PerformAction()
+        {
+            Execute();
+        }
+
+        /// <summary>
+        /// The cashier cancelled: the terminal drops the transaction it waits on.
+        /// </summary>
+        public void Abort()
+        {
+            SendTerminalRequest("Action=Cancel");
+        }
+
+        public void OnTransactionComplete(RetailHeroApi.Enum.PaymentMode paymentMode)
+        {
+            TerminalProcessCompleted?.Invoke(this, new TransactionResultEventArgs { TransactionResult = new TerminalTransactionStatus { ExitEvent = true } });
+        }
+    }
+}

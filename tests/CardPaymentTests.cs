@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using RetailHero.Host;
+using RetailHero.Persistance.Support;
+using TORLERA.Payments.Configuration;
+using VellaNia.Activities.Eft.Requests;
+using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Activities.Support.DTO.Hooks.Helpers;
+using VellaNia.Activities.Support.Enums.Eft;
+using VellaNia.Activities.Support.Enums.Eft.Obdator;
+using VellaNia.Data.Enums;
+using Xunit;
+
+namespace TORLERA.Tests
+{
+    /// <summary>
+    /// The card tender through the extension in the host, the gateway stand-in (its port is the one
+    /// of the endpoints in App.config) and its terminal, whose card has a limit of 50. The Card
+    /// Transaction window and the message window are WPF: in their place the test drives the
+    /// window's view model, and keeps the messages.
+    /// </summary>
+    [Collection("store")]
+    public class CardPaymentTests : IDisposable
+    {
+        private const int GatewayPort = 18095;
+        private readonly PosHost host = new PosHost(new StringWriter());
+        private readonly Process gateway;
+        private readonly ConcurrentQueue<string> gatewayLines = new ConcurrentQueue<string>();
+        private readonly List<string> messages = new List<string>();
+        private readonly string logs = Path.Combine(Path.GetTempPath(), "cardlogs-" + Guid.NewGuid().ToString("N"));
+
+        public CardPaymentTests(StoreDatabase store)
+        {
+            Directory.CreateDirectory(logs);
+            FileSystemManager.LogDirPath = logs;
+            gateway = ProgramRunner.StartServer("Gateway.exe", "--card 5454545454545454 --limit 50", GatewayPort);
+            Task.Run(() =>
+            {
+                string line;
+                while ((line = gateway.StandardOutput.ReadLine()) != null)
+                    gatewayLines.Enqueue(line);
+            });
+            Sql("INSERT INTO Tender (Code, Description, AdditionalDetailType) SELECT 'XCARD', 'Card', 1 WHERE NOT EXISTS (SELECT 1 FROM Tender WHERE Code = 'XCARD')");
+            Sql("INSERT INTO Tender (Code, Description, AdditionalDetailType) SELECT 'XCASH', 'Cash', 0 WHERE NOT EXISTS (SELECT 1 FROM Tender WHERE Code = 'XCASH')");
+            Sql("INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) SELECT 'X1001', 'Coffee', 2.50, 100 WHERE NOT EXISTS (SELECT 1 FROM Item WHERE ItemLookupCode = 'X1001')");
+            Sql("INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) SELECT 'X1002', 'Sandwich', 6.75, 40 WHERE NOT EXISTS (SELECT 1 FROM Item WHERE ItemLookupCode = 'X1002')");
+            foreach (var setting in new Dictionary<string, string>
+            {
+                { "ObdatorMerchantName", "Test merchant" }, { "ObdatorMerchantSiteId", "SITE" }, { "ObdatorMerchantKey", "KEY" }, { "TerminalId", "T1" },
+                { "ObdatorTerminalIPAddress", "127.0.0.1" }, { "GeniusPortNumber", GatewayPort.ToString() },
+                { "Tender", "{\"Code\":\"XCARD\",\"TenderId\":900,\"Type\":1,\"Description\":\"Card\",\"MinimumPrice\":0.0}" }
+            })
+                Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES (@p0, @p0, @p1, 'CARDTEST', 1)", setting.Key, setting.Value);
+            ViewManager.ShowCardTransactionWindow = viewModel => viewModel.PerformAction();
+            ViewManager.ShowMessageWindow = (message, header, buttons) => { messages.Add(message); return true; };
+            host.Load(AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        public void Dispose()
+        {
+            host.MainWindow.Close();
+            gateway.Kill();
+            Sql("DELETE FROM VellaNiaConfiguration WHERE StoreCode = 'CARDTEST'");
+            Directory.Delete(logs, true);
+        }
+
+        private static object Sql(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(((SqlConnection)RMSDatabase.Store).ConnectionString))
+            {
+                connection.Open();
+                var command = new SqlCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static object[] Payment(string where, object value)
+        {
+            using (var connection = new SqlConnection(((SqlConnection)RMSDatabase.Store).ConnectionString))
+            {
+                connection.Open();
+                var command = new SqlCommand("SELECT RequestType, PaymentProcessorType, CardType, AccountLastFour, AuthorizedAmount, AuthorizationCode, RecordNumber, MerchantTransactionId, OriginalTransactionNumber FROM VellaNia.VellaNiaPayment WHERE " + where, connection);
+                command.Parameters.AddWithValue("@p0", value);
+                using (var reader = command.ExecuteReader())
+                {
+                    if (!reader.Read())
+                        return null;
+                    var row = new object[reader.FieldCount];
+                    reader.GetValues(row);
+                    return row;
+                }
+            }
+        }
+
+        private string GatewayOutput(string expected)
+        {
+            for (int i = 0; i < 50 && !gatewayLines.Any(l => l.Contains(expected)); i++)
+                System.Threading.Thread.Sleep(100);
+            return string.Join("\n", gatewayLines);
+        }
+
+        private void Sale(params string[] tenders)
+        {
+            host.Execute("start");
+            host.Execute("item X1001 2");
+            host.Execute("item X1002");
+            foreach (string tender in tenders)
+                host.Execute("tender XCARD " + tender);
+            host.Execute("closetender");
+        }
+
+        [Fact]
+        public void AnApprovedCardIsSavedAddedToTheSaleAndGetsItsSignatureChitAtClose()
+        {
+            Sale("15");
+            int started = host.Transaction.Id;
+
+            EftResult result = host.Transaction.OfType<EftResult>().Single();
+            Assert.Equal(EftResultStatus.OK, result.Status);
+            Assert.Equal(15m, result.Value);
+            Assert.Equal(-3.25m, host.Transaction.OfType<EndBalance>().Single().Value);
+            object[] payment = Payment("MerchantTransactionId = @p0", result.ObdatorResult.MerchantTransanctionId);
+            Assert.Equal(new object[] { (int)RequestType.Sale, (int)PaymentProcessorType.Obdator, (int)ObdatorCardType.MASTERCARD, "5454", 15m, result.AuthorizationCode, result.ObdatorResult.RecordNumber },
+                payment.Take(7).ToArray());
+            Assert.Contains("transport: staged SALE 15", GatewayOutput("APPROVED"));
+
+            host.Transaction.Number = started + 500;
+            host.Execute("close");
+            Assert.Equal(started + 500, Payment("MerchantTransactionId = @p0", result.ObdatorResult.MerchantTransanctionId)[8]);
+            SignatureWriterResult chit = host.Transaction.OfType<SignatureWriterResults>().Single().Single();
+            Assert.Equal(-3.25m, chit.Value);
+            Assert.Equal(result.AuthorizationCode, chit.AuthorizationCode);
+
+            // the processed entry is not sent again
+            host.Execute("closetender");
+            Assert.Single(host.Transaction.OfType<EftResult>());
+        }
+
+        [Fact]
+        public void ACardOverItsLimitIsToldAndLeavesTheSaleWithNoPayment()
+        {
+            Sale("80");
+            Assert.Contains(messages, m => m.Contains("not approved"));
+            Assert.Empty(host.Transaction.TenderEntries);
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.Null(Payment("OriginalTransactionNumber = @p0 AND AuthorizationCode IS NOT NULL", host.Transaction.Id));
+            Assert.Contains("DECLINED 80", GatewayOutput("DECLINED"));
+        }
+
+        [Fact]
+        public void ACancelAfterApprovalVoidsTheSaleAtTheGateway()
+        {
+            Sale("15");
+            string transactionId = host.Transaction.OfType<EftResult>().Single().ObdatorResult.MerchantTransanctionId;
+            host.Execute("closetender cancel");
+
+            Assert.Contains("transaction " + transactionId + ", 15) APPROVED", GatewayOutput("credit: void"));
+            Assert.Equal((int)RequestType.VoidSale, Payment("MerchantTransactionId = @p0", transactionId)[0]);
+            Assert.Equal(RequestType.VoidSale, host.Transaction.OfType<EftResult>().Single().RequestType);
+            Assert.Empty(host.Transaction.TenderEntries);
+            Assert.Contains("TenderCancel VOID", string.Join("\n", Directory.GetFiles(logs).Select(File.ReadAllText)));
+        }
+
+        [Fact]
+        public void ADeclinedSecondCardOfTheBatchRollsBackTheFirst()
+        {
+            Sale("30", "30");
+            Assert.Contains("void of", GatewayOutput("credit: void"));
+            Assert.Contains("APPROVED 30", GatewayOutput("APPROVED"));
+            Assert.Contains("DECLINED 30", GatewayOutput("DECLINED"));
+            Assert.Empty(host.Transaction.TenderEntries);
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.Equal((int)RequestType.VoidSale, Payment("OriginalTransactionNumber = @p0 AND AuthorizationCode IS NOT NULL", host.Transaction.Id)[0]);
+        }
+
+        [Fact]
+        public void ARequestIsBuiltForEachCardEntryNotYetProcessed()
+        {
+            host.Execute("start");
+            host.Execute("tender XCASH 5");
+            host.Execute("tender XCARD 12.5");
+            host.Execute("tender XCARD 7");
+            host.Transaction.TenderEntries[2].SetTenderProperty(TransactionPropertiesKey.TransactionSign, "done");
+
+            EftRequest request = new EftRequestConversionActivity
+            {
+                Transaction = host.Transaction,
+                TenderEntryCollection = new LinkedList<RetailHero.POS.Core.Shared.Contracts.Models.ITenderEntry>(host.Transaction.TenderEntries),
+                ConnectivityQueryResult = new VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity.ConnectivityQueryResult()
+            }.Execute().Single();
+            Assert.Equal(new object[] { PaymentType.Card, RequestType.Sale, PaymentProcessorType.Obdator, TenderType.Credit, 12.5m, 1 },
+                new object[] { request.PaymentType, request.RequestType, request.PaymentProcessorType, request.TenderType, request.TenderedAmount, request.Order });
+            Assert.Equal("12.5", request.Parameters.ToKeyValueDictionary()[RequestParameterKeys.Amount]);
+            Assert.Same(host.Transaction.TenderEntries[1], request.Tender);
+        }
+
+        [Fact]
+        public void TerminalGatewayAndReportingWordsMapToOneStatus()
+        {
+            var map = ObdatorStatusValue.Instance;
+            Assert.Equal(ObdatorStatus.APPROVED, map.GetCommandStatus(GeniusOrderStatus.Success));
+            Assert.Equal(ObdatorStatus.DECLINED, map.GetCommandStatus(GeniusOrderStatus.Declined));
+            Assert.Equal(ObdatorStatus.DECLINED, map.GetCommandStatus("DECLINED_DUPLICATE"));
+            Assert.Equal(ObdatorStatus.NOTDEFINED, map.GetCommandStatus("UNKNOWN"));
+            Assert.Throws<KeyNotFoundException>(() => map.GetCommandStatus("Maybe"));
+        }
+    }
+}
