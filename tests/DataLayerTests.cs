@@ -117,6 +117,8 @@ namespace TORLERA.Tests
         [Fact]
         public void SettingsAreKeptPerRegisterAndCopiedToAllRegisters()
         {
+            // the settings the extension's setup wrote when other tests loaded it go first
+            Sql("DELETE FROM VellaNiaConfiguration");
             Sql("INSERT INTO Store (Name, StoreCode) VALUES (N'Test store', N'S" + unique + "'); INSERT INTO Register (Number) VALUES (1); INSERT INTO Register (Number) VALUES (2)");
             VellaNiaConfiguration config = VellaNiaConfiguration.Instance;
             config.StoreRepository = new StoreRepository();

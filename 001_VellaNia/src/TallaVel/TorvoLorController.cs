@@ -17,7 +17,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Lorberio_VellaNia.Common.Utilities;
+using VellaNia.Activities.Configuration;
 using VellaNia.Activities.DataInteraction;
+using VellaNia.Activities.Eft.Service;
+using VellaNia.Activities.Properties;
 using VellaNia.Activities.Hooks;
 using VellaNia.Activities.Hooks.Helpers;
 using VellaNia.Activities.Support.Enums.DeviceInteraction;
@@ -52,6 +55,48 @@ namespace TallaVel
       VellaNiaConfiguration.Instance.VellaNiaConfigurationRepository = new VellaNiaConfigurationRepository();
       RefreshTransaction();
       AttachHandlers();
+      RunSetup();
+    }
+
+    /// <summary>
+    /// At load the register's settings and the host's store data get what the extension needs:
+    /// the store's tenders, the tip item, the share-OPOS option and the custom buttons of its
+    /// consoles; then the extension reports its login. A step that fails is logged and the others
+    /// still run.
+    /// </summary>
+    private void RunSetup()
+    {
+      VellaNiaConfiguration configuration = VellaNiaConfiguration.Instance;
+      Setup(() => new UpdateTendersFromDatabaseActivity { TenderRepository = new TenderRepository() }.Execute());
+      Setup(() => new CreateTipItemActivity { ItemRepository = new ItemRepository() }.Execute());
+      Setup(() => new SetRmsShareOposOptionActivity { ShareOposOption = true, ConfigurationRepository = new ConfigurationRepository() }.Execute());
+      Setup(() => SetConsoleButton(configuration.GiftCardsEnabled, typeof(GiftCardInteractionActivity), Resources.GiftCardConsoleCaptionText));
+      Setup(() => SetConsoleButton(true, typeof(EBTInteractionActivity), Resources.EBTConsoleCaptionText));
+      Setup(() => SetConsoleButton(configuration.PaymentAdjustmentsEnabled, typeof(VellaNia.Activities.Hooks.PaymentAdjustmentActivity), Resources.TipsViewCaptionText));
+      Setup(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Install }.Execute());
+    }
+
+    private static void Setup(Action step)
+    {
+      try
+      {
+        step();
+      }
+      catch (Exception ex)
+      {
+        VellaNia.Activities.Logger.Log("Setup step failed: " + ex);
+      }
+    }
+
+    /// <summary>
+    /// The console's custom button runs its hook; it is there only while the console is enabled.
+    /// </summary>
+    private static void SetConsoleButton(bool enabled, Type hook, string caption)
+    {
+      if (enabled)
+        new CreateCustomButtonActivity { Command = hook.FullName, Caption = caption, Description = caption }.Execute();
+      else
+        new RemoveCustomButtonActivity { Command = hook.FullName }.Execute();
     }
 
     private void OnTransactionChanged(EventArgs e)
@@ -203,6 +248,7 @@ namespace TallaVel
     private void OnWindowClosing(object sender, CancelEventArgs e)
     {
       DetachHandlers();
+      Setup(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Continue }.Execute());
     }
 
     /// <summary>

@@ -131,3 +131,15 @@ namespace RetailHero.POS.Core.Shared.Contracts.Models
         public string AccountLastFour { get; set; }
     }
 }
+
+namespace RetailHero.POS.Core.Shared.Enumerations
+{
+    /// <summary>
+    /// How the host shows a custom button (its Style).
+    /// </summary>
+    public enum CustomButtonStyle
+    {
+        Standard,
+        Custom
+    }
+}

@@ -159,11 +159,24 @@ namespace RetailHero.Host
                 case "close":
                     ViewModel.CloseTransaction();
                     break;
+                case "button":
+                    // The host runs the object the button's command names, with the current transaction.
+                    string command = Query("SELECT Command FROM CustomButtons WHERE Number = @p0", int.Parse(words[1])).Select(r => (string)r[0]).FirstOrDefault();
+                    Type hook = string.IsNullOrEmpty(command) ? null : Extensions.Select(e => e.GetType().Assembly).Distinct().Select(a => a.GetType(command)).FirstOrDefault(t => t != null);
+                    if (hook == null)
+                    {
+                        output.WriteLine("no command on button " + words[1]);
+                        return true;
+                    }
+                    object instance = Activator.CreateInstance(hook);
+                    hook.GetProperty("Transaction")?.SetValue(instance, Transaction);
+                    output.WriteLine("button " + words[1] + ": " + command + " -> " + hook.GetMethod("Execute", Type.EmptyTypes).Invoke(instance, null));
+                    break;
                 case "quit":
                     MainWindow.Close();
                     return false;
                 default:
-                    output.WriteLine("commands: start [recall], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, quit");
+                    output.WriteLine("commands: start [recall], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, button <n>, quit");
                     return true;
             }
             Print();

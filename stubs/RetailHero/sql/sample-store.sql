@@ -1,14 +1,16 @@
--- Stand-in for the POS host's store data: one store, a register, a few tenders and items.
+-- Stand-in for the POS host store data: one store, a register, a few tenders and items.
 INSERT INTO Store (Name, StoreCode) VALUES (N'Sample Store', N'S001');
 INSERT INTO Configuration (StoreID, StoreName, StoreState, ProcessorID) VALUES (1, N'Sample Store', N'WA', N'PROC-1001');
 INSERT INTO Register (Number) VALUES (1);
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (1, 0, N'CASH', N'Cash');
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (2, 1, N'CREDIT', N'Credit Card');
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (3, 0, N'GIFT', N'Gift Card');
+-- The custom button slots of the host, free until a command is put on one.
+INSERT INTO CustomButtons (Number, Caption, Command) VALUES (1, N'', N''), (2, N'', N''), (3, N'', N''), (4, N'', N''), (5, N'', N''), (6, N'', N'');
 INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES (N'1001', N'Coffee', 2.50, 100);
 INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES (N'1002', N'Sandwich', 6.75, 40);
 INSERT INTO Item (ItemType, ItemLookupCode, Description, PriceMustBeEntered) VALUES (0, N'TIP', N'Tip', 1);
--- The register's card settings: the merchant at the gateway, the terminal (the gateway stand-in's port) and the card tender.
+-- The card settings of the register: the merchant at the gateway, the terminal (the port of the gateway stand-in) and the card tender.
 INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES
     (N'ObdatorMerchantName', N'ObdatorMerchantName', N'Sample Store', N'S001', 1),
     (N'ObdatorMerchantSiteId', N'ObdatorMerchantSiteId', N'SITE-1', N'S001', 1),

@@ -4,7 +4,7 @@ namespace VellaNia.Activities.Configuration
     using System.Runtime.CompilerServices;
 
     /// <summary>
-    /// A void activity that has no return value; Execute takes no action.
+    /// Frees the host's custom button of the command: its slot is left empty.
     /// </summary>
     public class RemoveCustomButtonActivity : IVoidActivity
     {
@@ -13,21 +13,26 @@ namespace VellaNia.Activities.Configuration
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute()
         {
+            var button = new VellaNia.Data.RMS.Repositories.CustomButtonsRepository().ByCommand(_command);
+            if (button == null)
+                return;
+            button.Caption = string.Empty;
+            button.Command = string.Empty;
+            button.Description = string.Empty;
+            button.Save();
         }
 
-        /// <summary>
-        /// The getter always returns null, and the setter does not store the assigned value.
-        /// </summary>
         public string Command
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _command;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _command = value;
             }
         }
     }

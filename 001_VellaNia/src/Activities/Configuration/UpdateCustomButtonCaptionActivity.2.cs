@@ -1,12 +1,14 @@
-using System;
-
 namespace VellaNia.Activities.Configuration
 {
     public partial class UpdateCustomButtonCaptionActivity
     {
         public void Execute()
         {
-            throw new NotImplementedException();
+            var button = CustomButtonsRepository.ByCommand(Command);
+            if (button == null || button.Caption == NewCaption)
+                return;
+            button.Caption = NewCaption;
+            button.Save();
         }
     }
 }

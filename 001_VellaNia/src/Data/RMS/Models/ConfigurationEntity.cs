@@ -16,6 +16,8 @@ namespace VellaNia.Data.RMS.Models
             Id = GetNativeValue<int>(record, "Id");
             StoreId = GetNativeValue<int>(record, "StoreId");
             StoreName = GetNativeValue<string>(record, "StoreName");
+            StoreState = GetNativeValue<string>(record, "StoreState");
+            ProcessorID = GetNativeValue<string>(record, "ProcessorID");
             // OptionsTwo is kept as a raw int and is neither split nor checked here.
             OptionsTwo = GetNativeValue<int>(record, "OptionsTwo");
         }
@@ -28,6 +30,8 @@ namespace VellaNia.Data.RMS.Models
             record.Add("Id", Id);
             record.Add("StoreId", StoreId);
             record.Add("StoreName", StoreName);
+            record.Add("StoreState", StoreState);
+            record.Add("ProcessorID", ProcessorID);
             record.Add("OptionsTwo", OptionsTwo);
         }
 
@@ -61,5 +65,9 @@ namespace VellaNia.Data.RMS.Models
         public string StoreName { get; set; }
 
         public int OptionsTwo { get; set; }
+
+        public string StoreState { get; set; }
+
+        public string ProcessorID { get; set; }
     }
 }

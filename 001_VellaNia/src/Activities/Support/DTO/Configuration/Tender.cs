@@ -56,11 +56,17 @@ namespace VellaNia.Activities.Support.DTO.Configuration
         }
 
         /// <summary>
-        /// This constructor reads nothing from the entity. The result is the same as calling the
-        /// parameterless constructor.
+        /// The store's tender as the register's settings keep it.
         /// </summary>
         public Tender(TenderEntity tenderEntity)
         {
+            TenderId = tenderEntity.Id;
+            Code = tenderEntity.Code;
+            Type = tenderEntity.AdditionalDetailType;
+            DisplayOrder = tenderEntity.DisplayOrder;
+            Description = tenderEntity.Description;
+            decimal minimumPrice;
+            MinimumPrice = decimal.TryParse(tenderEntity.MinimumPrice, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out minimumPrice) ? minimumPrice : 0m;
         }
 
         /// <summary>
