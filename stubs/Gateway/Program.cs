@@ -5,6 +5,8 @@
 // - terminal (GET /v2/pos?TransportKey=...): the customer's card (--card, with its limit --limit)
 //   pays the staged sale: approved up to what is left of the limit, declined above it;
 //   Action=Cancel cancels the open sale; --lose-answers drops each answer after taking the card;
+//   the other actions (StartOrder, AddItem, UpdateItem, DeleteItem, EndOrder) keep the order's
+//   display lines and print them;
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
 // - credit service: Void voids a kept sale by its token, and gives its amount back to the limit.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
@@ -34,6 +36,7 @@ namespace GatewayStandIn
         }
 
         private static readonly List<Sale> Sales = new List<Sale>();
+        private static readonly List<string[]> DisplayLines = new List<string[]>();
         private static string card = "4111111111111111";
         private static decimal limit = 100m;
         private static bool loseAnswers;
@@ -137,7 +140,13 @@ namespace GatewayStandIn
         private static void Terminal(HttpListenerContext context)
         {
             string key = context.Request.QueryString["TransportKey"];
-            if (context.Request.QueryString["Action"] == "Cancel")
+            string action = context.Request.QueryString["Action"];
+            if (action != null && action != "Cancel")
+            {
+                LineDisplay(context, action);
+                return;
+            }
+            if (action == "Cancel")
             {
                 foreach (var open in Sales.Where(s => s.Status == "OPEN"))
                     open.Status = "POSCANCELLED";
@@ -183,6 +192,31 @@ namespace GatewayStandIn
                 new XElement("TransactionDate", DateTime.Now.ToString("s")),
                 new XElement("TransactionType", "SALE"),
                 new XElement("ValidationKey", sale.TransportKey.Substring(0, 8))));
+        }
+
+        /// <summary>
+        /// The terminal's line display: the lines of the open order, by their item id; the end of
+        /// the order clears them.
+        /// </summary>
+        private static void LineDisplay(HttpListenerContext context, string action)
+        {
+            var query = context.Request.QueryString;
+            string id = query["TargetItemId"];
+            if (action == "StartOrder" || action == "EndOrder")
+                DisplayLines.Clear();
+            else if (action == "DeleteItem")
+                DisplayLines.RemoveAll(l => l[0] == id);
+            else if (action == "AddItem" || action == "UpdateItem")
+            {
+                string line = query["UPC"] + " " + query["Description"] + " x" + query["Quantity"] + " @" + query["Amount"];
+                int index = DisplayLines.FindIndex(l => l[0] == id);
+                if (index < 0)
+                    DisplayLines.Add(new[] { id, line });
+                else
+                    DisplayLines[index][1] = line;
+            }
+            Console.WriteLine("display: " + action + " order " + query["Order"] + " total " + query["OrderTotal"] + ": " + string.Join(" | ", DisplayLines.Select(l => l[1])));
+            Reply(context, new XElement("LineItemDisplayResult", new XElement("Status", "Success")));
         }
 
         /// <summary>

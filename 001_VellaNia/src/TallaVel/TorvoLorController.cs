@@ -21,6 +21,10 @@ using VellaNia.Activities.Configuration;
 using VellaNia.Activities.DataInteraction;
 using VellaNia.Activities.Eft.Service;
 using VellaNia.Activities.Properties;
+using VellaNia.Activities.Eft.Vantiv.Processors.Helpers;
+using VellaNia.Activities.Support.DTO.Eft.Obdator;
+using VellaNia.Activities.Support.DTO.Hooks.Helpers;
+using VellaNia.Activities.Support.Enums.Eft.Obdator;
 using VellaNia.Activities.Hooks;
 using VellaNia.Activities.Hooks.Helpers;
 using VellaNia.Activities.Support.Enums.DeviceInteraction;
@@ -62,21 +66,21 @@ namespace TallaVel
     /// At load the register's settings and the host's store data get what the extension needs:
     /// the store's tenders, the tip item, the share-OPOS option and the custom buttons of its
     /// consoles; then the extension reports its login. A step that fails is logged and the others
-    /// still run.
+    /// still run, as do the line display's steps.
     /// </summary>
     private void RunSetup()
     {
       VellaNiaConfiguration configuration = VellaNiaConfiguration.Instance;
-      Setup(() => new UpdateTendersFromDatabaseActivity { TenderRepository = new TenderRepository() }.Execute());
-      Setup(() => new CreateTipItemActivity { ItemRepository = new ItemRepository() }.Execute());
-      Setup(() => new SetRmsShareOposOptionActivity { ShareOposOption = true, ConfigurationRepository = new ConfigurationRepository() }.Execute());
-      Setup(() => SetConsoleButton(configuration.GiftCardsEnabled, typeof(GiftCardInteractionActivity), Resources.GiftCardConsoleCaptionText));
-      Setup(() => SetConsoleButton(true, typeof(EBTInteractionActivity), Resources.EBTConsoleCaptionText));
-      Setup(() => SetConsoleButton(configuration.PaymentAdjustmentsEnabled, typeof(VellaNia.Activities.Hooks.PaymentAdjustmentActivity), Resources.TipsViewCaptionText));
-      Setup(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Install }.Execute());
+      RunStep(() => new UpdateTendersFromDatabaseActivity { TenderRepository = new TenderRepository() }.Execute());
+      RunStep(() => new CreateTipItemActivity { ItemRepository = new ItemRepository() }.Execute());
+      RunStep(() => new SetRmsShareOposOptionActivity { ShareOposOption = true, ConfigurationRepository = new ConfigurationRepository() }.Execute());
+      RunStep(() => SetConsoleButton(configuration.GiftCardsEnabled, typeof(GiftCardInteractionActivity), Resources.GiftCardConsoleCaptionText));
+      RunStep(() => SetConsoleButton(true, typeof(EBTInteractionActivity), Resources.EBTConsoleCaptionText));
+      RunStep(() => SetConsoleButton(configuration.PaymentAdjustmentsEnabled, typeof(VellaNia.Activities.Hooks.PaymentAdjustmentActivity), Resources.TipsViewCaptionText));
+      RunStep(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Install }.Execute());
     }
 
-    private static void Setup(Action step)
+    private static void RunStep(Action step)
     {
       try
       {
@@ -84,7 +88,7 @@ namespace TallaVel
       }
       catch (Exception ex)
       {
-        VellaNia.Activities.Logger.Log("Setup step failed: " + ex);
+        VellaNia.Activities.Logger.Log("Step failed: " + ex);
       }
     }
 
@@ -124,6 +128,7 @@ namespace TallaVel
     {
       RefreshTransaction();
       InvokeHookActivity(new TenderCompletedActivity { Transaction = Transaction });
+      RunStep(EndLineDisplayOrder);
       new UpdateVellaNiaPaymentTransactionNumberActivity { Transaction = Transaction, VIPayPaymentRepository = paymentRepository }.Execute();
       ResetState();
     }
@@ -194,6 +199,16 @@ namespace TallaVel
     {
       RefreshTransaction();
       InvokeHookActivity(new InitializeTransactionActivity { Transaction = Transaction, VellaNiaPaymentRepository = paymentRepository });
+      RunStep(() => new InitializeLineDisplayActivity { Transaction = Transaction }.Execute());
+    }
+
+    /// <summary>
+    /// At the sale's close the terminal's line display ends the order.
+    /// </summary>
+    private static void EndLineDisplayOrder()
+    {
+      if (VellaNiaConfiguration.Instance.ShowScannedItem)
+        new HandleCEDLineItemDisplayActivity { LineItemDisplay = new TransactionEntryLineDisplay { ActionValue = CEDActionValue.EndOrder.ToString(), OrderNumber = RefreshHookDataIntermediary.Instance.DisplayOrderNumber } }.Execute();
     }
 
     private void UpdateLayout()
@@ -248,7 +263,7 @@ namespace TallaVel
     private void OnWindowClosing(object sender, CancelEventArgs e)
     {
       DetachHandlers();
-      Setup(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Continue }.Execute());
+      RunStep(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Continue }.Execute());
     }
 
     /// <summary>

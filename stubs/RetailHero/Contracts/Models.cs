@@ -72,8 +72,15 @@ namespace RetailHero.POS.Core.Shared.Contracts.Models
         int ValidationTypeId { get; }
     }
 
+    /// <summary>
+    /// An item line of the sale.
+    /// </summary>
     public interface ITransactionItem
     {
+        string LookupCode { get; }
+        string Description { get; }
+        decimal Quantity { get; }
+        decimal Price { get; }
     }
 
     public enum ProcessType

@@ -17,10 +17,15 @@ namespace VellaNia.Activities.Hooks.Helpers
         public ITransaction Transaction { get; set; }
 
         /// <summary>
-        /// Has no effect and returns nothing, so a null Transaction is accepted.
+        /// Sends the queued display lines to the terminal, in their order.
         /// </summary>
         public void Execute()
         {
+            var display = Support.DTO.Hooks.Helpers.RefreshHookDataIntermediary.Instance;
+            display.StartSendCommand();
+            while (display.DisplayQueueCount() > 0)
+                new Eft.Vantiv.Processors.Helpers.HandleCEDLineItemDisplayActivity { LineItemDisplay = display.RemoveDisplayItem() }.Execute();
+            display.StopSendCommand();
         }
     }
 }

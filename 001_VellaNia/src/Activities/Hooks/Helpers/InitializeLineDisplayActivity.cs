@@ -14,10 +14,19 @@ namespace VellaNia.Activities.Hooks.Helpers
         public ITransaction Transaction { get; set; }
 
         /// <summary>
-        /// Has no effect on the display, and a null Transaction is accepted.
+        /// A new order on the display: the queue and the lines start empty, and with
+        /// ShowScannedItem on the terminal starts the order.
         /// </summary>
         public void Execute()
         {
+            var display = Support.DTO.Hooks.Helpers.RefreshHookDataIntermediary.Instance;
+            display.LineItemToDisplayQueue = new System.Collections.Generic.Queue<TransactionEntryLineDisplay>();
+            display.PosItemsLookup = new System.Collections.Generic.Dictionary<string, TransactionEntryLineDisplay>();
+            display.PosItemEntryGuidLookup = new System.Collections.Generic.Dictionary<string, System.Guid>();
+            display.DisplayLineCounter = 0;
+            display.DisplayOrderNumber = Transaction.Number.ToString();
+            if (VellaNia.Configuration.VellaNiaConfiguration.Instance.ShowScannedItem)
+                new Eft.Vantiv.Processors.Helpers.HandleCEDLineItemDisplayActivity { LineItemDisplay = new TransactionEntryLineDisplay { ActionValue = CEDActionValue.StartOrder.ToString(), OrderNumber = display.DisplayOrderNumber } }.Execute();
         }
     }
 }

@@ -14,15 +14,16 @@ namespace VellaNia.Activities.Hooks.Helpers
     public class QueueScannedItemActivity : IResultActivity<bool>
     {
         /// <summary>
-        /// Execute does not read this entry, so a null entry is accepted.
+        /// The display line to queue.
         /// </summary>
         public TransactionEntryLineDisplay TransactionEntryDisplayItem { get; set; }
 
         /// <summary>
-        /// Always returns true, so callers always treat the item as queued.
+        /// Queues the line in the display queue of RefreshHookDataIntermediary.
         /// </summary>
         public bool Execute()
         {
+            Support.DTO.Hooks.Helpers.RefreshHookDataIntermediary.Instance.AddDisplayItem(TransactionEntryDisplayItem);
             return true;
         }
     }

@@ -10,14 +10,19 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
     public class HandleCEDLineItemDisplayActivity : IResultActivity<string>
     {
 
+        /// <summary>
+        /// Sends the line to the terminal's display; the end of the order clears the display.
+        /// </summary>
         public string Execute()
         {
-            return default;
+            return LineItemDisplay.ActionValue == Support.Enums.Eft.Obdator.CEDActionValue.EndOrder.ToString()
+                ? GeniusResponseClearCedDisplayRequest()
+                : new LineDisplayRequestActivity().Send(LineItemDisplay);
         }
 
         private string GeniusResponseClearCedDisplayRequest()
         {
-            return default;
+            return new LineDisplayRequestActivity().Send(LineItemDisplay);
         }
 
         public TransactionEntryLineDisplay LineItemDisplay { get; set; }

@@ -21,13 +21,14 @@ using Xunit;
 namespace TORLERA.Tests
 {
     /// <summary>
-    /// The card tender through the extension in the host, the gateway stand-in (its port is the one
-    /// of the endpoints in App.config) and its terminal, whose card has a limit of 50. The Card
+    /// The card tender and the line display through the extension in the host, the gateway
+    /// stand-in (its port is the one of the endpoints in App.config) and its terminal, whose card
+    /// has a limit of 50. The Card
     /// Transaction window and the message window are WPF: in their place the test drives the
     /// window's view model, and keeps the messages.
     /// </summary>
     [Collection("store")]
-    public class CardPaymentTests : IDisposable
+    public class TerminalTests : IDisposable
     {
         private const int GatewayPort = 18095;
         private readonly PosHost host = new PosHost(new StringWriter());
@@ -36,7 +37,7 @@ namespace TORLERA.Tests
         private readonly List<string> messages = new List<string>();
         private readonly string logs = Path.Combine(Path.GetTempPath(), "cardlogs-" + Guid.NewGuid().ToString("N"));
 
-        public CardPaymentTests(StoreDatabase store)
+        public TerminalTests(StoreDatabase store)
         {
             Directory.CreateDirectory(logs);
             FileSystemManager.LogDirPath = logs;
@@ -201,6 +202,39 @@ namespace TORLERA.Tests
                 new object[] { request.PaymentType, request.RequestType, request.PaymentProcessorType, request.TenderType, request.TenderedAmount, request.Order });
             Assert.Equal("12.5", request.Parameters.ToKeyValueDictionary()[RequestParameterKeys.Amount]);
             Assert.Same(host.Transaction.TenderEntries[1], request.Tender);
+        }
+
+        [Fact]
+        public void ItemsAddedChangedAndRemovedShowOnTheTerminalDisplayUntilTheOrderEnds()
+        {
+            host.Execute("start");
+            host.Execute("item X1001");
+            host.Execute("item X1002");
+            host.Execute("item X1001");
+            host.Execute("change 1 3");
+            host.Execute("remove 2");
+            host.Execute("close");
+            string order = "order " + host.Transaction.Number;
+            Assert.Equal(new[]
+            {
+                "display: StartOrder " + order + " total 0: ",
+                "display: AddItem " + order + " total 2.5000: X1001 Coffee x1 @2.5000",
+                "display: AddItem " + order + " total 9.2500: X1001 Coffee x1 @2.5000 | X1002 Sandwich x1 @6.7500",
+                "display: AddItem " + order + " total 11.7500: X1001 Coffee x1 @2.5000 | X1002 Sandwich x1 @6.7500 | X1001 Coffee x1 @2.5000",
+                "display: UpdateItem " + order + " total 16.7500: X1001 Coffee x3 @2.5000 | X1002 Sandwich x1 @6.7500 | X1001 Coffee x1 @2.5000",
+                "display: DeleteItem " + order + " total 10.0000: X1001 Coffee x3 @2.5000 | X1001 Coffee x1 @2.5000",
+                "display: EndOrder " + order + " total 0: "
+            }, GatewayOutput("EndOrder").Split('\n').Where(l => l.StartsWith("display:")));
+        }
+
+        [Fact]
+        public void WithShowScannedItemOffNothingIsSentToTheDisplay()
+        {
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('ShowScannedItem', 'ShowScannedItem', 'False', 'CARDTEST', 1)");
+            host.Execute("start");
+            host.Execute("item X1001");
+            host.Execute("close");
+            Assert.DoesNotContain("display:", GatewayOutput("display:"));
         }
 
         [Fact]
