@@ -204,6 +204,68 @@ namespace TORLERA.Tests
             Assert.Same(host.Transaction.TenderEntries[1], request.Tender);
         }
 
+        /// <summary>The number of a closed card sale of 15 (two items and a card tender).</summary>
+        private int ClosedSale()
+        {
+            Sale("15");
+            host.Transaction.Number = host.Transaction.Id + 700;
+            host.Execute("close");
+            return host.Transaction.Number;
+        }
+
+        private void Return(string of, params string[] amounts)
+        {
+            host.Execute("start return " + of);
+            host.Execute("item X1001 -2");
+            foreach (string amount in amounts)
+                host.Execute("tender XCARD -" + amount);
+            host.Execute("closetender");
+        }
+
+        [Fact]
+        public void AReturnOfAnEarlierSaleIsRefundedAgainstItUpToWhatIsLeft()
+        {
+            int sale = ClosedSale();
+            object saleId = Sql("SELECT VellaNiaPaymentId FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0 AND AuthorizationCode IS NOT NULL", sale);
+            Return(sale.ToString(), "5");
+            EftResult refund = host.Transaction.OfType<EftResult>().Single();
+            Assert.Equal(RequestType.Return, refund.RequestType);
+            Assert.Equal(5m, refund.Value);
+            Assert.Equal(saleId, Sql("SELECT ParentVellaNiaPaymentId FROM VellaNia.VellaNiaPayment WHERE MerchantTransactionId = @p0", refund.ObdatorResult.MerchantTransanctionId));
+            Assert.Contains("refunded 5 of 15) APPROVED", GatewayOutput("credit: refund"));
+            host.Execute("close");
+
+            Return(sale.ToString(), "10.5");
+            Assert.Contains(messages, m => m.Contains("more than what is left of the sale (10.00)"));
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+        }
+
+        [Fact]
+        public void AReturnOverWhatTheSaleHasLeftIsRefusedAtTheGatewayAndTheBatchRolledBack()
+        {
+            int sale = ClosedSale();
+            Return(sale.ToString(), "8", "8");
+            string output = GatewayOutput("credit: void");
+            Assert.Contains("credit: refund of 8 on", output);
+            Assert.Contains("DECLINED", output);
+            Assert.Contains("credit: void of R", output);
+            Assert.Empty(host.Transaction.TenderEntries);
+        }
+
+        [Fact]
+        public void AReturnOfNoSaleRunsOnlyWhereTheSettingAllowsIt()
+        {
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('IndependentReturnsAllowed', 'IndependentReturnsAllowed', 'False', 'CARDTEST', 1)");
+            Return("", "5");
+            Assert.Contains(messages, m => m.Contains("Independent returns are not supported"));
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+
+            Sql("UPDATE VellaNiaConfiguration SET Value = 'True' WHERE Type = 'IndependentReturnsAllowed'");
+            Return("", "5");
+            Assert.Equal(RequestType.Return, host.Transaction.OfType<EftResult>().Single().RequestType);
+            Assert.Contains("transport: staged REFUND 5", GatewayOutput("staged REFUND"));
+        }
+
         [Fact]
         public void ItemsAddedChangedAndRemovedShowOnTheTerminalDisplayUntilTheOrderEnds()
         {

@@ -8,7 +8,9 @@
 //   the other actions (StartOrder, AddItem, UpdateItem, DeleteItem, EndOrder) keep the order's
 //   display lines and print them;
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
-// - credit service: Void voids a kept sale by its token, and gives its amount back to the limit.
+// - credit service: Void voids a kept sale by its token, and gives its amount back to the limit;
+//   Refund refunds a kept sale by its token, up to what is left of it;
+// - a REFUND staged with the transport service is taken on the terminal and always approved.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
 //        [--limit 100] [--lose-answers]
 using System;
@@ -31,8 +33,8 @@ namespace GatewayStandIn
         /// <summary>A staged sale and what became of it.</summary>
         private class Sale
         {
-            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Status = "OPEN";
-            public decimal Amount, Approved;
+            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Type, Status = "OPEN";
+            public decimal Amount, Approved, Refunded;
         }
 
         private static readonly List<Sale> Sales = new List<Sale>();
@@ -84,6 +86,9 @@ namespace GatewayStandIn
                         case "DetailsByTransactionId":
                             Answer(context, operation.Name, "DetailsByTransactionIdResult", Details(Sales.FirstOrDefault(s => s.TransactionId == value("merchantTransactionId"))));
                             break;
+                        case "Refund":
+                            Answer(context, operation.Name, "RefundResult", Refund(value("token"), decimal.Parse(value("overrideAmount"), CultureInfo.InvariantCulture), value("merchantTransactionId")));
+                            break;
                         case "Void":
                             Answer(context, operation.Name, "VoidResult", Void(value("token")));
                             break;
@@ -122,13 +127,13 @@ namespace GatewayStandIn
             decimal amount;
             if (string.IsNullOrEmpty(value("merchantName")) || !decimal.TryParse(value("Amount"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || amount <= 0)
                 return new object[] { new XElement(ns + "Messages", new XElement(ns + "string", "merchant and a positive amount are required")) };
-            var sale = new Sale { TransportKey = Guid.NewGuid().ToString("N"), Amount = amount, OrderNumber = value("OrderNumber"), TransactionId = value("TransactionId") };
+            var sale = new Sale { TransportKey = Guid.NewGuid().ToString("N"), Amount = amount, Type = value("TransactionType"), OrderNumber = value("OrderNumber"), TransactionId = value("TransactionId") };
             Sales.Add(sale);
             Console.WriteLine("transport: staged " + value("TransactionType") + " " + amount.ToString(CultureInfo.InvariantCulture) + " order " + sale.OrderNumber + " transaction " + sale.TransactionId + " -> key " + sale.TransportKey);
             return new object[] { new XElement(ns + "TransportKey", sale.TransportKey), new XElement(ns + "ValidationKey", sale.TransportKey.Substring(0, 8)) };
         }
 
-        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED").Sum(s => s.Approved);
+        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED").Sum(s => s.Type == "REFUND" ? -s.Approved : s.Approved);
 
         private static string CardType => card.StartsWith("4") ? "VISA" : card.StartsWith("5") ? "MASTERCARD" : card.StartsWith("3") ? "AMEX" : card.StartsWith("6") ? "DISCOVER" : "UNKNOWN";
 
@@ -160,7 +165,7 @@ namespace GatewayStandIn
                 Reply(context, new XElement("TransactionResult", new XElement("Status", "FAILED"), new XElement("ErrorMessage", "no open transaction for this transport key")));
                 return;
             }
-            if (sale.Amount <= LeftOnCard)
+            if (sale.Type == "REFUND" || sale.Amount <= LeftOnCard)
             {
                 sale.Status = "APPROVED";
                 sale.Approved = sale.Amount;
@@ -190,7 +195,7 @@ namespace GatewayStandIn
                 new XElement("ErrorMessage", sale.Status == "APPROVED" ? "" : "over the card's limit"),
                 new XElement("Token", sale.Token),
                 new XElement("TransactionDate", DateTime.Now.ToString("s")),
-                new XElement("TransactionType", "SALE"),
+                new XElement("TransactionType", sale.Type),
                 new XElement("ValidationKey", sale.TransportKey.Substring(0, 8))));
         }
 
@@ -237,12 +242,38 @@ namespace GatewayStandIn
                 new XElement(r + "PaymentDetails", new XElement(r + "PaymentDetail",
                     new XElement(r + "PaymentType", CardType),
                     new XElement(r + "Status", status),
-                    new XElement(r + "TransactionType", "SALE"),
+                    new XElement(r + "TransactionType", sale.Type),
                     new XElement(r + "Token", sale.Token),
                     new XElement(r + "AuthorizationCode", sale.AuthorizationCode),
                     new XElement(r + "Customer", "CARD HOLDER"),
                     new XElement(r + "AccountNumber", MaskedCard),
                     new XElement(r + "EntryMode", "SWIPE")))
+            };
+        }
+
+        /// <summary>
+        /// Refunds part or all of an approved sale by its token, not more than is left of it; the
+        /// refund is kept as a transaction of its own.
+        /// </summary>
+        private static object[] Refund(string token, decimal amount, string transactionId)
+        {
+            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED");
+            XNamespace c = CreditTypes;
+            if (sale == null || amount > sale.Approved - sale.Refunded)
+            {
+                Console.WriteLine("credit: refund of " + amount.ToString(CultureInfo.InvariantCulture) + " on " + token + " DECLINED");
+                return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "Token", token), new XElement(c + "ErrorMessage", "the refund is more than is left of the sale") };
+            }
+            sale.Refunded += amount;
+            var refund = new Sale { Type = "REFUND", Status = "APPROVED", Amount = amount, Approved = amount, TransactionId = transactionId, Token = "R" + Guid.NewGuid().ToString("N").Substring(0, 12), AuthorizationCode = "R" + sale.AuthorizationCode };
+            Sales.Add(refund);
+            Console.WriteLine("credit: refund of " + amount.ToString(CultureInfo.InvariantCulture) + " on " + token + " (transaction " + sale.TransactionId + ", refunded " + sale.Refunded.ToString(CultureInfo.InvariantCulture) + " of " + sale.Approved.ToString(CultureInfo.InvariantCulture) + ") APPROVED");
+            return new object[]
+            {
+                new XElement(c + "ApprovalStatus", "APPROVED"),
+                new XElement(c + "Token", refund.Token),
+                new XElement(c + "AuthorizationCode", refund.AuthorizationCode),
+                new XElement(c + "Amount", amount.ToString(CultureInfo.InvariantCulture))
             };
         }
 

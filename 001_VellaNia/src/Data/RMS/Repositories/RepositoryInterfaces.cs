@@ -114,6 +114,7 @@ namespace VellaNia.Data.RMS.Repositories
         void Save(EftRequest eftRequest);
         void UpdateEftRequest(VellaNiaPaymentEntity vellaNiaPaymentEntity);
         VellaNiaPaymentEntity GetPaymentByTransactionNumber(int transactionNumber, string accountLastFour);
+        decimal ReturnedAmount(VellaNiaPaymentEntity sale);
         IEnumerable<VellaNiaPaymentEntity> ByreconciledTransactions(int reconcileStatus, int registerId);
         VellaNiaPaymentEntity ByMerchantTransactionId(string transactionId);
     }

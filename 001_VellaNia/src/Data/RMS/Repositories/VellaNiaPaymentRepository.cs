@@ -4,6 +4,7 @@ using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Data.Enums;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
 
@@ -115,17 +116,33 @@ namespace VellaNia.Data.RMS.Repositories
             vellaNiaPaymentEntity.Save();
         }
 
+        /// <summary>
+        /// The approved card sale of the (closed) transaction of that number, of the card ending
+        /// in those digits when they are given.
+        /// </summary>
         public VellaNiaPaymentEntity GetPaymentByTransactionNumber(int transactionNumber, string accountLastFour)
         {
-            throw new NotImplementedException();
+            string where = "OriginalTransactionNumber = @TransactionNumber AND RequestType = @Sale AND AuthorizationCode IS NOT NULL"
+                + (accountLastFour == null ? string.Empty : " AND AccountLastFour = @AccountLastFour");
+            SetParameterValue = (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", transactionNumber);
+                parameters.AddWithValue("@Sale", (int)RequestType.Sale);
+                if (accountLastFour != null)
+                    parameters.AddWithValue("@AccountLastFour", accountLastFour);
+            };
+
+            return new VellaNiaPaymentEntity().GetOne(null, where, null, SetParameterValue);
         }
 
-        /// <summary>    
-        /// Create new instance of entity.
+        /// <summary>
+        /// What the approved returns against the sale have refunded.
         /// </summary>
-        /// <returns>
-        /// An new instance of  <see cref="VellaNiaPaymentEntity"/>
-        /// </returns>
+        public decimal ReturnedAmount(VellaNiaPaymentEntity sale)
+        {
+            return All().Where(p => p.ParentId == sale.Id && p.RequestType == RequestType.Return && p.AuthorizationCode != null).Sum(p => p.AuthorizedAmount);
+        }
+
         protected override VellaNiaPaymentEntity CreateNew()
         {
             return new VellaNiaPaymentEntity();

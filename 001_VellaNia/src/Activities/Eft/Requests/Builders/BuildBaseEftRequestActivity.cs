@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
@@ -56,6 +57,10 @@ namespace VellaNia.Activities.Eft.Requests.Builders
                 Transaction = Transaction,
                 AuthorizationType = AuthorizationType.Online
             };
+            // A return names its earlier sales in the transactions it is made of; the first card
+            // sale among them is its parent payment.
+            if (request.RequestType == RequestType.Return)
+                request.ParentVIPayPaymentEntity = Transaction.MyTransactions.Select(t => VellaNiaPaymentRepository.GetPaymentByTransactionNumber(t.Number, null)).FirstOrDefault(p => p != null);
             request.Parameters.AddLast(new RequestParameter { DateCreated = DateTime.Now, ParameterKey = RequestParameterKeys.Amount, ParameterValue = request.TenderedAmount.ToString(CultureInfo.InvariantCulture), ParameterType = ParameterType.Number });
             return request;
         }

@@ -19,9 +19,14 @@ namespace VellaNia.Activities.Eft.Requests.Builders
 
         #region Public Methods
 
+        /// <summary>
+        /// The refund goes under the invoice of the sale it returns.
+        /// </summary>
         public EftRequest Execute()
         {
-            return null;
+            EftRequest.InvoiceNumber = EftRequest.ParentVIPayPaymentEntity.InvoiceNumber;
+            EftRequest.SignatureStatus = SignatureStatus.NotRequired;
+            return EftRequest;
         }
         #endregion
     }

@@ -4,8 +4,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using VellaNia.Activities.Support.DTO.Eft;
 
     /// <summary>
-    /// Request finisher for returns that are not tied to an original sale. It keeps its own
-    /// returnResponse field, separate from the EftRequest property.
+    /// Request finisher for returns that are not tied to an original sale.
     /// </summary>
     public class IndependentReturnRequestBuilderActivity : IEftRequestFinisherActivity
     {
@@ -18,11 +17,13 @@ namespace VellaNia.Activities.Eft.Requests.Builders
         #region // Public methods and operators
 
         /// <summary>
-        /// Always returns null, whatever EftRequest holds.
+        /// The refund takes the card on the terminal; it needs no signature.
         /// </summary>
         public EftRequest Execute()
         {
-            return default(EftRequest);
+            returnResponse = EftRequest;
+            returnResponse.SignatureStatus = SignatureStatus.NotRequired;
+            return returnResponse;
         }
 
         #endregion

@@ -5,6 +5,7 @@ using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 using RetailHero.POS.Core.Shared.Enumerations;
 using RetailHero.POS.Core.Shared.Services;
+using System.Linq;
 
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
@@ -16,15 +17,26 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         private EftRequestValidation _validationActivityRequest;
 
         /// <summary>
-        /// Always returns true, so these tender types always pass validation.
+        /// A return against an earlier card sale refunds at most what is left of the sale: its
+        /// approved amount less what its earlier returns refunded.
         /// </summary>
         public bool Execute()
         {
-            return true;
+            var validation = _validationActivityRequest;
+            var sale = validation.Transaction.MyTransactions.Select(t => VellaNiaPaymentRepository.GetPaymentByTransactionNumber(t.Number, null)).FirstOrDefault(p => p != null);
+            var left = sale.AuthorizedAmount - VellaNiaPaymentRepository.ReturnedAmount(sale);
+            if (-validation.RmsTender.Amount <= left)
+                return AllowInternationalCard(validation.RmsTender);
+            LogEftRequest(string.Format("The return of {0:F2} is more than what is left of the sale ({1:F2}).", -validation.RmsTender.Amount, left), validation.RmsTender.Description);
+            return false;
         }
 
+        /// <summary>
+        /// The refused return is logged and the cashier told.
+        /// </summary>
         private void LogEftRequest(string messageData, string tender)
         {
+            ViewManager.ShowMessageView(tender + ": " + messageData, Properties.Resources.DependentReturnCaptionText, Support.Enums.Views.MessageViewButtons.OK);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Data.Enums;
+using VellaNia.Data.RMS.Repositories;
 
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
@@ -20,7 +21,7 @@ namespace VellaNia.Activities.Eft.Requests.Validations
                      {
                          {PaymentType.Sale, request => new SaleValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.IndependentReturn, request => new IndependentReturnValidationActivity {EftValidationActivityRequest = request}},
-                         {PaymentType.DependentReturn, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.DependentReturn, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request, VellaNiaPaymentRepository = new VellaNiaPaymentRepository()}},
                          {PaymentType.Void, request => new VoidValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.GiftRedeem, request => new GiftRedeemValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.GiftReturn, request => new GiftReturnValidationActivity {EftValidationActivityRequest = request}},

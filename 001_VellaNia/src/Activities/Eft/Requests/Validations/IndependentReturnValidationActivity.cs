@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
     /// <summary>
-    /// Validates return requests that stand alone; Execute accepts every request.
+    /// Validates return requests that stand alone.
     /// </summary>
     public class IndependentReturnValidationActivity : IEftRequestValidationActivity
     {
@@ -17,15 +17,21 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         private EftRequestValidation _eftRequestValidation;
 
         /// <summary>
-        /// Always returns true, whatever EftValidationActivityRequest holds, including null.
+        /// A return that names no earlier sale runs only where the register allows independent
+        /// returns; otherwise the cashier is told.
         /// </summary>
         public bool Execute()
         {
-            return true;
+            _eftRequestValidation = EftValidationActivityRequest;
+            if (VellaNia.Configuration.VellaNiaConfiguration.Instance.IndependentReturnsAllowed)
+                return true;
+            ShowValidationMessage(Properties.Resources.IndependentReturnCaptionText, Properties.Resources.IndependentNotAllowedMessageText);
+            return false;
         }
 
         private void ShowValidationMessage(string title, string message)
         {
+            ViewManager.ShowMessageView(message, title, Support.Enums.Views.MessageViewButtons.OK);
         }
     }
 

@@ -55,11 +55,11 @@ namespace VellaNia.Activities.Eft.Vantiv.Handlers
         private EftResult GetObdatorTransactionApprovedEftResult(ObdatorResult ObdatorResult, ITenderEntry VantivTenderEntry)
         {
             var result = GetApprovedResult(ObdatorResult, EftResultStatus.OK, VantivTenderEntry);
-            if (EftRequest.RequestType != RequestType.Sale)
+            if (EftRequest.RequestType != RequestType.Sale && EftRequest.RequestType != RequestType.Return)
                 return result;
 
-            // A sale fills the transaction's payment record; a second card of the sale gets a
-            // record of its own.
+            // A sale or a return fills the transaction's payment record; a second card of the
+            // transaction gets a record of its own. A return's parent is the sale it refunds.
             var payment = VellaNiaPaymentRepository.GetByTransactionId(EftRequest.Transaction.Id);
             if (payment == null || !string.IsNullOrEmpty(payment.MerchantTransactionId))
             {
@@ -68,7 +68,8 @@ namespace VellaNia.Activities.Eft.Vantiv.Handlers
             payment.RequestType = EftRequest.RequestType;
             payment.PaymentType = EftRequest.PaymentType;
             payment.PaymentProcessorType = EftRequest.PaymentProcessorType;
-            payment.TransactionType = ObdatorTransactionType.SALE;
+            payment.TransactionType = EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND : ObdatorTransactionType.SALE;
+            payment.ParentId = EftRequest.ParentVIPayPaymentEntityIsDefined ? EftRequest.ParentVIPayPaymentEntity.Id : 0;
             payment.CardType = ObdatorResult.CardType;
             payment.AccountNumber = ObdatorResult.AccountNumber;
             payment.AccountLastFour = ObdatorResult.AccountNumber?.Substring(Math.Max(0, ObdatorResult.AccountNumber.Length - 4));

@@ -20,9 +20,10 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
 {
     /// <summary>
     /// A card request on the gateway and the terminal, run by the Card Transaction window: a sale
-    /// is staged with the transport service and taken on the terminal (the reporting service
-    /// tells the result when the terminal's answer is lost); a void goes to the credit service
-    /// with the sale's token; a query asks the reporting service.
+    /// or a return of no earlier sale is staged with the transport service and taken on the
+    /// terminal (the reporting service tells the result when the terminal's answer is lost); a
+    /// void, and a return of an earlier sale, go to the credit service with the sale's token; a
+    /// query asks the reporting service.
     /// </summary>
     public class ObdatorEmvActivity : CEDRequestWebTransactionActivity, IObdatorEmvActivity, IPerformAction
     {
@@ -44,6 +45,12 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
                         return new ObdatorResponse(client.Void(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey,
                             EftRequest.ParentVIPayPaymentEntity.RecordNumber, EftRequest.RegisterId.ToString(), EftRequest.MerchantTransactionId), null);
                     }
+                case RequestType.Return when EftRequest.ParentVIPayPaymentEntityIsDefined:
+                    using (var client = new CreditSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Resources.EndpointRetailConfigurationName)))
+                    {
+                        return new ObdatorResponse(client.Refund(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey, EftRequest.InvoiceNumber,
+                            EftRequest.ParentVIPayPaymentEntity.RecordNumber, EftRequest.TenderedAmount.ToString(CultureInfo.InvariantCulture), EftRequest.RegisterId.ToString(), EftRequest.MerchantTransactionId), null);
+                    }
                 case RequestType.QuerySale:
                     return new ReportTransactionHistoryActivity { Token = EftRequest.MerchantTransactionId }.Execute();
                 default:
@@ -57,7 +64,7 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
             {
                 TransactionTransportRequest = new TransportRequest
                 {
-                    TransactionType = ObdatorTransactionType.SALE.ToString(),
+                    TransactionType = (EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND : ObdatorTransactionType.SALE).ToString(),
                     Amount = EftRequest.TenderedAmount,
                     ClerkId = EftRequest.CashierId.ToString(CultureInfo.InvariantCulture),
                     OrderNumber = EftRequest.InvoiceNumber,
