@@ -267,6 +267,19 @@ namespace TORLERA.Tests
         }
 
         [Fact]
+        public void ManualEntryInTheCardTransactionWindowTakesTheCardKeyed()
+        {
+            ViewManager.ShowCardTransactionWindow = viewModel =>
+            {
+                viewModel.OnTransactionComplete(RetailHero.POS.Core.Shared.Contracts.Models.RetailHeroApi.Enum.PaymentMode.ManualKeyed);
+                viewModel.PerformAction();
+            };
+            Sale("15");
+            Assert.Equal(ObdatorEntryMethod.KEYED, host.Transaction.OfType<EftResult>().Single().ObdatorResult.EntryMethod);
+            Assert.Contains("terminal: keyed entry for", GatewayOutput("keyed entry"));
+        }
+
+        [Fact]
         public void ItemsAddedChangedAndRemovedShowOnTheTerminalDisplayUntilTheOrderEnds()
         {
             host.Execute("start");

@@ -4,7 +4,7 @@
 // - transport service: CreateTransaction stages a sale under a new transport key;
 // - terminal (GET /v2/pos?TransportKey=...): the customer's card (--card, with its limit --limit)
 //   pays the staged sale: approved up to what is left of the limit, declined above it;
-//   Action=Cancel cancels the open sale; --lose-answers drops each answer after taking the card;
+//   Action=Cancel cancels the open sale; Action=InitiateKeyedEntry takes its card keyed; --lose-answers drops each answer after taking the card;
 //   the other actions (StartOrder, AddItem, UpdateItem, DeleteItem, EndOrder) keep the order's
 //   display lines and print them;
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
@@ -33,7 +33,7 @@ namespace GatewayStandIn
         /// <summary>A staged sale and what became of it.</summary>
         private class Sale
         {
-            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Type, Status = "OPEN";
+            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Type, Status = "OPEN", EntryMode = "SWIPE";
             public decimal Amount, Approved, Refunded;
         }
 
@@ -146,6 +146,15 @@ namespace GatewayStandIn
         {
             string key = context.Request.QueryString["TransportKey"];
             string action = context.Request.QueryString["Action"];
+            if (action == "InitiateKeyedEntry")
+            {
+                var keyed = Sales.FirstOrDefault(s => s.TransportKey == key && s.Status == "OPEN");
+                if (keyed != null)
+                    keyed.EntryMode = "KEYED";
+                Console.WriteLine("terminal: keyed entry for " + key + (keyed == null ? " refused" : ""));
+                Reply(context, new XElement("KeyedEntryResult", new XElement("Status", keyed == null ? "Failed" : "Success")));
+                return;
+            }
             if (action != null && action != "Cancel")
             {
                 LineDisplay(context, action);
@@ -191,7 +200,7 @@ namespace GatewayStandIn
                 new XElement("Cardholder", "CARD HOLDER"),
                 new XElement("AccountNumber", MaskedCard),
                 new XElement("PaymentType", CardType),
-                new XElement("EntryMode", "SWIPE"),
+                new XElement("EntryMode", sale.EntryMode),
                 new XElement("ErrorMessage", sale.Status == "APPROVED" ? "" : "over the card's limit"),
                 new XElement("Token", sale.Token),
                 new XElement("TransactionDate", DateTime.Now.ToString("s")),

@@ -318,10 +318,12 @@ namespace VellaNia.Activities.Support.TransportService {
         {
             get
             {
-                return default(EntryMode);
+                return this.EntryModeField;
             }
             set
             {
+                this.EntryModeField = value;
+                this.RaisePropertyChanged("EntryMode");
             }
         }
         

@@ -29,6 +29,11 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
     {
         public EftRequest EftRequest { get; set; }
 
+        /// <summary>
+        /// The cashier chose keyed entry in the window.
+        /// </summary>
+        private bool keyedEntry;
+
         public event EventHandler<TransactionResultEventArgs> TerminalProcessCompleted;
         public event EventHandler<TransactionResultEventArgs> DisableManualEntryInvoked;
         public event EventHandler<TransactionResultEventArgs> OnTransactionResult;
@@ -70,9 +75,11 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
                     OrderNumber = EftRequest.InvoiceNumber,
                     TransactionId = EftRequest.MerchantTransactionId,
                     TerminalId = configuration.ObdatorTerminalID,
-                    EntryMode = EntryMode.Swiped
+                    EntryMode = keyedEntry ? EntryMode.Keyed : EntryMode.Swiped
                 }
             }.Execute();
+            if (keyedEntry)
+                new KeyEntryRequestActivity().Send(staged.TransportKey);
 
             string answer;
             try
@@ -103,8 +110,12 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
             SendTerminalRequest("Action=Cancel");
         }
 
+        /// <summary>
+        /// Manual Entry in the window: the card is keyed in on the terminal.
+        /// </summary>
         public void OnTransactionComplete(RetailHeroApi.Enum.PaymentMode paymentMode)
         {
+            keyedEntry = paymentMode == RetailHeroApi.Enum.PaymentMode.ManualKeyed;
             TerminalProcessCompleted?.Invoke(this, new TransactionResultEventArgs { TransactionResult = new TerminalTransactionStatus { ExitEvent = true } });
         }
     }

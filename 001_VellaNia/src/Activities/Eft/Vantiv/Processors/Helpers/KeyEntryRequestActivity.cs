@@ -13,14 +13,25 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Helpers
     public class KeyEntryRequestActivity : CEDRequestWebTransactionActivity
     {
         /// <summary>
+        /// The terminal takes the card of the staged transaction by keyed entry; returns the
+        /// terminal's status.
+        /// </summary>
+        public string Send(string transportKey)
+        {
+            return SendTerminalRequest("Action=" + Support.Enums.Eft.Obdator.CEDActionValue.InitiateKeyedEntry + "&TransportKey=" + System.Uri.EscapeDataString(transportKey));
+        }
+
+        /// <summary>
         /// Called with the raw XML returned by the terminal.
         /// </summary>
-        protected override string HandleGeniusResponse(string geniusXMLResponse) => default;
+        protected override string HandleGeniusResponse(string geniusXMLResponse) => GeniusResponseKeyEntryRequest(base.HandleGeniusResponse(geniusXMLResponse));
 
         # region private_methods
-        private string GeniusResponseKeyEntryRequest(string xmlKeyEntryResponse) => default;
 
-        protected override string Ver => default;
+        private string GeniusResponseKeyEntryRequest(string xmlKeyEntryResponse) => (string)System.Xml.Linq.XElement.Parse(xmlKeyEntryResponse).Element("Status");
+
+        protected override string Ver => base.Ver;
+
         #endregion
     }
 }
