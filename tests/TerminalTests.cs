@@ -253,6 +253,27 @@ namespace TORLERA.Tests
         }
 
         [Fact]
+        public void ARecalledSaleOfTheDayIsVoidedWholeAtTheGateway()
+        {
+            int sale = ClosedSale();
+            host.Execute("start recall " + sale + " void");
+            host.Execute("tender XCARD -5");
+            host.Execute("closetender");
+            Assert.Contains(messages, m => m.Contains("Only a card sale of the same day can be voided, for its whole amount"));
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+
+            host.Execute("start recall " + sale + " void");
+            host.Execute("tender XCARD -15");
+            host.Execute("closetender");
+            EftResult voided = host.Transaction.OfType<EftResult>().Single();
+            Assert.Equal(RequestType.VoidSale, voided.RequestType);
+            Assert.Equal(EftResultStatus.OK, voided.Status);
+            Assert.Contains(", 15) APPROVED", GatewayOutput("credit: void"));
+            Assert.Equal(Sql("SELECT VellaNiaPaymentId FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0 AND AuthorizationCode IS NOT NULL", sale),
+                Sql("SELECT ParentVellaNiaPaymentId FROM VellaNia.VellaNiaPayment WHERE MerchantTransactionId = @p0 AND RequestType = 4", voided.ObdatorResult.MerchantTransanctionId));
+        }
+
+        [Fact]
         public void AReturnOfNoSaleRunsOnlyWhereTheSettingAllowsIt()
         {
             Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('IndependentReturnsAllowed', 'IndependentReturnsAllowed', 'False', 'CARDTEST', 1)");

@@ -90,7 +90,7 @@ namespace GatewayStandIn
                             Answer(context, operation.Name, "RefundResult", Refund(value("token"), decimal.Parse(value("overrideAmount"), CultureInfo.InvariantCulture), value("merchantTransactionId")));
                             break;
                         case "Void":
-                            Answer(context, operation.Name, "VoidResult", Void(value("token")));
+                            Answer(context, operation.Name, "VoidResult", Void(value("token"), value("merchantTransactionId")));
                             break;
                         default:
                             throw new InvalidOperationException("Unknown operation " + operation.Name.LocalName);
@@ -241,7 +241,7 @@ namespace GatewayStandIn
             XNamespace r = Reporting;
             if (sale == null)
                 return new object[] { new XElement(r + "Status", "FAILED"), new XElement(r + "ErrorMessage", "no such transaction") };
-            string status = sale.Status == "APPROVED" ? "APPROVED" : sale.Status == "DECLINED" ? "DECLINED" : sale.Status == "OPEN" ? "UNKNOWN" : "FAILED";
+            string status = sale.Status == "APPROVED" || sale.Status == "VOID" ? "APPROVED" : sale.Status == "DECLINED" ? "DECLINED" : sale.Status == "OPEN" ? "UNKNOWN" : "FAILED";
             Console.WriteLine("reporting: transaction " + sale.TransactionId + " " + sale.Status);
             return new object[]
             {
@@ -287,9 +287,10 @@ namespace GatewayStandIn
         }
 
         /// <summary>
-        /// Voids an approved sale by its token.
+        /// Voids an approved sale (or refund) by its token; the void is kept as a transaction of
+        /// its own.
         /// </summary>
-        private static object[] Void(string token)
+        private static object[] Void(string token, string transactionId)
         {
             var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED");
             XNamespace c = CreditTypes;
@@ -299,6 +300,7 @@ namespace GatewayStandIn
                 return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "Token", token), new XElement(c + "ErrorMessage", "no approved sale for this token") };
             }
             sale.Status = "VOIDED";
+            Sales.Add(new Sale { Type = "VOID", Status = "VOID", Amount = sale.Approved, Approved = sale.Approved, TransactionId = transactionId, Token = token, AuthorizationCode = sale.AuthorizationCode });
             Console.WriteLine("credit: void of " + token + " (transaction " + sale.TransactionId + ", " + sale.Approved.ToString(CultureInfo.InvariantCulture) + ") APPROVED");
             return new object[]
             {

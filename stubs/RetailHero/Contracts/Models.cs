@@ -29,6 +29,7 @@ namespace RetailHero.POS.Core.Shared.Contracts.Models
         ICollection<ITransaction> MyTransactions { get; }
         int ChildRequestType { get; }
         int RequestType { get; }
+        RecallType RecallType { get; }
         void Add(object item);
         void RemoveTenderEntry(Func<ITenderEntry, bool> match);
     }

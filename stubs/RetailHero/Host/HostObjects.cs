@@ -99,6 +99,7 @@ namespace RetailHero.Host
         public ICollection<ITransaction> MyTransactions { get; } = new List<ITransaction>();
         public int ChildRequestType { get; set; }
         public int RequestType { get; set; }
+        public RecallType RecallType { get; set; }
 
         public void Add(object item)
         {

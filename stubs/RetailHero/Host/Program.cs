@@ -111,6 +111,13 @@ namespace RetailHero.Host
                 case "start":
                     int number = (int)Query("INSERT INTO [Transaction] (StoreID, BatchNumber, CashierID, Time) VALUES (1, 1, 1, GETDATE()); SELECT CAST(SCOPE_IDENTITY() AS int)")[0][0];
                     Transaction = new HostTransaction { Id = number, Number = number, User = new HostUser { Id = 1 }, Type = words.Length > 1 && words[1] == "recall" ? TransactionType.Recall : TransactionType.Sale };
+                    if (words.Length > 3 && words[1] == "recall" && words[3] == "void")
+                    {
+                        // The recalled transaction of that number is voided (child request type 4).
+                        Transaction.RecallType = RecallType.Void;
+                        Transaction.ChildRequestType = 4;
+                        Transaction.ChildTransactions.Add(new HostTransaction { Number = int.Parse(words[2]) });
+                    }
                     if (words.Length > 1 && words[1] == "return")
                     {
                         // A return (request type 3), of the earlier transaction whose number follows when given.
@@ -183,7 +190,7 @@ namespace RetailHero.Host
                     MainWindow.Close();
                     return false;
                 default:
-                    output.WriteLine("commands: start [recall | return [<number>]], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, button <n>, quit");
+                    output.WriteLine("commands: start [recall [<number> void] | return [<number>]], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, button <n>, quit");
                     return true;
             }
             Print();

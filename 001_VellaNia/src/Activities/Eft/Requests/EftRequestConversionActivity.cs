@@ -14,6 +14,7 @@ namespace VellaNia.Activities.Eft.Requests
     using VellaNia.Data.Enums;
 
     using RetailHero.POS.Core.Shared.Contracts.Models;
+    using RetailHero.POS.Core.Shared.Enumerations;
 
     /// <summary>
     /// Converts a transaction's tender entries into an ordered list of EFT requests. A LinkedList
@@ -63,7 +64,11 @@ namespace VellaNia.Activities.Eft.Requests
                     continue;
                 var request = new BuildBaseEftRequestActivity { VellaNiaPaymentRepository = new VellaNiaPaymentRepository(), TorvoLorTender = tender, Transaction = Transaction, RmsTender = entry }.Execute();
                 var validation = new EftRequestValidation { ConnectionIsOnline = ConnectivityQueryResult != null && ConnectivityQueryResult.CanConnect, TorvoLorTender = tender, Transaction = Transaction, RmsTender = entry };
-                if (!EftValidationActivityFactory.Create(request.ToRequestKind(), validation).Execute())
+                // A recalled transaction's card tender is voided or returned as its recall says.
+                var kind = Transaction.Type == TransactionType.Recall
+                    ? new Recalls.RecallVoidTenderTypeActivity { TenderCode = tender.Code, RecallType = Transaction.RecallType, EftRequest = request, RmsTender = entry }.Execute()
+                    : request.ToRequestKind();
+                if (!EftValidationActivityFactory.Create(kind, validation).Execute())
                     continue;
                 request.Order = ++order;
                 request.ConnectivityQueryResult = ConnectivityQueryResult;

@@ -32,8 +32,8 @@ namespace VellaNia.Activities.Eft.Requests.Builders
         #region Public Methods
 
         /// <summary>
-        /// The request for a tender entry of the processor's tender: a sale, or a return for a
-        /// negative amount, under the transaction's invoice number.
+        /// The request for a tender entry of the processor's tender: a sale, or for a negative
+        /// amount a return or the void of a recalled sale, under the transaction's invoice number.
         /// </summary>
         public EftRequest Execute()
         {
@@ -49,7 +49,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
                 TenderType = TorvoLorTender.Type,
                 TenderedAmount = Math.Abs(RmsTender.Amount),
                 PaymentType = TorvoLorTender.Code.GetPaymentType(),
-                RequestType = RmsTender.Amount < 0 ? RequestType.Return : RequestType.Sale,
+                RequestType = RmsTender.Amount >= 0 ? RequestType.Sale : Transaction.ChildTransactions.Count > 0 && (RequestType)Transaction.ChildRequestType == RequestType.VoidSale ? RequestType.VoidSale : RequestType.Return,
                 PaymentProcessorType = TorvoLorTender.Code.GetPaymentProcessorType(),
                 CashierId = Transaction.User.Id,
                 RegisterId = Session.POSId,
@@ -57,10 +57,12 @@ namespace VellaNia.Activities.Eft.Requests.Builders
                 Transaction = Transaction,
                 AuthorizationType = AuthorizationType.Online
             };
-            // A return names its earlier sales in the transactions it is made of; the first card
-            // sale among them is its parent payment.
-            if (request.RequestType == RequestType.Return)
-                request.ParentVIPayPaymentEntity = Transaction.MyTransactions.Select(t => VellaNiaPaymentRepository.GetPaymentByTransactionNumber(t.Number, null)).FirstOrDefault(p => p != null);
+            // A return names its earlier sales in the transactions it is made of, a void the
+            // recalled sale in its child transactions; the first card sale among them is the
+            // request's parent payment.
+            var earlier = request.RequestType == RequestType.VoidSale ? Transaction.ChildTransactions : request.RequestType == RequestType.Return ? Transaction.MyTransactions : null;
+            if (earlier != null)
+                request.ParentVIPayPaymentEntity = earlier.Select(t => VellaNiaPaymentRepository.GetPaymentByTransactionNumber(t.Number, null)).FirstOrDefault(p => p != null);
             request.Parameters.AddLast(new RequestParameter { DateCreated = DateTime.Now, ParameterKey = RequestParameterKeys.Amount, ParameterValue = request.TenderedAmount.ToString(CultureInfo.InvariantCulture), ParameterType = ParameterType.Number });
             return request;
         }

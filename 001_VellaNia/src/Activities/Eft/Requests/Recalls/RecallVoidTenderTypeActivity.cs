@@ -27,7 +27,17 @@ namespace VellaNia.Activities.Eft.Requests.Recalls
         /// </summary>
         public T Execute()
         {
-            return T.Unknown;
+            if (_tenderCode.GetPaymentType() != T.Card)
+                return T.Unknown;
+            switch (_recallType)
+            {
+                case RecallType.Void:
+                    return T.Void;
+                case RecallType.Return:
+                    return _eftRequest.ParentVIPayPaymentEntityIsDefined ? T.DependentReturn : T.IndependentReturn;
+                default:
+                    return T.Unknown;
+            }
         }
 
         public string TenderCode

@@ -22,7 +22,7 @@ namespace VellaNia.Activities.Eft.Requests.Validations
                          {PaymentType.Sale, request => new SaleValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.IndependentReturn, request => new IndependentReturnValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.DependentReturn, request => new DependentReturnValidationActivity {EftValidationActivityRequest = request, VellaNiaPaymentRepository = new VellaNiaPaymentRepository()}},
-                         {PaymentType.Void, request => new VoidValidationActivity {EftValidationActivityRequest = request}},
+                         {PaymentType.Void, request => new VoidValidationActivity {EftValidationActivityRequest = request, VellaNiaPaymentRepository = new VellaNiaPaymentRepository()}},
                          {PaymentType.GiftRedeem, request => new GiftRedeemValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.GiftReturn, request => new GiftReturnValidationActivity {EftValidationActivityRequest = request}},
                          {PaymentType.GiftVoid, request => new GiftVoidValidationActivity {EftValidationActivityRequest = request}},

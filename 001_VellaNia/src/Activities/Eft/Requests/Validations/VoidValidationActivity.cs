@@ -2,11 +2,12 @@ using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Data.RMS.Repositories;
+using System.Linq;
 
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
     /// <summary>
-    /// Validates void requests; the repositories are settable but Execute reads neither of them.
+    /// Validates void requests against the recalled sale.
     /// </summary>
     public class VoidValidationActivity : IEftRequestValidationActivity
     {
@@ -17,11 +18,17 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         private EftRequestValidation _eftRequestValidation;
 
         /// <summary>
-        /// Always returns true, whatever the repositories or the request hold.
+        /// Only a card sale of the same day is voided, for its whole amount; the cashier is told
+        /// otherwise.
         /// </summary>
         public bool Execute()
         {
-            return true;
+            _eftRequestValidation = EftValidationActivityRequest;
+            var sale = _eftRequestValidation.Transaction.ChildTransactions.Select(t => VellaNiaPaymentRepository.GetPaymentByTransactionNumber(t.Number, null)).FirstOrDefault(p => p != null);
+            if (sale != null && sale.XDatetime.HasValue && sale.XDatetime.Value.Date == System.DateTime.Today && -_eftRequestValidation.RmsTender.Amount == sale.AuthorizedAmount)
+                return true;
+            ViewManager.ShowMessageView("Only a card sale of the same day can be voided, for its whole amount.", "Void", Support.Enums.Views.MessageViewButtons.OK);
+            return false;
         }
 
 	}

@@ -55,11 +55,12 @@ namespace VellaNia.Activities.Eft.Vantiv.Handlers
         private EftResult GetObdatorTransactionApprovedEftResult(ObdatorResult ObdatorResult, ITenderEntry VantivTenderEntry)
         {
             var result = GetApprovedResult(ObdatorResult, EftResultStatus.OK, VantivTenderEntry);
-            if (EftRequest.RequestType != RequestType.Sale && EftRequest.RequestType != RequestType.Return)
+            if (EftRequest.Transaction == null || (EftRequest.RequestType != RequestType.Sale && EftRequest.RequestType != RequestType.Return && EftRequest.RequestType != RequestType.VoidSale))
                 return result;
 
-            // A sale or a return fills the transaction's payment record; a second card of the
-            // transaction gets a record of its own. A return's parent is the sale it refunds.
+            // A sale, a return or a recalled sale's void fills the transaction's payment record; a
+            // second card of the transaction gets a record of its own. A return's or a void's
+            // parent is the sale it refunds or voids.
             var payment = VellaNiaPaymentRepository.GetByTransactionId(EftRequest.Transaction.Id);
             if (payment == null || !string.IsNullOrEmpty(payment.MerchantTransactionId))
             {
@@ -68,7 +69,7 @@ namespace VellaNia.Activities.Eft.Vantiv.Handlers
             payment.RequestType = EftRequest.RequestType;
             payment.PaymentType = EftRequest.PaymentType;
             payment.PaymentProcessorType = EftRequest.PaymentProcessorType;
-            payment.TransactionType = EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND : ObdatorTransactionType.SALE;
+            payment.TransactionType = EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND : EftRequest.RequestType == RequestType.VoidSale ? ObdatorTransactionType.VOID : ObdatorTransactionType.SALE;
             payment.ParentId = EftRequest.ParentVIPayPaymentEntityIsDefined ? EftRequest.ParentVIPayPaymentEntity.Id : 0;
             payment.CardType = ObdatorResult.CardType;
             payment.AccountNumber = ObdatorResult.AccountNumber;
