@@ -241,15 +241,13 @@ namespace TORLERA.Tests
         }
 
         [Fact]
-        public void AReturnOverWhatTheSaleHasLeftIsRefusedAtTheGatewayAndTheBatchRolledBack()
+        public void ReturnsOfABatchTogetherOverWhatTheSaleHasLeftAreRefused()
         {
             int sale = ClosedSale();
             Return(sale.ToString(), "8", "8");
-            string output = GatewayOutput("credit: void");
-            Assert.Contains("credit: refund of 8 on", output);
-            Assert.Contains("DECLINED", output);
-            Assert.Contains("credit: void of R", output);
-            Assert.Empty(host.Transaction.TenderEntries);
+            Assert.Contains(messages, m => m.Contains("The returns of 16.00 are more than what is left of the sale (15.00)"));
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.DoesNotContain("credit: refund", GatewayOutput("credit: refund"));
         }
 
         [Fact]

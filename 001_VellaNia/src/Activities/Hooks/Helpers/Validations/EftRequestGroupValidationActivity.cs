@@ -20,7 +20,8 @@ namespace VellaNia.Activities.Hooks.Helpers.Validations
         /// <inheritdoc cref="IResultActivity{TResult}"/>
         public bool Execute()
         {
-            // Every validation of the group must pass, each on the group's requests.
+            // Every validation of the group must pass, each on the group's requests, and the
+            // returns together must fit what is left of their sales.
             _validationActivities = new List<IEftRequestGroupValidationActivity> { new ValidEftRequestExistsValidationActivity() };
             foreach (var validation in _validationActivities)
             {
@@ -28,7 +29,8 @@ namespace VellaNia.Activities.Hooks.Helpers.Validations
                 validation.ConnectionIsOnline = ConnectionIsOnline;
                 validation.EftRequests = EftRequests;
             }
-            return _validationActivities.All(v => v.Execute());
+            return _validationActivities.All(v => v.Execute())
+                && new DependentReturnVerificationActivity { Transaction = Transaction, EftRequests = EftRequests }.Execute();
         }
 
         public ITransaction Transaction { get; set; }
