@@ -65,8 +65,7 @@ namespace TallaVel
     /// <summary>
     /// At load the register's settings and the host's store data get what the extension needs:
     /// the store's tenders, the tip item, the share-OPOS option and the custom buttons of its
-    /// consoles; then the extension reports its login. A step that fails is logged and the others
-    /// still run, as do the line display's steps.
+    /// consoles; then the extension reports its login.
     /// </summary>
     private void RunSetup()
     {
@@ -80,6 +79,9 @@ namespace TallaVel
       RunStep(() => new TrackSoftwareActivityService { ActionType = Action_TYPE.Install }.Execute());
     }
 
+    /// <summary>
+    /// A step of the load, the close or the line display: a failure is logged and the host goes on.
+    /// </summary>
     private static void RunStep(Action step)
     {
       try
