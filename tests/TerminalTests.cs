@@ -299,6 +299,31 @@ namespace TORLERA.Tests
         }
 
         [Fact]
+        public void ACardSaleForACustomerSavesItsCardOnFileOnceAndOnlyWhenEnabled()
+        {
+            int customer = new Random().Next(1000, 100000);
+            for (int sale = 0; sale < 2; sale++)
+            {
+                host.Execute("start");
+                host.Execute("customer " + customer);
+                host.Execute("tender XCARD 9");
+                host.Execute("closetender");
+                host.Execute("close");
+            }
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer)));
+            Assert.Equal("************5454", Sql("SELECT AccountNumber FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer));
+            Assert.Contains("credit: vault keeps card ************5454 as " + Sql("SELECT AccountToken FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer), GatewayOutput("vault keeps"));
+
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('CardOnFileEnabled', 'CardOnFileEnabled', 'False', 'CARDTEST', 1)");
+            host.Execute("start");
+            host.Execute("customer " + (customer + 1));
+            host.Execute("tender XCARD 9");
+            host.Execute("closetender");
+            host.Execute("close");
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer + 1)));
+        }
+
+        [Fact]
         public void ItemsAddedChangedAndRemovedShowOnTheTerminalDisplayUntilTheOrderEnds()
         {
             host.Execute("start");

@@ -9,7 +9,8 @@
 //   display lines and print them;
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
 // - credit service: Void voids a kept sale by its token, and gives its amount back to the limit;
-//   Refund refunds a kept sale by its token, up to what is left of it;
+//   Refund refunds a kept sale by its token, up to what is left of it; VaultBoardCreditByReference
+//   keeps the card of a kept sale in the vault under a token, VaultDeleteToken drops it;
 // - a REFUND staged with the transport service is taken on the terminal and always approved.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
 //        [--limit 100] [--lose-answers]
@@ -39,6 +40,9 @@ namespace GatewayStandIn
 
         private static readonly List<Sale> Sales = new List<Sale>();
         private static readonly List<string[]> DisplayLines = new List<string[]>();
+
+        /// <summary>The vault: the card's token by card number.</summary>
+        private static readonly Dictionary<string, string> Vault = new Dictionary<string, string>();
         private static string card = "4111111111111111";
         private static decimal limit = 100m;
         private static bool loseAnswers;
@@ -85,6 +89,12 @@ namespace GatewayStandIn
                             break;
                         case "DetailsByTransactionId":
                             Answer(context, operation.Name, "DetailsByTransactionIdResult", Details(Sales.FirstOrDefault(s => s.TransactionId == value("merchantTransactionId"))));
+                            break;
+                        case "VaultBoardCreditByReference":
+                            Answer(context, operation.Name, "VaultBoardCreditByReferenceResult", VaultBoard(value("referenceNumber")));
+                            break;
+                        case "VaultDeleteToken":
+                            Answer(context, operation.Name, "VaultDeleteTokenResult", VaultDelete(value("vaultToken")));
                             break;
                         case "Refund":
                             Answer(context, operation.Name, "RefundResult", Refund(value("token"), decimal.Parse(value("overrideAmount"), CultureInfo.InvariantCulture), value("merchantTransactionId")));
@@ -258,6 +268,39 @@ namespace GatewayStandIn
                     new XElement(r + "AccountNumber", MaskedCard),
                     new XElement(r + "EntryMode", "SWIPE")))
             };
+        }
+
+        /// <summary>
+        /// Keeps the card of an approved sale (by the sale's token) in the vault; the same card
+        /// keeps its token.
+        /// </summary>
+        private static object[] VaultBoard(string referenceNumber)
+        {
+            XNamespace c = CreditTypes;
+            if (!Sales.Any(s => s.Token == referenceNumber && s.Status == "APPROVED"))
+            {
+                Console.WriteLine("credit: vault boarding of " + referenceNumber + " refused");
+                return new object[] { new XElement(c + "ErrorCode", "1"), new XElement(c + "ErrorMessage", "no approved sale for this reference") };
+            }
+            string token;
+            if (!Vault.TryGetValue(card, out token))
+                Vault[card] = token = "V" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Console.WriteLine("credit: vault keeps card " + MaskedCard + " as " + token);
+            return new object[] { new XElement(c + "VaultToken", token) };
+        }
+
+        private static object[] VaultDelete(string token)
+        {
+            XNamespace c = CreditTypes;
+            string number = Vault.Where(v => v.Value == token).Select(v => v.Key).FirstOrDefault();
+            if (number == null)
+            {
+                Console.WriteLine("credit: vault has no token " + token);
+                return new object[] { new XElement(c + "ErrorCode", "2"), new XElement(c + "ErrorMessage", "no such vault token") };
+            }
+            Vault.Remove(number);
+            Console.WriteLine("credit: vault token " + token + " deleted");
+            return new object[] { new XElement(c + "VaultToken", token) };
         }
 
         /// <summary>

@@ -130,6 +130,7 @@ namespace TallaVel
     {
       RefreshTransaction();
       InvokeHookActivity(new TenderCompletedActivity { Transaction = Transaction });
+      InvokeHookActivity(new CreateCardOnFileEntryActivity { Transaction = Transaction, VellaNiaCardOnFileRepository = new VellaNiaCardOnFileRepository() });
       RunStep(EndLineDisplayOrder);
       new UpdateVellaNiaPaymentTransactionNumberActivity { Transaction = Transaction, VIPayPaymentRepository = paymentRepository }.Execute();
       ResetState();

@@ -186,11 +186,14 @@ namespace RetailHero.Host
                     hook.GetProperty("Transaction")?.SetValue(instance, Transaction);
                     output.WriteLine("button " + words[1] + ": " + command + " -> " + hook.GetMethod("Execute", Type.EmptyTypes).Invoke(instance, null));
                     break;
+                case "customer":
+                    Transaction.CustomerID = int.Parse(words[1]);
+                    break;
                 case "quit":
                     MainWindow.Close();
                     return false;
                 default:
-                    output.WriteLine("commands: start [recall [<number> void] | return [<number>]], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, button <n>, quit");
+                    output.WriteLine("commands: start [recall [<number> void] | return [<number>]], item <code> [qty], change <n> <qty>, remove <n>, tender <code> <amount>, closetender [cancel], close, button <n>, customer <id>, quit");
                     return true;
             }
             Print();

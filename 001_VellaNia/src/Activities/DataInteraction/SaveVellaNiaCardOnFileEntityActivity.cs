@@ -5,40 +5,54 @@ namespace VellaNia.Activities.DataInteraction
     using VellaNia.Activities.Support.DTO.Eft.Obdator;
     using VellaNia.Data.RMS.Models;
     using VellaNia.Data.RMS.Repositories;
+    using System.Linq;
     using System.Runtime.CompilerServices;
+    using VellaNia.Activities.Support.RetailTransactionService;
 
     /// <summary>
-    /// Execute always reports true, whether or not the id or repository has been set.
+    /// Removes a card on file: the gateway's token, then the entry.
     /// </summary>
     public class RemoveVellaNiaCardOnFileEntityActivity : IResultActivity<bool>
     {
         private int _vellaNiaCardOnFileEntityId;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Execute() => true;
+        public bool Execute()
+        {
+            var entry = VellaNiaCardOnFileRepository.All().FirstOrDefault(e => e.Id == _vellaNiaCardOnFileEntityId);
+            if (entry == null)
+                return false;
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            using (var client = new CreditSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Properties.Resources.EndpointRetailConfigurationName)))
+            {
+                var response = client.VaultDeleteToken(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey, entry.AccountToken);
+                if (!string.IsNullOrEmpty(response.ErrorMessage))
+                    Logger.Log("The gateway kept the card's token: " + response.ErrorMessage);
+            }
+            VellaNiaCardOnFileRepository.DeleteMany(new[] { entry });
+            return true;
+        }
 
-        /// <summary>
-        /// The getter always returns 0 and the setter discards the value, so an id assigned here
-        /// cannot be read back.
-        /// </summary>
         public int VellaNiaCardOnFileEntityId
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return _vellaNiaCardOnFileEntityId;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _vellaNiaCardOnFileEntityId = value;
             }
         }
-        
+
         public IVellaNiaCardOnFileRepository VellaNiaCardOnFileRepository { get; set; }
     }
 
     /// <summary>
-    /// Execute takes no action, so no card-on-file record is written.
+    /// Saves the card of a result that the gateway keeps (its vault token) for the request's
+    /// customer, unless the customer has it on file already.
     /// </summary>
     public class SaveVellaNiaCardOnFileEntityActivity : IVoidActivity
     {
@@ -48,33 +62,39 @@ namespace VellaNia.Activities.DataInteraction
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute()
         {
+            if (!ValidMaster() || !ValidTokenMaster())
+                return;
+            var entry = new BuildVellaNiaCardOnFileEntityActivity { EftRequest = _eftRequest, ObdatorResult = _obdatorResult }.Execute();
+            if (VellaNiaCardOnFileRepository.SecondaryDataExists(entry) || VellaNiaCardOnFileRepository.ByCustomerId(entry.CustomerId).Any(BillingTokenIsResult))
+                return;
+            VellaNiaCardOnFileRepository.SaveMany(new[] { entry });
         }
-        
+
         /// <summary>
-        /// Always true, so this check never rejects a record.
+        /// The gateway keeps the card: the result has its vault token.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ValidTokenMaster()
         {
-            return true;
+            return !string.IsNullOrEmpty(_obdatorResult.VaultToken);
         }
-        
+
         /// <summary>
-        /// Always true for any entity passed in, including null.
+        /// The entry is the result's card: it holds the same vault token.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool BillingTokenIsResult(VellaNiaCardOnFileEntity b)
         {
-            return true;
+            return b.AccountToken == _obdatorResult.VaultToken;
         }
-        
+
         /// <summary>
-        /// Always true.
+        /// The request names a customer.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ValidMaster()
         {
-            return true;
+            return _eftRequest != null && _eftRequest.CustomerId != 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,43 +102,34 @@ namespace VellaNia.Activities.DataInteraction
         {
         }
 
-        /// <summary>
-        /// The getter always returns null and the setter discards its value. Do not rely on reading
-        /// back an assigned request.
-        /// </summary>
         public EftRequest EftRequest
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _eftRequest;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _eftRequest = value;
             }
         }
 
-        /// <summary>
-        /// The getter always returns null and the setter discards its value, so the private field
-        /// keeps its default.
-        /// </summary>
         public ObdatorResult ObdatorResult
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return _obdatorResult;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _obdatorResult = value;
             }
         }
         
-        /// <summary>
-        /// Settable so a repository can be supplied from outside; nothing shown reads it.
-        /// </summary>
         public IVellaNiaCardOnFileRepository VellaNiaCardOnFileRepository { get; set; }
     }
 }

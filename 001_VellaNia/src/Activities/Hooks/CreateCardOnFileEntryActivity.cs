@@ -6,63 +6,97 @@ using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.Enums;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Shared.Contracts.Models;
+using System.Linq;
+using VellaNia.Activities.DataInteraction;
+using VellaNia.Activities.Support.Enums.Eft;
+using VellaNia.Activities.Support.RetailTransactionService;
+using VellaNia.Data.Enums;
 
 namespace VellaNia.Activities.Hooks
 {
     /// <summary>
-    /// Hook that records a card-on-file entry for the transaction.
+    /// Hook that records a card-on-file entry for the transaction: the gateway keeps the card of
+    /// each approved card sale (vault boarding by the sale's token) and the entry is saved for the
+    /// transaction's customer.
     /// </summary>
     public class CreateCardOnFileEntryActivity : IHookActivity
     {
+        private EftResult saleResult;
+        private EftRequest eftRequest;
+        private ObdatorResult vaultResult;
+
         public IVellaNiaCardOnFileRepository VellaNiaCardOnFileRepository { get; set; }
+
         public ITransaction Transaction { get; set; }
 
         /// <summary>
-        /// Always returns true, so the hook never blocks the sale flow, even when Transaction or
-        /// the repository is null.
+        /// True, so the hook never blocks the sale flow.
         /// </summary>
         public bool Execute()
         {
+            var sales = Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.RequestType == RequestType.Sale && r.PaymentType == PaymentType.Card).ToList();
+            if (!sales.Any() || !IsCardOnFileEnabled() || !CanCreateEntry())
+                return true;
+            foreach (var sale in sales)
+            {
+                saleResult = sale;
+                eftRequest = new EftRequest { Transaction = Transaction, PaymentType = PaymentType.Card, PaymentProcessorType = PaymentProcessorType.Obdator, RequestType = RequestType.Sale };
+                vaultResult = SendCardOnFileRequest(eftRequest);
+                if (string.IsNullOrEmpty(vaultResult.VaultToken))
+                    ShowMessage(Properties.Resources.CardOnFileViewText, vaultResult.ResponseText);
+                else
+                    SaveCardOnFileEntry();
+            }
             return true;
         }
 
         /// <summary>
-        /// Always reports that an entry can be created.
+        /// Only for a customer of the transaction.
         /// </summary>
         private bool CanCreateEntry()
         {
-            return true;
+            return Transaction.CustomerID != 0;
         }
 
-        /// <summary>
-        /// Always reports card-on-file as enabled.
-        /// </summary>
         private bool IsCardOnFileEnabled()
         {
-            return true;
+            return VellaNia.Configuration.VellaNiaConfiguration.Instance.CardOnFileEnabled;
         }
 
         /// <summary>
-        /// Always returns null, so a caller must handle a null result rather than read its fields.
+        /// The gateway boards the sale's card into its vault; the result is the sale's card with
+        /// the vault token.
         /// </summary>
         private ObdatorResult SendCardOnFileRequest(EftRequest request)
         {
-            return null;
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            using (var client = new CreditSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Properties.Resources.EndpointRetailConfigurationName)))
+            {
+                var response = client.VaultBoardCreditByReference(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey,
+                    request.CustomerId.ToString(), saleResult.ObdatorResult.RecordNumber);
+                var card = saleResult.ObdatorResult;
+                return new ObdatorResult
+                {
+                    Status = card.Status,
+                    AccountNumber = card.AccountNumber,
+                    AccountExpiration = card.AccountExpiration,
+                    CardType = card.CardType,
+                    CardholderName = card.CardholderName,
+                    VaultToken = response.VaultToken,
+                    ResponseText = response.ErrorMessage
+                };
+            }
         }
 
-        /// <summary>
-        /// Always reports the save as successful.
-        /// </summary>
         private bool SaveCardOnFileEntry()
         {
+            new SaveVellaNiaCardOnFileEntityActivity { EftRequest = eftRequest, ObdatorResult = vaultResult, VellaNiaCardOnFileRepository = VellaNiaCardOnFileRepository }.Execute();
             return true;
         }
 
         private void ShowMessage(string title, string message)
         {
+            ViewManager.ShowMessageView(message, title, Support.Enums.Views.MessageViewButtons.OK);
         }
     }
-
-
-
 }

@@ -7,9 +7,14 @@ namespace VellaNia.Data.Extensions
         /// <summary>
         /// The account number with all but its last digits hidden.
         /// </summary>
+        /// <summary>
+        /// The account number with all but its last four digits masked.
+        /// </summary>
         public static string MaskAccount(this string accountNumber)
         {
-            throw new NotImplementedException();
+            if (string.IsNullOrEmpty(accountNumber) || accountNumber.Length <= 4)
+                return accountNumber;
+            return new string('*', accountNumber.Length - 4) + accountNumber.Substring(accountNumber.Length - 4);
         }
     }
 }

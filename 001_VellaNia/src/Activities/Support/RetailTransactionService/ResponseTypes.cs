@@ -30,7 +30,16 @@ namespace VellaNia.Activities.Support.RetailTransactionService {
     public class BatchResponse4 { }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.merchantwarehouse.com/merchantware/40/Credit")]
-    public class VaultBoardingResponse { }
+    public class VaultBoardingResponse {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string VaultToken { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string ErrorCode { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string ErrorMessage { get; set; }
+    }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.merchantwarehouse.com/merchantware/40/Credit")]
     public class VaultPaymentInfoResponse { }
