@@ -24,8 +24,9 @@ namespace TORLERA.Tests
     /// The card tender and the line display through the extension in the host, the gateway
     /// stand-in (its port is the one of the endpoints in App.config) and its terminal, whose card
     /// has a limit of 50. The Card
-    /// Transaction window and the message window are WPF: in their place the test drives the
-    /// window's view model, and keeps the messages.
+    /// Transaction window, the card on file picker and the message window are WPF: in their place
+    /// the test drives the window's view model (the picker passes on to a new card unless a test
+    /// picks one), and keeps the messages.
     /// </summary>
     [Collection("store")]
     public class TerminalTests : IDisposable
@@ -61,6 +62,7 @@ namespace TORLERA.Tests
                 Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES (@p0, @p0, @p1, 'CARDTEST', 1)", setting.Key, setting.Value);
             ViewManager.ShowCardTransactionWindow = viewModel => viewModel.PerformAction();
             ViewManager.ShowMessageWindow = (message, header, buttons) => { messages.Add(message); return true; };
+            ViewManager.ShowCardOnFilePickerWindow = picker => picker.SelectionAction = VellaNia.Activities.Support.Enums.Views.CardOnFile.CardOnFileSelectionAction.UseNewCard;
             host.Load(AppDomain.CurrentDomain.BaseDirectory);
         }
 
@@ -321,6 +323,39 @@ namespace TORLERA.Tests
             host.Execute("closetender");
             host.Execute("close");
             Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer + 1)));
+        }
+
+        [Fact]
+        public void ACardOnFilePicksUpASaleByItsTokenAndItsRemovalDeletesTheToken()
+        {
+            int customer = new Random().Next(100000, 200000);
+            host.Execute("start");
+            host.Execute("customer " + customer);
+            host.Execute("tender XCARD 9");
+            host.Execute("closetender");
+            host.Execute("close");
+            string token = (string)Sql("SELECT AccountToken FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer);
+
+            // the picker window, as the cashier picks the card on file
+            ViewManager.ShowCardOnFilePickerWindow = picker =>
+            {
+                picker.SelectCardOnFileEntry(picker.CardOnFileEntries.Single());
+                picker.SelectionAction = VellaNia.Activities.Support.Enums.Views.CardOnFile.CardOnFileSelectionAction.UseExistingCard;
+            };
+            host.Execute("start");
+            host.Execute("customer " + customer);
+            host.Execute("tender XCARD 7");
+            host.Execute("closetender");
+            EftResult result = host.Transaction.OfType<EftResult>().Single();
+            Assert.Equal(7m, result.Value);
+            Assert.Equal("************5454", result.ObdatorResult.AccountNumber);
+            Assert.Contains("credit: sale of 7 on vault token " + token + " (transaction " + result.ObdatorResult.MerchantTransanctionId + ") APPROVED", GatewayOutput("on vault token"));
+
+            // the picker's Delete, as the window runs it
+            int id = Convert.ToInt32(Sql("SELECT Id FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer));
+            Assert.True(new VellaNia.Activities.DataInteraction.RemoveVellaNiaCardOnFileEntityActivity { VellaNiaCardOnFileEntityId = id, VellaNiaCardOnFileRepository = new VellaNia.Data.RMS.Repositories.VellaNiaCardOnFileRepository() }.Execute());
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer)));
+            Assert.Contains("credit: vault token " + token + " deleted", GatewayOutput("deleted"));
         }
 
         [Fact]

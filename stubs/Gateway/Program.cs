@@ -10,7 +10,8 @@
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
 // - credit service: Void voids a kept sale by its token, and gives its amount back to the limit;
 //   Refund refunds a kept sale by its token, up to what is left of it; VaultBoardCreditByReference
-//   keeps the card of a kept sale in the vault under a token, VaultDeleteToken drops it;
+//   keeps the card of a kept sale in the vault under a token, SaleVault charges it, VaultDeleteToken
+//   drops it;
 // - a REFUND staged with the transport service is taken on the terminal and always approved.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
 //        [--limit 100] [--lose-answers]
@@ -92,6 +93,9 @@ namespace GatewayStandIn
                             break;
                         case "VaultBoardCreditByReference":
                             Answer(context, operation.Name, "VaultBoardCreditByReferenceResult", VaultBoard(value("referenceNumber")));
+                            break;
+                        case "SaleVault":
+                            Answer(context, operation.Name, "SaleVaultResult", SaleVault(value("vaultToken"), decimal.Parse(value("amount"), CultureInfo.InvariantCulture), value("merchantTransactionId")));
                             break;
                         case "VaultDeleteToken":
                             Answer(context, operation.Name, "VaultDeleteTokenResult", VaultDelete(value("vaultToken")));
@@ -287,6 +291,30 @@ namespace GatewayStandIn
                 Vault[card] = token = "V" + Guid.NewGuid().ToString("N").Substring(0, 12);
             Console.WriteLine("credit: vault keeps card " + MaskedCard + " as " + token);
             return new object[] { new XElement(c + "VaultToken", token) };
+        }
+
+        /// <summary>
+        /// Charges the card the vault keeps under the token, up to what is left on it.
+        /// </summary>
+        private static object[] SaleVault(string vaultToken, decimal amount, string transactionId)
+        {
+            XNamespace c = CreditTypes;
+            if (!Vault.ContainsValue(vaultToken) || amount > LeftOnCard)
+            {
+                Console.WriteLine("credit: sale of " + amount.ToString(CultureInfo.InvariantCulture) + " on vault token " + vaultToken + " DECLINED");
+                return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "ErrorMessage", Vault.ContainsValue(vaultToken) ? "over the card's limit" : "no such vault token") };
+            }
+            var sale = new Sale { Type = "SALE", Status = "APPROVED", Amount = amount, Approved = amount, TransactionId = transactionId, Token = "T" + Guid.NewGuid().ToString("N").Substring(0, 12) };
+            Sales.Add(sale);
+            sale.AuthorizationCode = "A" + Sales.Count.ToString("00000");
+            Console.WriteLine("credit: sale of " + amount.ToString(CultureInfo.InvariantCulture) + " on vault token " + vaultToken + " (transaction " + transactionId + ") APPROVED");
+            return new object[]
+            {
+                new XElement(c + "ApprovalStatus", "APPROVED"),
+                new XElement(c + "Token", sale.Token),
+                new XElement(c + "AuthorizationCode", sale.AuthorizationCode),
+                new XElement(c + "Amount", amount.ToString(CultureInfo.InvariantCulture))
+            };
         }
 
         private static object[] VaultDelete(string token)

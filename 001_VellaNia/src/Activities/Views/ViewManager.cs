@@ -23,6 +23,12 @@ namespace VellaNia.Activities.Support
         /// </summary>
         public static Action<IPerformAction> ShowCardTransactionWindow = viewModel => new PerformActionView(viewModel).ShowDialog();
 
+        /// <summary>
+        /// Shows the card on file picker, where the cashier picks, deletes or passes on a card.
+        /// Under Mono the tests put in its place what drives the view model.
+        /// </summary>
+        public static Action<CardOnFilePickerViewModel> ShowCardOnFilePickerWindow = viewModel => new CardOnFilePickerView(viewModel).ShowDialog();
+
         public static bool ShowMessageView(string message, string header, MessageViewButtons buttons)
         {
             Logger.Log(header + ": " + message);

@@ -4,6 +4,9 @@ using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Repositories;
 using RetailHero.POS.Core.Activities;
 
+using VellaNia.Activities.DataInteraction;
+using VellaNia.Activities.Views.Models;
+
 namespace VellaNia.Activities.Eft.Helpers
 {
     [UserInteractionActivity(Namespace = "Eft.Helpers")]
@@ -24,9 +27,18 @@ namespace VellaNia.Activities.Eft.Helpers
         #endregion
         #region Public Methods
 
+        /// <summary>
+        /// The customer's cards on file are offered in the picker window; the result is the
+        /// cashier's choice, or none when the customer has no card and the empty list is not shown.
+        /// </summary>
         public CardOnFileSelectionResult Execute()
         {
-            return null;
+            var entries = new CurrentCardOnFileEntriesActivity { CustomerId = CustomerId, VellaNiaCardOnFileRepository = new VellaNiaCardOnFileRepository() }.Execute();
+            if (entries.Count == 0 && !ShowEmptyList)
+                return null;
+            var viewModel = new CardOnFilePickerViewModel(entries) { CustomerId = CustomerId };
+            ViewManager.ShowCardOnFilePickerWindow(viewModel);
+            return new CardOnFileSelectionResult { SelectionAction = viewModel.SelectionAction, VellaNiaCardOnFileEntity = viewModel.SelectedVellaNiaCardOnFileEntity };
         }
 
         #endregion

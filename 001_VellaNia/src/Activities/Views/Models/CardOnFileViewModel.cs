@@ -17,11 +17,15 @@ namespace VellaNia.Activities.Views.Models
         public CardOnFileViewModel() { }
 
         /// <summary>
-        /// Copies nothing from the entity, so every property keeps its default.
+        /// The entry as the picker shows it.
         /// </summary>
         public CardOnFileViewModel(VellaNiaCardOnFileEntity VellaNiaCardOnFileEntity)
         {
-
+            Id = VellaNiaCardOnFileEntity.Id;
+            PayerData = VellaNiaCardOnFileEntity.CardholderName;
+            AccountType = VellaNiaCardOnFileEntity.CardType.ToString();
+            AccountLastFour = VellaNiaCardOnFileEntity.AccountNumber;
+            AccountExpiration = VellaNiaCardOnFileEntity.AccountExpiration?.ToString("MM/yy");
         }
 
 

@@ -3,7 +3,9 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Xml.Serialization;
+using VellaNia.Activities.Eft.Helpers;
 using VellaNia.Activities.Eft.Vantiv.Processors.Helpers;
+using VellaNia.Activities.Support.Enums.Views.CardOnFile;
 using VellaNia.Activities.GeniusInteraction;
 using VellaNia.Activities.Properties;
 using VellaNia.Activities.Support;
@@ -65,6 +67,20 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
 
         private ObdatorResponse Sale(VellaNiaConfiguration configuration)
         {
+            // A customer with cards on file may pay with one: it is charged by its vault token.
+            if (EftRequest.RequestType == RequestType.Sale && EftRequest.CustomerId != 0)
+            {
+                var selection = new CardOnFileSelectActivity { CustomerId = EftRequest.CustomerId, ShowEmptyList = false }.Execute();
+                if (selection != null && selection.SelectionAction == CardOnFileSelectionAction.UseExistingCard && selection.VellaNiaCardOnFileEntity != null)
+                {
+                    using (var client = new CreditSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Resources.EndpointRetailConfigurationName)))
+                    {
+                        return new ObdatorResponse(client.SaleVault(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey, EftRequest.InvoiceNumber,
+                            EftRequest.TenderedAmount.ToString(CultureInfo.InvariantCulture), selection.VellaNiaCardOnFileEntity.AccountToken, "false", EftRequest.RegisterId.ToString(), EftRequest.MerchantTransactionId), selection);
+                    }
+                }
+            }
+
             var staged = new StageWebTransationActivity
             {
                 TransactionTransportRequest = new TransportRequest

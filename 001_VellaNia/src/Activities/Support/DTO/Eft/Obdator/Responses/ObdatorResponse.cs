@@ -83,6 +83,15 @@ namespace VellaNia.Activities.Support.DTO.Eft.Obdator.Responses
             Token = creditResponse4.Token;
             ErrorMessage = creditResponse4.ErrorMessage;
             TransactionDate = creditResponse4.TransactionDate;
+            // A card on file charged by its token: the card is the chosen entry.
+            var card = cardOnFileSelectionResult?.VellaNiaCardOnFileEntity;
+            if (card != null)
+            {
+                AccountNumber = card.AccountNumber;
+                CardType = (int)card.CardType;
+                Cardholder = card.CardholderName;
+                VaultToken = card.AccountToken;
+            }
         }
 
         private static decimal ToDecimal(string value)
