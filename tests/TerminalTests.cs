@@ -314,6 +314,7 @@ namespace TORLERA.Tests
             }
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer)));
             Assert.Equal("************5454", Sql("SELECT AccountNumber FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer));
+            Assert.Equal(new[] { "************1111", "1234", null }, new[] { "4111111111111111", "1234", null }.Select(VellaNia.Data.Extensions.StringExtensions.MaskAccount));
             Assert.Contains("credit: vault keeps card ************5454 as " + Sql("SELECT AccountToken FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer), GatewayOutput("vault keeps"));
 
             Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('CardOnFileEnabled', 'CardOnFileEnabled', 'False', 'CARDTEST', 1)");
