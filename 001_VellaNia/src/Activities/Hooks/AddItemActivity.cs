@@ -44,7 +44,7 @@ namespace VellaNia.Activities.Hooks
         /// The display's action for the item event: the terminal names the same actions with
         /// other values.
         /// </summary>
-        public static CEDActionValue ToCEDAction(LineDisplayAction displayAction)
+        private static CEDActionValue ToCEDAction(LineDisplayAction displayAction)
         {
             switch (displayAction)
             {
