@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using RetailHero.Host;
 using RetailHero.Persistance.Support;
 using TORLERA.Payments.Configuration;
+using VellaNia.Activities.DataInteraction;
 using VellaNia.Activities.Eft.Requests;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
@@ -16,6 +17,8 @@ using VellaNia.Activities.Support.DTO.Hooks.Helpers;
 using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
 using VellaNia.Data.Enums;
+using VellaNia.Data.RMS.Models;
+using VellaNia.Data.RMS.Repositories;
 using Xunit;
 
 namespace TORLERA.Tests
@@ -357,6 +360,43 @@ namespace TORLERA.Tests
             Assert.True(new VellaNia.Activities.DataInteraction.RemoveVellaNiaCardOnFileEntityActivity { VellaNiaCardOnFileEntityId = id, VellaNiaCardOnFileRepository = new VellaNia.Data.RMS.Repositories.VellaNiaCardOnFileRepository() }.Execute());
             Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer)));
             Assert.Contains("credit: vault token " + token + " deleted", GatewayOutput("deleted"));
+        }
+
+        [Fact]
+        public void ATipOnAnEarlierCardSaleMatchingItsLastFourIsAppliedAtTheGatewayAndRecorded()
+        {
+            Sale("15");
+            host.Execute("close");
+            int number = host.Transaction.Number;
+            object opened = null;
+            ViewManager.ShowPaymentAdjustmentWindow = transaction => opened = transaction;
+            host.Execute("start");
+            new VellaNia.Activities.Hooks.PaymentAdjustmentActivity { Transaction = host.Transaction }.Execute();
+            Assert.Null(opened);
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('PaymentAdjustmentsEnabled', 'PaymentAdjustmentsEnabled', 'True', 'CARDTEST', 1)");
+            new VellaNia.Activities.Hooks.PaymentAdjustmentActivity { Transaction = host.Transaction }.Execute();
+            Assert.Same(host.Transaction, opened);
+
+            // What the window does with the number, the last four and the tip typed.
+            Func<string, VellaNiaPaymentEntity> find = lastFour => new PaymentAdjustmentTransactionQueryActivity
+                { TransactionNumber = number, AccountLastFour = lastFour, TenderEntryRepository = new TenderEntryRepository(), VIPayPaymentRepository = new VellaNiaPaymentRepository() }.Execute();
+            Assert.Throws<InvalidOperationException>(() => find("1111"));
+            VellaNiaPaymentEntity payment = find("5454");
+            Assert.Equal(payment.Id, new VellaNiaPaymentAdjustmentRepository().GetByTransactionNumber(1, number.ToString()).Id);
+            Action<decimal> tip = amount => new PaymentAdjustmentActivity { TipAmount = amount, TransactionNumber = number, VIPayPaymentEntity = payment,
+                ItemRepository = new ItemRepository(), DailySalesRepository = new DailySalesRepository(), TenderEntryRepository = new TenderEntryRepository() }.Execute();
+            Assert.Equal("Only zero or positive tip amounts are allowed.", Assert.Throws<InvalidOperationException>(() => tip(-1)).Message);
+            decimal registerSales = (decimal)Sql("SELECT Total FROM DailySales WHERE Type = 2 AND TypeID = 1 AND Date = @p0", DateTime.Today);
+
+            tip(3);
+            Assert.Equal(3m, Sql("SELECT Tip FROM VellaNia.VellaNiaPayment WHERE VellaNiaPaymentId = @p0", payment.Id));
+            Assert.Equal(3m, Sql("SELECT Price FROM TransactionEntry WHERE ID = (SELECT TransactionEntryId FROM VellaNiaPaymentAdjustment WHERE VellaNiaPaymentId = @p0)", payment.Id));
+            Assert.Equal(registerSales + 3, Sql("SELECT Total FROM DailySales WHERE Type = 2 AND TypeID = 1 AND Date = @p0", DateTime.Today));
+            Assert.Equal(18m, Sql("SELECT Amount FROM TenderEntry WHERE TransactionNumber = @p0", number));
+            Assert.Contains("now 18) APPROVED", GatewayOutput("credit: tip"));
+
+            payment.RecordNumber = "T-unknown";
+            Assert.Equal("Tip Adjustment is Invalid.", Assert.Throws<InvalidOperationException>(() => tip(1)).Message);
         }
 
         [Fact]

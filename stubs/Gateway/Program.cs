@@ -11,7 +11,7 @@
 // - credit service: Void voids a kept sale by its token, and gives its amount back to the limit;
 //   Refund refunds a kept sale by its token, up to what is left of it; VaultBoardCreditByReference
 //   keeps the card of a kept sale in the vault under a token, SaleVault charges it, VaultDeleteToken
-//   drops it;
+//   drops it; ApplyTip adds a tip to a kept sale by its token;
 // - a REFUND staged with the transport service is taken on the terminal and always approved.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
 //        [--limit 100] [--lose-answers]
@@ -102,6 +102,9 @@ namespace GatewayStandIn
                             break;
                         case "Refund":
                             Answer(context, operation.Name, "RefundResult", Refund(value("token"), decimal.Parse(value("overrideAmount"), CultureInfo.InvariantCulture), value("merchantTransactionId")));
+                            break;
+                        case "ApplyTip":
+                            Answer(context, operation.Name, "ApplyTipResult", ApplyTip(value("token"), decimal.Parse(value("tipAmount"), CultureInfo.InvariantCulture)));
                             break;
                         case "Void":
                             Answer(context, operation.Name, "VoidResult", Void(value("token"), value("merchantTransactionId")));
@@ -354,6 +357,29 @@ namespace GatewayStandIn
                 new XElement(c + "Token", refund.Token),
                 new XElement(c + "AuthorizationCode", refund.AuthorizationCode),
                 new XElement(c + "Amount", amount.ToString(CultureInfo.InvariantCulture))
+            };
+        }
+
+        /// <summary>
+        /// Adds the tip to an approved sale by its token: the sale's approved amount grows by it.
+        /// </summary>
+        private static object[] ApplyTip(string token, decimal tip)
+        {
+            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED" && s.Type == "SALE");
+            XNamespace c = CreditTypes;
+            if (sale == null)
+            {
+                Console.WriteLine("credit: tip of " + tip.ToString(CultureInfo.InvariantCulture) + " on " + token + " DECLINED");
+                return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "Token", token), new XElement(c + "ErrorMessage", "no approved sale for this token") };
+            }
+            sale.Approved += tip;
+            Console.WriteLine("credit: tip of " + tip.ToString(CultureInfo.InvariantCulture) + " on " + token + " (transaction " + sale.TransactionId + ", now " + sale.Approved.ToString(CultureInfo.InvariantCulture) + ") APPROVED");
+            return new object[]
+            {
+                new XElement(c + "ApprovalStatus", "APPROVED"),
+                new XElement(c + "Token", token),
+                new XElement(c + "AuthorizationCode", sale.AuthorizationCode),
+                new XElement(c + "Amount", sale.Approved.ToString(CultureInfo.InvariantCulture))
             };
         }
 

@@ -67,9 +67,9 @@ namespace RetailHero.POS.Core.Shared.Contracts.Models
         public static class PosOperations
         {
             /// <summary>
-            /// The transaction with that id, as the host keeps it; registered by the host.
+            /// The transaction of that number, as the host keeps it; registered by the host.
             /// </summary>
-            public static Func<Guid, object> RetrieveTransactionByID { get; set; } = id => null;
+            public static Func<int, object> RetrieveTransactionByID { get; set; } = number => null;
         }
     }
 

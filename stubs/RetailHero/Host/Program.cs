@@ -41,6 +41,9 @@ namespace RetailHero.Host
             services.Register<IPOSMainWindow>(MainWindow);
             services.Register<ILayoutView>(LayoutView);
             Session.POSId = 1;
+            Config.Instance.TerminalConfig.TerminalInfo.Id = Session.POSId;
+            RetailHeroApi.PosOperations.RetrieveTransactionByID = number =>
+                Query("SELECT TransactionNumber FROM [Transaction] WHERE TransactionNumber = @p0", number).Any() ? new HostTransaction { Id = number, Number = number } : null;
             // The parts are the exported types of the folder's assemblies that load here: under Mono
             // the WPF windows and view models do not, so a DirectoryCatalog would refuse them all.
             var container = new CompositionContainer(new TypeCatalog(Directory.GetFiles(folder, "*.dll").SelectMany(LoadableTypes)
@@ -172,6 +175,10 @@ namespace RetailHero.Host
                     break;
                 case "close":
                     ViewModel.CloseTransaction();
+                    // The host's sales of the day, by cashier (type 1) and by register (type 2).
+                    foreach (int type in new[] { 1, 2 })
+                        Query("INSERT INTO DailySales (Type, TypeID, StoreID, Date, Total) SELECT @p0, 1, 1, @p1, 0 WHERE NOT EXISTS (SELECT 1 FROM DailySales WHERE Type = @p0 AND TypeID = 1 AND Date = @p1); "
+                            + "UPDATE DailySales SET Total = Total + @p2 WHERE Type = @p0 AND TypeID = 1 AND Date = @p1", type, DateTime.Today, Transaction.Items.Sum(i => i.Price * i.Quantity));
                     break;
                 case "button":
                     // The host runs the object the button's command names, with the current transaction.
@@ -184,7 +191,14 @@ namespace RetailHero.Host
                     }
                     object instance = Activator.CreateInstance(hook);
                     hook.GetProperty("Transaction")?.SetValue(instance, Transaction);
-                    output.WriteLine("button " + words[1] + ": " + command + " -> " + hook.GetMethod("Execute", Type.EmptyTypes).Invoke(instance, null));
+                    try
+                    {
+                        output.WriteLine("button " + words[1] + ": " + command + " -> " + hook.GetMethod("Execute", Type.EmptyTypes).Invoke(instance, null));
+                    }
+                    catch (System.Reflection.TargetInvocationException ex)
+                    {
+                        output.WriteLine("button " + words[1] + ": " + command + " failed: " + ex.InnerException.GetType().Name + ": " + ex.InnerException.Message);
+                    }
                     break;
                 case "customer":
                     Transaction.CustomerID = int.Parse(words[1]);
@@ -211,8 +225,8 @@ namespace RetailHero.Host
                 output.WriteLine("  user property " + property.Key + ": " + Newtonsoft.Json.JsonConvert.SerializeObject(property.Value.Value));
             foreach (object added in Transaction.Where(o => !(o is ITenderEntry)))
                 output.WriteLine("  added: " + added.GetType().Name + " " + Newtonsoft.Json.JsonConvert.SerializeObject(added));
-            foreach (object[] row in Query("SELECT VellaNiaPaymentId, OriginalTransactionNumber, InvoiceNumber, CashierId, RegisterId, TransactionDate FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", Transaction.Number))
-                output.WriteLine("  VellaNiaPayment: id " + row[0] + ", transaction " + row[1] + ", invoice " + row[2] + ", cashier " + row[3] + ", register " + row[4] + ", time " + row[5]);
+            foreach (object[] row in Query("SELECT VellaNiaPaymentId, OriginalTransactionNumber, InvoiceNumber, CashierId, RegisterId, TransactionDate, Tip FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", Transaction.Number))
+                output.WriteLine("  VellaNiaPayment: id " + row[0] + ", transaction " + row[1] + ", invoice " + row[2] + ", cashier " + row[3] + ", register " + row[4] + ", time " + row[5] + ", tip " + row[6]);
         }
 
         private static int Main(string[] args)

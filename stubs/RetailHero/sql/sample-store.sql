@@ -18,4 +18,5 @@ INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber
     (N'TerminalId', N'TerminalId', N'T-1', N'S001', 1),
     (N'ObdatorTerminalIPAddress', N'ObdatorTerminalIPAddress', N'127.0.0.1', N'S001', 1),
     (N'GeniusPortNumber', N'GeniusPortNumber', N'18085', N'S001', 1),
+    (N'PaymentAdjustmentsEnabled', N'PaymentAdjustmentsEnabled', N'True', N'S001', 1),
     (N'Tender', N'Tender', N'{"Code":"CREDIT","TenderId":2,"Type":1,"DisplayOrder":2,"Description":"Credit Card","CardType":0,"MinimumPrice":0.0}', N'S001', 1);

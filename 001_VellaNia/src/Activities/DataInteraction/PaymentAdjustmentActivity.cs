@@ -1,4 +1,12 @@
+using System;
 using System.ComponentModel.Composition;
+using System.Globalization;
+using System.Linq;
+using RetailHero.POS.Core.Shared.Enumerations;
+using VellaNia.Activities.Properties;
+using VellaNia.Activities.Support.RetailTransactionService;
+using VellaNia.Configuration;
+using VellaNia.Data.DTO;
 using System.Runtime.CompilerServices;
 using VellaNia.Activities.Support;
 using VellaNia.Data.Enums;
@@ -43,19 +51,33 @@ namespace VellaNia.Activities.DataInteraction
 
         #region Methods
         /// <summary>
-        /// NoInlining keeps this method as its own stack frame, so it appears by name in stack
-        /// traces and profiling.
+        /// Applies the tip to the card sale at the gateway, then records it on the payment, the
+        /// sale's card tender entry and the sale's totals. A negative tip, or one the gateway
+        /// refuses, throws with the message to show.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute()
         {
-
+            if (TipAmount < 0)
+                throw new InvalidOperationException(Resources.NegativeOrZeroTipAmountWarningMessageText);
+            UpdateVIPayPayment();
+            RecalculateTenderTotals();
+            RecalculateSaleTotals();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateVIPayPayment()
         {
-
+            var configuration = VellaNiaConfiguration.Instance;
+            using (var client = new CreditSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Resources.EndpointRetailConfigurationName)))
+            {
+                var response = client.ApplyTip(configuration.ObdatorMerchantName, configuration.ObdatorMerchantSiteId, configuration.ObdatorMerchantKey,
+                    VIPayPaymentEntity.RecordNumber, TipAmount.ToString(CultureInfo.InvariantCulture));
+                if (response.ApprovalStatus != "APPROVED")
+                    throw new InvalidOperationException(Resources.InvalidTipTransactionWarningMessageText);
+            }
+            VIPayPaymentEntity.Tip += TipAmount;
+            VIPayPaymentEntity.Save();
         }
 
         /// <summary>
@@ -75,13 +97,32 @@ namespace VellaNia.Activities.DataInteraction
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RecalculateTenderTotals()
         {
-
+            var cardEntry = TenderEntryRepository.ByTransactionNumber(TransactionNumber).Select(entry => TenderEntryRepository.GetById(entry.Id))
+                .FirstOrDefault(entry => entry.TenderGroupType == TenderGroupType.Credit);
+            if (cardEntry == null)
+                return;
+            cardEntry.Amount += TipAmount;
+            cardEntry.Save();
         }
 
+        /// <summary>
+        /// The tip is a line of the tip item on the sale, linked to the payment by the adjustment
+        /// row, and goes into the day's sales.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RecalculateSaleTotals()
         {
-
+            var tipItem = ItemRepository.ByLookupCode(Resources.TipItemLookupCode);
+            var tipLine = new TransactionEntryEntity { TransactionNumber = TransactionNumber, ItemId = tipItem.Id, Price = TipAmount, FullPrice = TipAmount, Quantity = 1, Comment = string.Empty };
+            tipLine.Save();
+            new VellaNiaPaymentAdjustmentEntity { TransactionEntryId = (int)tipLine.RecordId, TransactionNumber = TransactionNumber, VellaNiaPaymentId = VIPayPaymentEntity.Id }.Save();
+            DailySalesRepository.UpdateDailySalesForTip(new DailySalesTipAdjustment
+            {
+                TransactionNumber = TransactionNumber,
+                TipItemId = tipItem.Id,
+                CashierId = VIPayPaymentEntity.CashierId,
+                RegisterId = VIPayPaymentEntity.RegisterId
+            });
         }
         #endregion
     }

@@ -6,7 +6,7 @@ using ConfigurationManager = System.Configuration.ConfigurationManager;
 namespace VellaNia.Activities.Hooks
 {
     /// <summary>
-    /// Payment adjustment hook whose Execute does no work beyond returning true.
+    /// Payment adjustment hook: opens the payment adjustment window while adjustments are enabled.
     /// </summary>
     public class PaymentAdjustmentActivity : IHookActivity, IHookContainerActivity, IResultActivity<bool>
     {
@@ -24,8 +24,9 @@ namespace VellaNia.Activities.Hooks
         /// </returns>
         public bool Execute()
         {
-            // Always reports success so the adjustment step can go on. This hook makes no change
-            // to the transaction.
+            // This hook makes no change to the transaction: the window adjusts an earlier one.
+            if (VellaNia.Configuration.VellaNiaConfiguration.Instance.PaymentAdjustmentsEnabled)
+                ViewManager.ShowPaymentAdjustmentWindow(Transaction);
             return true;
         }
     }

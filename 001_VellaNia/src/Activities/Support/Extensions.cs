@@ -9,7 +9,7 @@ namespace VellaNia.Activities.Support.Extensions
         /// </summary>
         public static string ToRoundedString(this decimal value)
         {
-            throw new NotImplementedException();
+            return Math.Round(value, 2, MidpointRounding.AwayFromZero).ToString("0.00");
         }
     }
 }

@@ -32,6 +32,14 @@ namespace VellaNia.Activities.Views
         /// Cancel is also the IsCancel button, so Escape comes through here and leaves confirm
         /// false.
         /// </summary>
+        /// <summary>
+        /// Whether staff chose Authorize, read once the window has closed.
+        /// </summary>
+        public bool Confirmed
+        {
+            get { return this.confirm; }
+        }
+
         private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
             this.confirm = false;

@@ -6,6 +6,7 @@ namespace VellaNia.Activities.Views
     using System.Windows.Media;
     using VellaNia.Activities.Support.DTO.Configuration;
     using VellaNia.Activities.Support.DTO.Eft.Obdator;
+    using VellaNia.Activities.DataInteraction;
     using VellaNia.Activities.Views.Models;
     using VellaNia.Data.RMS.Models;
     using VellaNia.Data.RMS.Repositories;
@@ -21,6 +22,8 @@ namespace VellaNia.Activities.Views
         public ITransactionEntryRepository TransactionEntryRepository { get; set; }
 
         private PaymentAdjustmentViewModel viewModel;
+        private int transactionNumber;
+        private decimal tipAmount;
 
         public PaymentAdjustmentView()
         {
@@ -37,7 +40,8 @@ namespace VellaNia.Activities.Views
 
         /// <summary>
         /// Validation runs first, so the stored payment is looked up only for a number that parsed
-        /// and belongs to an VellaNiaTransaction.
+        /// and belongs to a transaction of the host. The sale must match the last four typed; once
+        /// staff authorizes the amounts, the tip is applied and recorded.
         /// </summary>
         private void ProcessButton_Click(object sender, RoutedEventArgs e)
         {
@@ -77,10 +81,37 @@ namespace VellaNia.Activities.Views
                 return;
             }
 
+            VellaNiaPaymentEntity payment;
+            try
+            {
+                payment = new PaymentAdjustmentTransactionQueryActivity { TransactionNumber = this.transactionNumber, AccountLastFour = this.viewModel.AccountLastFour, TenderEntryRepository = new TenderEntryRepository(), VIPayPaymentRepository = new VellaNiaPaymentRepository() }.Execute();
+            }
+            catch (InvalidOperationException)
+            {
+                CustomMessageBox.ShowDialog(Properties.Resources.InvalidTipAccountLastFourWarningMessageText, Properties.Resources.InvalidTipTransactionCaptionText, MessageBoxButton.OK, MessageBoxImage.Warning);
+                return;
+            }
+
             // The code and last four are set only after every check passes, so a failed lookup
             // leaves the earlier values in place.
             this.viewModel.ApprovalCode = ccResult.ApprovalCode;
             this.viewModel.AccountLastFour = ccResult.AccountLastFour;
+
+            var confirmation = new PaymentAdjustmentConfirmationView(new PaymentAdjustmentConfirmationViewModel { OriginalSaleAmount = payment.AuthorizedAmount + payment.Tip, AdjustedSaleAmount = payment.AuthorizedAmount + payment.Tip + this.tipAmount });
+            confirmation.ShowDialog();
+            if (!confirmation.Confirmed)
+            {
+                return;
+            }
+
+            try
+            {
+                new PaymentAdjustmentActivity { TipAmount = this.tipAmount, TransactionNumber = this.transactionNumber, VIPayPaymentEntity = payment, ItemRepository = new ItemRepository(), DailySalesRepository = new DailySalesRepository(), TenderEntryRepository = new TenderEntryRepository() }.Execute();
+            }
+            catch (InvalidOperationException exception)
+            {
+                CustomMessageBox.ShowDialog(exception.Message, Properties.Resources.InvalidTipTransactionCaptionText, MessageBoxButton.OK, MessageBoxImage.Warning);
+            }
         }
 
         private void ClearButton_Click(object sender, RoutedEventArgs e)
@@ -145,12 +176,9 @@ namespace VellaNia.Activities.Views
                 return false;
             }
 
-            Guid targetId;
-
-            // Dashes are removed before parsing, and TryParse also accepts the 32-digit form. A
-            // number that will not parse is treated like one that is not found.
-            var details = Guid.TryParse(prevTransNum.Replace("-", string.Empty), out targetId)
-                ? RetailHeroApi.PosOperations.RetrieveTransactionByID(targetId)
+            // A number that will not parse is treated like one that is not found.
+            var details = int.TryParse(prevTransNum.Trim(), out this.transactionNumber)
+                ? RetailHeroApi.PosOperations.RetrieveTransactionByID(this.transactionNumber)
                 : null;
 
             if (details == null)
@@ -161,7 +189,7 @@ namespace VellaNia.Activities.Views
 
                 return false;
             }
-            else if (details.GetType().Name != "VellaNiaTransaction")
+            else if (!(details is ITransaction))
             {
                 CustomMessageBox.ShowDialog(
                     this.FindResource("InvalidPrevTransMsg", new PromptStrings()) as string,
@@ -180,8 +208,7 @@ namespace VellaNia.Activities.Views
                 viewModel.TipAmount = "0.00";
             }
 
-            // The parse uses the current culture's decimal format. The value is only checked here
-            // and is not kept.
+            // The parse uses the current culture's decimal format; the value is kept for the tip.
             if (!decimal.TryParse(viewModel.TipAmount, out amt))
             {
                 CustomMessageBox.ShowDialog(
@@ -192,6 +219,7 @@ namespace VellaNia.Activities.Views
                 return false;
             }
 
+            this.tipAmount = amt;
             return true;
         }
     }

@@ -4,6 +4,8 @@ namespace VellaNia.Activities.Support
     using VellaNia.Activities.Support.Enums.Views;
     using VellaNia.Activities.Views;
     using VellaNia.Activities.Views.Models;
+    using VellaNia.Data.RMS.Repositories;
+    using RetailHero.POS.Core.Shared.Contracts.Models;
 
     /// <summary>
     /// Opens the extension's own windows: the Card Transaction window and the message window.
@@ -28,6 +30,16 @@ namespace VellaNia.Activities.Support
         /// Under Mono the tests put in its place what drives the view model.
         /// </summary>
         public static Action<CardOnFilePickerViewModel> ShowCardOnFilePickerWindow = viewModel => new CardOnFilePickerView(viewModel).ShowDialog();
+
+        /// <summary>
+        /// Shows the payment adjustment window, which looks up an earlier card sale and tips it.
+        /// Under Mono the tests put in its place what does the window's steps.
+        /// </summary>
+        public static Action<ITransaction> ShowPaymentAdjustmentWindow = transaction => new PaymentAdjustmentView(new PaymentAdjustmentViewModel { Transaction = transaction })
+        {
+            ValraViaPaymentAdjustmentRepository = new VellaNiaPaymentAdjustmentRepository(),
+            TransactionEntryRepository = new TransactionEntryRepository()
+        }.ShowDialog();
 
         public static bool ShowMessageView(string message, string header, MessageViewButtons buttons)
         {

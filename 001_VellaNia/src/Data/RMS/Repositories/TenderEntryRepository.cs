@@ -153,19 +153,21 @@ namespace VellaNia.Data.RMS.Repositories
             return entry;
         }
 
+        /// <summary>
+        /// Each read opens its own connection and writes nothing, so a read has no transaction to
+        /// begin or roll back.
+        /// </summary>
         public void BeginTransaction()
         {
-            throw new NotImplementedException();
         }
 
         public TenderEntryEntity Get(int id)
         {
-            throw new NotImplementedException();
+            return GetById(id);
         }
 
         public void RollbackTransaction()
         {
-            throw new NotImplementedException();
         }
 
         /// <summary>

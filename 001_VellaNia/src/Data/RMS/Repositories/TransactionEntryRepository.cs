@@ -1,4 +1,3 @@
-using System;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
 
@@ -24,9 +23,12 @@ namespace VellaNia.Data.RMS.Repositories
             return new TransactionEntryEntity().GetOne(null, where, null, SetParameterValue);
         }
 
+        /// <summary>
+        /// The host's transaction id is its transaction number.
+        /// </summary>
         public TransactionEntryEntity GetByTransactionId(int transactionId)
         {
-            throw new NotImplementedException();
+            return ByTransactionNumber(transactionId);
         }
 
         protected override TransactionEntryEntity CreateNew()

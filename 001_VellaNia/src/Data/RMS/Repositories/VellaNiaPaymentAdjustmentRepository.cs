@@ -1,4 +1,3 @@
-using System;
 using System.Data.SqlClient;
 using VellaNia.Data.RMS.Models;
 
@@ -24,9 +23,18 @@ namespace VellaNia.Data.RMS.Repositories
             return new VellaNiaPaymentAdjustmentEntity().GetOne(null, where, null, SetParameterValue);
         }
 
+        /// <summary>
+        /// The approved card sale of the register's transaction of that number, or null.
+        /// </summary>
         public VellaNiaPaymentEntity GetByTransactionNumber(int terminalId, string transactionNumber)
         {
-            throw new NotImplementedException();
+            string where = "OriginalTransactionNumber = @TransactionNumber AND RegisterId = @RegisterId AND RequestType = @Sale AND AuthorizationCode IS NOT NULL";
+            return new VellaNiaPaymentEntity().GetOne(null, where, null, (SqlParameterCollection parameters) =>
+            {
+                parameters.AddWithValue("@TransactionNumber", int.Parse(transactionNumber));
+                parameters.AddWithValue("@RegisterId", terminalId);
+                parameters.AddWithValue("@Sale", (int)Enums.RequestType.Sale);
+            });
         }
 
         /// <summary>    
