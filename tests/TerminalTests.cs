@@ -16,6 +16,7 @@ using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Hooks.Helpers;
 using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
+using VellaNia.Activities.Support.Enums.Views.GiftCard;
 using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Models;
 using VellaNia.Data.RMS.Repositories;
@@ -397,6 +398,82 @@ namespace TORLERA.Tests
 
             payment.RecordNumber = "T-unknown";
             Assert.Equal("Tip Adjustment is Invalid.", Assert.Throws<InvalidOperationException>(() => tip(1)).Message);
+        }
+
+        /// <summary>
+        /// The register's gift items (a card of 25, a reload, the cash-out item) and the gift
+        /// card the cashier swipes at each request, with the reload amount typed where asked.
+        /// </summary>
+        private VellaNia.Activities.Hooks.GiftCardInteractionActivity GiftConsole(params string[] answers)
+        {
+            foreach (var item in new[] { "('XGIFT25', 'Gift Card 25', 25)", "('XRELOAD', 'Gift Card Reload', 0)", "('2', 'Gift Card Cash Out', 0)" })
+                Sql("INSERT INTO Item (ItemLookupCode, Description, Price) SELECT * FROM (SELECT " + item.Trim('(', ')') + ") WHERE NOT EXISTS (SELECT 1 FROM Item WHERE ItemLookupCode = " + item.Substring(1, item.IndexOf(',') - 1) + ")");
+            foreach (var gift in new[] { "{\"Value\":25.0,\"Type\":0,\"ItemLookupCode\":\"XGIFT25\"}", "{\"Type\":2,\"ItemLookupCode\":\"XRELOAD\"}", "{\"Type\":1,\"ItemLookupCode\":\"2\"}" })
+                Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('GiftCardItem', 'GiftCardItem', @p0, 'CARDTEST', 1)", gift);
+            Sql("INSERT INTO Tender (Code, Description, AdditionalDetailType) SELECT 'XGIFT', 'Gift Card', 2 WHERE NOT EXISTS (SELECT 1 FROM Tender WHERE Code = 'XGIFT')");
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('Tender', 'Tender', '{\"Code\":\"XGIFT\",\"TenderId\":902,\"Type\":2}', 'CARDTEST', 1)");
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) SELECT 'CashOutGiftItemId', 'CashOutGiftItemId', CAST(ID AS nvarchar(10)), 'CARDTEST', 1 FROM Item WHERE ItemLookupCode = '2'");
+            Console.SetIn(new StringReader(string.Join("\n", answers) + "\n"));
+            host.Execute("start");
+            return new VellaNia.Activities.Hooks.GiftCardInteractionActivity { Transaction = host.Transaction };
+        }
+
+        [Fact]
+        public void TheGiftConsoleIssuesReloadsTellsAndCashesOutACardPuttingItsItemsOnTheSale()
+        {
+            const string card = "7777000011112222";
+            var console = GiftConsole(card, "10", card, card, card, card, card);
+            Assert.Equal(25m, console.RunAction(GiftCardActionType.IssueNew));
+            Assert.Equal(35m, console.RunAction(GiftCardActionType.Reload));
+            Assert.Equal(35m, console.RunAction(GiftCardActionType.CheckBalance));
+            Assert.Equal(0m, console.RunAction(GiftCardActionType.CashOut));
+            Assert.Equal(new[] { "XGIFT25 25", "XRELOAD 10", "2 -35" }, host.Transaction.Items.Select(i => i.LookupCode + " " + i.Price.ToString("0.##")));
+            Assert.Contains("gift: SaleKeyed 35.0 card " + card + " APPROVED, balance 0.0", GatewayOutput("SaleKeyed"));
+
+            // A card with nothing left is not cashed out, and the reload is not offered while disabled.
+            Assert.Equal(0m, console.RunAction(GiftCardActionType.CashOut));
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('GiftCardReloadActionEnabled', 'GiftCardReloadActionEnabled', 'False', 'CARDTEST', 1)");
+            Assert.Equal(0m, console.RunAction(GiftCardActionType.Reload));
+            Assert.Equal(3, host.Transaction.Items.Count);
+            Assert.Contains("A Reload gift item was not added to the sale.", messages);
+        }
+
+        [Fact]
+        public void AGiftTenderRedeemsTheCardUpToItsBalance()
+        {
+            const string card = "7777000033334444";
+            GiftConsole(card, card, card).RunAction(GiftCardActionType.IssueNew);
+            host.Execute("close");
+            host.Execute("start");
+            host.Execute("item X1001 2");
+            host.Execute("tender XGIFT 5");
+            host.Execute("closetender");
+            Assert.Equal(5m, host.Transaction.OfType<EftResult>().Single().Value);
+            Assert.Contains("gift: SaleKeyed 5 card " + card + " APPROVED, balance 20.0", GatewayOutput("SaleKeyed 5"));
+            host.Execute("close");
+            host.Execute("start return " + host.Transaction.Number);
+            host.Execute("tender XGIFT -2");
+            host.Execute("closetender");
+            Assert.Contains("gift: Refund 2 card " + card + " APPROVED, balance 22.0", GatewayOutput("Refund"));
+            host.Execute("close");
+
+            host.Execute("start");
+            host.Execute("item X1002 4");
+            host.Execute("tender XGIFT 23");
+            host.Execute("closetender");
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.Empty(host.Transaction.TenderEntries);
+            Assert.Contains("gift: SaleKeyed 23 card " + card + " DECLINED: over the card's balance", GatewayOutput("SaleKeyed 23"));
+        }
+
+        [Fact]
+        public void TheEbtButtonShowsTheBalanceTheTerminalReadsOffTheCard()
+        {
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('Tender', 'Tender', '{\"Code\":\"XEBT\",\"TenderId\":901,\"Type\":6}', 'CARDTEST', 1)");
+            host.Execute("start");
+            Assert.True(new VellaNia.Activities.Hooks.EBTInteractionActivity { Transaction = host.Transaction }.Execute());
+            Assert.Contains("EBT card currently has a balance of 50.00", messages);
+            Assert.Contains("terminal: EBT card balance 50", GatewayOutput("EBT card balance"));
         }
 
         [Fact]

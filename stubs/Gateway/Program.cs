@@ -12,9 +12,13 @@
 //   Refund refunds a kept sale by its token, up to what is left of it; VaultBoardCreditByReference
 //   keeps the card of a kept sale in the vault under a token, SaleVault charges it, VaultDeleteToken
 //   drops it; ApplyTip adds a tip to a kept sale by its token;
-// - a REFUND staged with the transport service is taken on the terminal and always approved.
+// - a REFUND staged with the transport service is taken on the terminal and always approved; a
+//   BALANCEINQUIRY tells the balance of the customer's EBT card (--ebt-balance);
+// - gift card service: keeps gift cards and their balances by card number: ActivateCardKeyed
+//   issues a card, AddValueKeyed loads one (issuing it when new), SaleKeyed redeems up to the
+//   balance, BalanceInquiryKeyed tells it, Refund and Void give a kept redeem back by its token.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
-//        [--limit 100] [--lose-answers]
+//        [--limit 100] [--lose-answers] [--ebt-balance 50]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,11 +35,16 @@ namespace GatewayStandIn
         private static readonly string[] ActivityFields = { "company", "productName", "registerName", "productVersion", "storeName", "actionType", "processorId" };
         private static readonly XNamespace Reporting = "http://schemas.merchantwarehouse.com/genius/10/Reporting";
         private static readonly XNamespace CreditTypes = "http://schemas.merchantwarehouse.com/merchantware/40/Credit";
+        private static readonly XNamespace GiftTypes = "http://schemas.merchantwarehouse.com/merchantware/40/Giftcard";
+
+        /// <summary>The gift cards' balances by card number.</summary>
+        private static readonly Dictionary<string, decimal> GiftCards = new Dictionary<string, decimal>();
+        private static decimal ebtBalance = 50m;
 
         /// <summary>A staged sale and what became of it.</summary>
         private class Sale
         {
-            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Type, Status = "OPEN", EntryMode = "SWIPE";
+            public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Type, Status = "OPEN", EntryMode = "SWIPE", Card;
             public decimal Amount, Approved, Refunded;
         }
 
@@ -59,6 +68,7 @@ namespace GatewayStandIn
                 else if (args[i] == "--card") card = args[++i];
                 else if (args[i] == "--limit") limit = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
                 else if (args[i] == "--lose-answers") loseAnswers = true;
+                else if (args[i] == "--ebt-balance") ebtBalance = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
             }
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -77,6 +87,11 @@ namespace GatewayStandIn
                     XDocument request = XDocument.Load(context.Request.InputStream);
                     XElement operation = request.Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
                     Func<string, string> value = name => (string)operation.Descendants().FirstOrDefault(e => e.Name.LocalName == name);
+                    if (operation.Name.Namespace == GiftTypes)
+                    {
+                        Answer(context, operation.Name, operation.Name.LocalName + "Result", Gift(operation.Name.LocalName, value));
+                        continue;
+                    }
                     switch (operation.Name.LocalName)
                     {
                         case "TrackActivity":
@@ -142,7 +157,7 @@ namespace GatewayStandIn
         private static object[] CreateTransaction(Func<string, string> value, XNamespace ns)
         {
             decimal amount;
-            if (string.IsNullOrEmpty(value("merchantName")) || !decimal.TryParse(value("Amount"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || amount <= 0)
+            if (string.IsNullOrEmpty(value("merchantName")) || !decimal.TryParse(value("Amount"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || (amount <= 0 && value("TransactionType") != "BALANCEINQUIRY"))
                 return new object[] { new XElement(ns + "Messages", new XElement(ns + "string", "merchant and a positive amount are required")) };
             var sale = new Sale { TransportKey = Guid.NewGuid().ToString("N"), Amount = amount, Type = value("TransactionType"), OrderNumber = value("OrderNumber"), TransactionId = value("TransactionId") };
             Sales.Add(sale);
@@ -150,7 +165,7 @@ namespace GatewayStandIn
             return new object[] { new XElement(ns + "TransportKey", sale.TransportKey), new XElement(ns + "ValidationKey", sale.TransportKey.Substring(0, 8)) };
         }
 
-        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED").Sum(s => s.Type == "REFUND" ? -s.Approved : s.Approved);
+        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED" && s.Card == null).Sum(s => s.Type == "REFUND" ? -s.Approved : s.Approved);
 
         private static string CardType => card.StartsWith("4") ? "VISA" : card.StartsWith("5") ? "MASTERCARD" : card.StartsWith("3") ? "AMEX" : card.StartsWith("6") ? "DISCOVER" : "UNKNOWN";
 
@@ -189,6 +204,14 @@ namespace GatewayStandIn
             if (sale == null || sale.Status != "OPEN")
             {
                 Reply(context, new XElement("TransactionResult", new XElement("Status", "FAILED"), new XElement("ErrorMessage", "no open transaction for this transport key")));
+                return;
+            }
+            if (sale.Type == "BALANCEINQUIRY")
+            {
+                sale.Status = "APPROVED";
+                Console.WriteLine("terminal: EBT card balance " + ebtBalance.ToString(CultureInfo.InvariantCulture));
+                Reply(context, new XElement("TransactionResult", new XElement("Status", "APPROVED"), new XElement("PaymentType", "EBT"), new XElement("TransactionType", sale.Type),
+                    new XElement("AdditionalParameters", new XElement("AmountDetails", new XElement("RemainingCardBalance", ebtBalance.ToString(CultureInfo.InvariantCulture))))));
                 return;
             }
             if (sale.Type == "REFUND" || sale.Amount <= LeftOnCard)
@@ -266,13 +289,13 @@ namespace GatewayStandIn
                 new XElement(r + "TotalAmountApproved", sale.Approved.ToString(CultureInfo.InvariantCulture)),
                 new XElement(r + "RequestedAmount", sale.Amount.ToString(CultureInfo.InvariantCulture)),
                 new XElement(r + "PaymentDetails", new XElement(r + "PaymentDetail",
-                    new XElement(r + "PaymentType", CardType),
+                    new XElement(r + "PaymentType", sale.Card != null ? "GIFT" : CardType),
                     new XElement(r + "Status", status),
                     new XElement(r + "TransactionType", sale.Type),
                     new XElement(r + "Token", sale.Token),
                     new XElement(r + "AuthorizationCode", sale.AuthorizationCode),
                     new XElement(r + "Customer", "CARD HOLDER"),
-                    new XElement(r + "AccountNumber", MaskedCard),
+                    new XElement(r + "AccountNumber", sale.Card != null ? new string('*', sale.Card.Length - 4) + sale.Card.Substring(sale.Card.Length - 4) : MaskedCard),
                     new XElement(r + "EntryMode", "SWIPE")))
             };
         }
@@ -358,6 +381,78 @@ namespace GatewayStandIn
                 new XElement(c + "AuthorizationCode", refund.AuthorizationCode),
                 new XElement(c + "Amount", amount.ToString(CultureInfo.InvariantCulture))
             };
+        }
+
+        /// <summary>
+        /// The gift card service: issue, load, redeem, balance, and a redeem given back.
+        /// </summary>
+        private static object[] Gift(string operation, Func<string, string> value)
+        {
+            string card = value("cardNumber"), token = value("token");
+            decimal amount = value("amount") == null ? 0 : decimal.Parse(value("amount"), CultureInfo.InvariantCulture);
+            decimal balance;
+            bool known = card != null && GiftCards.TryGetValue(card, out balance);
+            var redeem = Sales.FirstOrDefault(s => s.Token == token && s.Card != null && s.Status == "APPROVED");
+            string refused = null;
+            switch (operation)
+            {
+                case "BalanceInquiryKeyed":
+                    refused = known ? null : "no such gift card";
+                    break;
+                case "ActivateCardKeyed":
+                    refused = known ? "the gift card is already active" : amount <= 0 ? "a positive amount is required" : null;
+                    break;
+                case "AddValueKeyed":
+                    refused = amount <= 0 ? "a positive amount is required" : null;
+                    break;
+                case "SaleKeyed":
+                    refused = !known ? "no such gift card" : amount > GiftCards[card] ? "over the card's balance" : null;
+                    break;
+                case "Refund":
+                    refused = redeem == null ? "no gift redeem for this token" : amount > redeem.Approved - redeem.Refunded ? "the refund is more than is left of the redeem" : null;
+                    break;
+                case "Void":
+                    refused = redeem == null ? "no gift redeem for this token" : null;
+                    break;
+                default:
+                    throw new InvalidOperationException("Unknown gift operation " + operation);
+            }
+            if (redeem != null)
+                card = redeem.Card;
+            if (refused == null)
+            {
+                if (operation == "ActivateCardKeyed" || operation == "AddValueKeyed")
+                    GiftCards[card] = (known ? GiftCards[card] : 0) + amount;
+                else if (operation == "SaleKeyed")
+                {
+                    GiftCards[card] -= amount;
+                    redeem = new Sale { Type = "SALE", Status = "APPROVED", Amount = amount, Approved = amount, Card = card, TransactionId = value("extraData"), Token = "G" + Guid.NewGuid().ToString("N").Substring(0, 12) };
+                    Sales.Add(redeem);
+                }
+                else if (operation == "Refund")
+                {
+                    GiftCards[card] += amount;
+                    redeem.Refunded += amount;
+                }
+                else if (operation == "Void")
+                {
+                    amount = redeem.Approved - redeem.Refunded;
+                    GiftCards[card] += amount;
+                    redeem.Status = "VOIDED";
+                }
+            }
+            Console.WriteLine("gift: " + operation + " " + amount.ToString(CultureInfo.InvariantCulture) + " card " + card + (refused == null ? " APPROVED, balance " + GiftCards[card].ToString(CultureInfo.InvariantCulture) : " DECLINED: " + refused));
+            XNamespace g = GiftTypes;
+            var answer = new List<object>();
+            if (operation != "BalanceInquiryKeyed")
+                answer.Add(new XElement(g + "Amount", refused == null ? amount.ToString(CultureInfo.InvariantCulture) : "0"));
+            answer.Add(new XElement(g + "ApprovalStatus", refused == null ? "APPROVED" : "DECLINED"));
+            answer.Add(new XElement(g + "CardBalance", card != null && GiftCards.ContainsKey(card) ? GiftCards[card].ToString(CultureInfo.InvariantCulture) : "0"));
+            answer.Add(new XElement(g + "CardNumber", card == null ? "" : new string('*', Math.Max(0, card.Length - 4)) + card.Substring(Math.Max(0, card.Length - 4))));
+            answer.Add(new XElement(g + "ErrorMessage", refused ?? ""));
+            if (operation != "BalanceInquiryKeyed")
+                answer.Add(new XElement(g + "Token", redeem != null ? redeem.Token : "G" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+            return answer.ToArray();
         }
 
         /// <summary>

@@ -32,6 +32,14 @@ namespace RetailHero.POS.Core.Shared.Contracts.Models
         RecallType RecallType { get; }
         void Add(object item);
         void RemoveTenderEntry(Func<ITenderEntry, bool> match);
+
+        /// <summary>
+        /// The items of the sale; the host puts the item of a lookup code on it at a price, and
+        /// takes an item off.
+        /// </summary>
+        IEnumerable<ITransactionItem> Items { get; }
+        void AddItem(string lookupCode, decimal price);
+        void RemoveItem(ITransactionItem item);
     }
 
     public interface IUser

@@ -106,6 +106,18 @@ namespace RetailHero.Host
             added.Add(item);
         }
 
+        /// <summary>
+        /// What the host does to add or remove an item (set by the host when the sale starts).
+        /// </summary>
+        public Action<string, decimal> ItemAdder { get; set; }
+        public Action<HostItem> ItemRemover { get; set; }
+
+        IEnumerable<ITransactionItem> ITransaction.Items => Items;
+
+        public void AddItem(string lookupCode, decimal price) => ItemAdder(lookupCode, price);
+
+        public void RemoveItem(ITransactionItem item) => ItemRemover((HostItem)item);
+
         public void RemoveTenderEntry(Func<ITenderEntry, bool> match)
         {
             foreach (ITenderEntry entry in TenderEntries.Where(match).ToList())

@@ -128,20 +128,13 @@ namespace RetailHero.Host
                         if (words.Length > 2)
                             Transaction.MyTransactions.Add(new HostTransaction { Number = int.Parse(words[2]) });
                     }
+                    Transaction.ItemAdder = (lookupCode, price) => AddItem(lookupCode, 1, price);
+                    Transaction.ItemRemover = RemoveItem;
                     ViewModel.StartTransaction(Transaction);
                     break;
                 case "item":
-                    var item = new HostItem { LookupCode = words[1], Quantity = words.Length > 2 ? decimal.Parse(words[2]) : 1 };
-                    var found = Query("SELECT Description, Price FROM Item WHERE ItemLookupCode = @p0", item.LookupCode).FirstOrDefault();
-                    if (found == null)
-                    {
-                        output.WriteLine("no item " + item.LookupCode);
+                    if (!AddItem(words[1], words.Length > 2 ? decimal.Parse(words[2]) : 1, null))
                         return true;
-                    }
-                    item.Description = (string)found[0];
-                    item.Price = (decimal)found[1];
-                    Transaction.Items.Add(item);
-                    ViewModel.AddItem(item);
                     break;
                 case "change":
                     var changed = Transaction.Items[int.Parse(words[1]) - 1];
@@ -149,9 +142,7 @@ namespace RetailHero.Host
                     ViewModel.ChangeItem(changed);
                     break;
                 case "remove":
-                    var removed = Transaction.Items[int.Parse(words[1]) - 1];
-                    Transaction.Items.Remove(removed);
-                    ViewModel.RemoveItem(removed);
+                    RemoveItem(Transaction.Items[int.Parse(words[1]) - 1]);
                     break;
                 case "tender":
                     var entry = new HostTenderEntry { Amount = decimal.Parse(words[2]), Tender = new HostTender { TenderCode = words[1] } };
@@ -212,6 +203,29 @@ namespace RetailHero.Host
             }
             Print();
             return true;
+        }
+
+        /// <summary>
+        /// Puts the item of the lookup code on the sale, at its price or the one given.
+        /// </summary>
+        private bool AddItem(string lookupCode, decimal quantity, decimal? price)
+        {
+            var found = Query("SELECT Description, Price FROM Item WHERE ItemLookupCode = @p0", lookupCode).FirstOrDefault();
+            if (found == null)
+            {
+                output.WriteLine("no item " + lookupCode);
+                return false;
+            }
+            var item = new HostItem { LookupCode = lookupCode, Quantity = quantity, Description = (string)found[0], Price = price ?? (decimal)found[1] };
+            Transaction.Items.Add(item);
+            ViewModel.AddItem(item);
+            return true;
+        }
+
+        private void RemoveItem(HostItem item)
+        {
+            Transaction.Items.Remove(item);
+            ViewModel.RemoveItem(item);
         }
 
         private void Print()

@@ -164,8 +164,9 @@ namespace VellaNia.Activities.Support
     public static class EftExtensions
     {
         /// <summary>
-        /// Card tenders (credit, debit) are Card payments and gift card tenders Gift payments, as
-        /// the register's tender settings type them; any other code is Unknown.
+        /// Card tenders (credit, debit, gift card) are Card payments, as the register's tender
+        /// settings type them (a gift card request keeps its tender type); any other code is
+        /// Unknown.
         /// </summary>
         public static PaymentType GetPaymentType(this string tenderCode)
         {
@@ -176,9 +177,8 @@ namespace VellaNia.Activities.Support
             {
                 case TenderType.Credit:
                 case TenderType.Debit:
-                    return PaymentType.Card;
                 case TenderType.GiftCard:
-                    return PaymentType.Gift;
+                    return PaymentType.Card;
                 default:
                     return PaymentType.Unknown;
             }
@@ -201,10 +201,13 @@ namespace VellaNia.Activities.Support
         }
 
         /// <summary>
-        /// The builder and validation key of a request: its kind, from its request type.
+        /// The builder and validation key of a request: its kind, from its request type (a gift
+        /// card's redeem, return or void for a gift tender).
         /// </summary>
         public static PaymentType ToRequestKind(this EftRequest eftRequest)
         {
+            if (eftRequest.TenderType == TenderType.GiftCard)
+                return eftRequest.RequestType == RequestType.Sale ? PaymentType.GiftRedeem : eftRequest.RequestType == RequestType.Return ? PaymentType.GiftReturn : PaymentType.GiftVoid;
             switch (eftRequest.RequestType)
             {
                 case RequestType.Sale:

@@ -57,7 +57,7 @@ namespace VellaNia.Activities.Views.Models
         public decimal CashoutAmount
         {
             get => _cashoutAmount;
-            set { _cashoutAmount = value; NotifyPropertyChanged("CashoutAmount"); }
+            set { _cashoutAmount = value; NotifyPropertyChanged("CashoutAmount"); NotifyPropertyChanged("CashoutIsAvailable"); }
         }
         
         public string CashoutLookupCode
@@ -73,12 +73,11 @@ namespace VellaNia.Activities.Views.Models
         }
 
         /// <summary>
-        /// Always true; there is no setter and nothing in this class changes it, so binding to it
-        /// never hides the cashout path.
+        /// A card with a balance can be cashed out where the register has a cash-out item.
         /// </summary>
         public bool CashoutIsAvailable
         {
-            get { return true; }
+            get { return CashoutItemId != 0 && CashoutAmount > 0; }
         }
     }
 }

@@ -4,8 +4,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using VellaNia.Activities.Support.DTO.Eft;
 
     /// <summary>
-    /// Request finisher for gift card redeem tenders. The property and the private field are
-    /// separate stores; setting EftRequest does not fill the field.
+    /// Request finisher for gift card redeem tenders: a gift card takes no signature.
     /// </summary>
     public class GiftRedeemBuilderActivity : IEftRequestFinisherActivity
     {
@@ -17,13 +16,11 @@ namespace VellaNia.Activities.Eft.Requests.Builders
 
         #region // Public methods and operators
 
-        /// <summary>
-        /// Always returns null as written, so whatever value EftRequest holds is never passed on to
-        /// the caller.
-        /// </summary>
         public EftRequest Execute()
         {
-            return default(EftRequest);
+            eftRequest = EftRequest;
+            eftRequest.SignatureStatus = SignatureStatus.NotRequired;
+            return eftRequest;
         }
 
         #endregion

@@ -4,8 +4,7 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using VellaNia.Activities.Support.DTO.Eft;
 
     /// <summary>
-    /// Request finisher for gift card returns. The EftRequest property and the returnResponse field
-    /// are independent, so setting one leaves the other unchanged.
+    /// Request finisher for gift card returns: a gift card takes no signature.
     /// </summary>
     public class GiftReturnBuilderActivity : IEftRequestFinisherActivity
     {
@@ -17,13 +16,11 @@ namespace VellaNia.Activities.Eft.Requests.Builders
 
         #region // Public methods and operators
 
-        /// <summary>
-        /// Always returns null. Nothing read from EftRequest reaches the caller, whatever it was
-        /// set to.
-        /// </summary>
         public EftRequest Execute()
         {
-            return default(EftRequest);
+            returnResponse = EftRequest;
+            returnResponse.SignatureStatus = SignatureStatus.NotRequired;
+            return returnResponse;
         }
 
         #endregion

@@ -4,8 +4,8 @@ namespace VellaNia.Activities.Eft.Requests.Builders
     using VellaNia.Activities.Support.DTO.Eft;
 
     /// <summary>
-    /// Request finisher for gift card voids. The EftRequest property and the voidResponse field are
-    /// independent, so setting one leaves the other unchanged.
+    /// Request finisher for gift card voids: like a card's void, a new request on the voided
+    /// payment that needs no signature.
     /// </summary>
     public class GiftVoidBuilderActivity : IEftRequestFinisherActivity
     {
@@ -17,13 +17,12 @@ namespace VellaNia.Activities.Eft.Requests.Builders
 
         #region // Public methods and operators
 
-        /// <summary>
-        /// Always returns null. Nothing read from EftRequest reaches the caller, whatever it was
-        /// set to.
-        /// </summary>
         public EftRequest Execute()
         {
-            return default(EftRequest);
+            voidResponse = EftRequest;
+            voidResponse.LookupId = System.Guid.NewGuid();
+            voidResponse.SignatureStatus = SignatureStatus.NotRequired;
+            return voidResponse;
         }
 
         #endregion

@@ -1,7 +1,9 @@
 using C = VellaNia.Activities.Support.Enums.Configuration.GiftCardType;
 using T = VellaNia.Data.Enums.PaymentType;
 using R = VellaNia.Data.Enums.RequestType;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Configuration;
 using VellaNia.Activities.Support.DTO.Eft;
@@ -10,6 +12,10 @@ using RetailHero.POS.Core.Shared.Services;
 
 namespace VellaNia.Activities.Eft.Requests.Helpers
 {
+    /// <summary>
+    /// The gift requests of the sale: one for each item that is a gift card item of the
+    /// register's settings, in the order of the items.
+    /// </summary>
     public class DetermineGiftActionActivity : IResultActivity<LinkedList<EftRequest>>
     {
         private LinkedList<EftRequest> _eftRequests;
@@ -22,11 +28,38 @@ namespace VellaNia.Activities.Eft.Requests.Helpers
         /// </summary>
         public LinkedList<EftRequest> Execute()
         {
+            _eftRequests = new LinkedList<EftRequest>();
+            _nonSvsItems = (VellaNia.Configuration.VellaNiaConfiguration.Instance.GiftCards ?? new LinkedList<GiftCardItem>()).ToDictionary(g => g.ItemLookupCode);
+            foreach (var item in _transaction.Items.Where(i => _nonSvsItems.ContainsKey(i.LookupCode)))
+                ProcessGiftCards(item);
             return _eftRequests;
         }
 
+        /// <summary>
+        /// The item's gift action on the card, for the item's amount.
+        /// </summary>
         private void ProcessGiftCards(ITransactionItem item)
         {
+            var giftCard = _nonSvsItems[item.LookupCode];
+            var amount = item.Price * item.Quantity;
+            var merchantTransactionId = string.Format("{0}-{1}-G{2}", Session.POSId, _transaction.Id, _eftRequests.Count + 1);
+            _eftRequests.AddLast(new EftRequest
+            {
+                LookupId = Guid.NewGuid(),
+                RowId = Guid.NewGuid(),
+                InvoiceNumber = _transaction.Number.ToString(),
+                MerchantTransactionId = merchantTransactionId,
+                TransactionIdentify = merchantTransactionId,
+                TenderType = VellaNia.Data.Enums.TenderType.GiftCard,
+                TenderedAmount = Math.Abs(amount),
+                PaymentType = PaymentType(giftCard.Type, (double)amount),
+                RequestType = RequestType(giftCard.Type),
+                PaymentProcessorType = VellaNia.Data.Enums.PaymentProcessorType.Obdator,
+                CashierId = _transaction.User.Id,
+                RegisterId = Session.POSId,
+                Transaction = _transaction,
+                Order = _eftRequests.Count + 1
+            });
         }
 
         private void ProcessNonGiftCards(ITransactionItem item)

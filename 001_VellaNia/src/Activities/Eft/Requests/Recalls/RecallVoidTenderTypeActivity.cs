@@ -29,12 +29,13 @@ namespace VellaNia.Activities.Eft.Requests.Recalls
         {
             if (_tenderCode.GetPaymentType() != T.Card)
                 return T.Unknown;
+            var gift = _eftRequest.TenderType == VellaNia.Data.Enums.TenderType.GiftCard;
             switch (_recallType)
             {
                 case RecallType.Void:
-                    return T.Void;
+                    return gift ? T.GiftVoid : T.Void;
                 case RecallType.Return:
-                    return _eftRequest.ParentVIPayPaymentEntityIsDefined ? T.DependentReturn : T.IndependentReturn;
+                    return gift ? T.GiftReturn : _eftRequest.ParentVIPayPaymentEntityIsDefined ? T.DependentReturn : T.IndependentReturn;
                 default:
                     return T.Unknown;
             }

@@ -14,14 +14,14 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors
     public static class ObdatorActivityFactory
     {
         /// <summary>
-        /// Keyed by payment type: credit and debit cards have their EMV activity; the others have
-        /// none yet.
+        /// Keyed by payment type: credit and debit cards and gift cards have their activity; the
+        /// others have none yet.
         /// </summary>
         private static Dictionary<PaymentType, Func<EftRequest, IObdatorEmvActivity>> paymentTypeActivityDictionary = new Dictionary<PaymentType, Func<EftRequest, IObdatorEmvActivity>>
         {
             { PaymentType.Credit           , BuildCreditOptInActivity },
             { PaymentType.Debit            , BuildDebitActivity },
-            { PaymentType.Gift             , b => null },
+            { PaymentType.Gift             , BuildGiftActivity },
             { PaymentType.Cash             , b => null },
             { PaymentType.EbtFood          , b => null },
             { PaymentType.EbtCash          , b => null },
@@ -35,12 +35,12 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors
         };
 
         /// <summary>
-        /// The activity for the request's tender: a debit card tender is a Debit payment, any
-        /// other card tender a Credit one.
+        /// The activity for the request's tender: a gift card tender is a Gift payment, a debit
+        /// card tender a Debit one, any other card tender a Credit one.
         /// </summary>
         public static IObdatorActivity Create(EftRequest eftRequest)
         {
-            var paymentType = eftRequest.TenderType == TenderType.Debit ? PaymentType.Debit : PaymentType.Credit;
+            var paymentType = eftRequest.TenderType == TenderType.GiftCard ? PaymentType.Gift : eftRequest.TenderType == TenderType.Debit ? PaymentType.Debit : PaymentType.Credit;
             return new Actions.ObdatorActivity { VantivEftActivity = paymentTypeActivityDictionary[paymentType](eftRequest) };
         }
 
@@ -54,7 +54,7 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IObdatorEmvActivity BuildGiftActivity(EftRequest b) =>
-            null;
+            new Actions.ObdatorEmvActivity { EftRequest = b };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IObdatorEmvActivity BuildCashActivity(EftRequest b) =>

@@ -453,7 +453,8 @@ namespace VellaNia.Activities.Support.Enums.Views.GiftCard
         Unknown,
         CheckBalance,
         CashOut,
-        IssueNew
+        IssueNew,
+        Reload
     }
 }
 namespace TorvoLor.TrackSoftwareService

@@ -12,6 +12,7 @@ using VellaNia.Activities.Support;
 using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
 using VellaNia.Activities.Support.DTO.Eft.Obdator.Responses;
+using VellaNia.Activities.Support.ExtensionService;
 using VellaNia.Activities.Support.RetailTransactionService;
 using VellaNia.Activities.Support.TransportService;
 using VellaNia.Configuration;
@@ -25,7 +26,8 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
     /// or a return of no earlier sale is staged with the transport service and taken on the
     /// terminal (the reporting service tells the result when the terminal's answer is lost); a
     /// void, and a return of an earlier sale, go to the credit service with the sale's token; a
-    /// query asks the reporting service.
+    /// query asks the reporting service; an EBT balance inquiry is taken on the terminal. Gift
+    /// requests go to the gift card service with the card the cashier swipes or keys.
     /// </summary>
     public class ObdatorEmvActivity : CEDRequestWebTransactionActivity, IObdatorEmvActivity, IPerformAction
     {
@@ -43,6 +45,8 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
         public ObdatorResponse Execute()
         {
             var configuration = VellaNiaConfiguration.Instance;
+            if (EftRequest.TenderType == TenderType.GiftCard && EftRequest.RequestType != RequestType.QuerySale)
+                return Gift(configuration);
             switch (EftRequest.RequestType)
             {
                 case RequestType.VoidSale:
@@ -85,7 +89,8 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
             {
                 TransactionTransportRequest = new TransportRequest
                 {
-                    TransactionType = (EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND : ObdatorTransactionType.SALE).ToString(),
+                    TransactionType = (EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND
+                        : EftRequest.RequestType == RequestType.EBTBalanceInquiry ? ObdatorTransactionType.BALANCEINQUIRY : ObdatorTransactionType.SALE).ToString(),
                     Amount = EftRequest.TenderedAmount,
                     ClerkId = EftRequest.CashierId.ToString(CultureInfo.InvariantCulture),
                     OrderNumber = EftRequest.InvoiceNumber,
@@ -111,6 +116,52 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
             var result = (ObdatorTransactionResult)new XmlSerializer(typeof(ObdatorTransactionResult)).Deserialize(new StringReader(answer));
             OnTransactionResult?.Invoke(this, new TransactionResultEventArgs { TerminalTransactionResult = answer, TransactionResult = new TerminalTransactionStatus { ExitEvent = true } });
             return new ObdatorResponse(result, null);
+        }
+
+        /// <summary>
+        /// A gift card tender redeems (a return refunds the redeem, or loads the card when it
+        /// names none; a void voids it); a gift item of the sale activates a pre-valued card,
+        /// loads an open-valued or reload card, or cashes the card out; a balance check asks it.
+        /// </summary>
+        private ObdatorResponse Gift(VellaNiaConfiguration configuration)
+        {
+            string name = configuration.ObdatorMerchantName, site = configuration.ObdatorMerchantSiteId, key = configuration.ObdatorMerchantKey;
+            string amount = EftRequest.TenderedAmount.ToString(CultureInfo.InvariantCulture);
+            using (var client = new GiftcardSoapClient(new System.ServiceModel.BasicHttpBinding(), ConfigurationManager.GetEndpointAddress(Resources.EndpointGiftConfigurationName)))
+            {
+                switch (EftRequest.PaymentType)
+                {
+                    case PaymentType.BalanceCheck:
+                        return new ObdatorResponse(client.BalanceInquiryKeyed(name, site, key, EftRequest.InvoiceNumber, GiftCardNumber(), EftRequest.MerchantTransactionId), null);
+                    case PaymentType.GiftReload:
+                        return new ObdatorResponse(client.AddValueKeyed(name, site, key, EftRequest.InvoiceNumber, amount, GiftCardNumber(), EftRequest.MerchantTransactionId), null);
+                    case PaymentType.GiftCashOut:
+                        return new ObdatorResponse(client.SaleKeyed(name, site, key, EftRequest.InvoiceNumber, amount, GiftCardNumber(), EftRequest.MerchantTransactionId), null);
+                }
+                switch (EftRequest.RequestType)
+                {
+                    case RequestType.GiftReload:
+                        return new ObdatorResponse(client.ActivateCardKeyed(name, site, key, EftRequest.InvoiceNumber, amount, GiftCardNumber(), EftRequest.MerchantTransactionId), null);
+                    case RequestType.VoidSale:
+                    case RequestType.VoidReturn:
+                        return new ObdatorResponse(client.Void(name, site, key, EftRequest.InvoiceNumber, EftRequest.ParentVIPayPaymentEntity.RecordNumber, EftRequest.MerchantTransactionId), null);
+                    case RequestType.Return when EftRequest.ParentVIPayPaymentEntityIsDefined:
+                        return new ObdatorResponse(client.Refund(name, site, key, EftRequest.InvoiceNumber, EftRequest.ParentVIPayPaymentEntity.RecordNumber, amount, EftRequest.MerchantTransactionId), null);
+                    case RequestType.Return:
+                        return new ObdatorResponse(client.AddValueKeyed(name, site, key, EftRequest.InvoiceNumber, amount, GiftCardNumber(), EftRequest.MerchantTransactionId), null);
+                    default:
+                        return new ObdatorResponse(client.SaleKeyed(name, site, key, EftRequest.InvoiceNumber, amount, GiftCardNumber(), EftRequest.MerchantTransactionId), null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The gift card's number, as the cashier swipes or keys it in the host's dialog.
+        /// </summary>
+        private static string GiftCardNumber()
+        {
+            return RetailHeroApi.PosInteraction.Input.Dialog.BlockingOk(new PromptStrings(Resources.GiftCardCaptionText), new PromptStrings(Resources.CardSwipeRequestMessageText),
+                ButtonGroups.Ok, new PromptStrings(Resources.GiftCardCaptionText)).Trim();
         }
 
         public void PerformAction()

@@ -43,6 +43,7 @@ namespace VellaNia.Activities.Support.DTO.Eft.Obdator.Responses
             ValidationKey = obdatorTransactionResult.ValidationKey;
             VaultToken = obdatorTransactionResult.VaultToken;
             SignatureData = obdatorTransactionResult.AdditionalParameters?.SignatureData;
+            CardBalance = ToDecimal(obdatorTransactionResult.AdditionalParameters?.AmountDetails?.RemainingCardBalance);
             EMV = obdatorTransactionResult.AdditionalParameters?.EMV;
         }
 
@@ -108,12 +109,37 @@ namespace VellaNia.Activities.Support.DTO.Eft.Obdator.Responses
             return System.Enum.TryParse(name, true, out value) ? value : default(T);
         }
 
+        /// <summary>
+        /// The gift card service's answer: a gift transaction is authorized by its token.
+        /// </summary>
         public ObdatorResponse(GiftResponse giftResponse4, CardOnFileSelectionResult cardOnFileSelectionResult)
         {
+            WebServiceType = ObdatorServiceType.ExtensionService;
+            CardOnFileSelectionResult = cardOnFileSelectionResult;
+            ObdatorTransactionStatus = ObdatorStatusValue.Instance.GetCommandStatus(giftResponse4.ApprovalStatus);
+            AmountApproved = ToDecimal(giftResponse4.Amount);
+            CardBalance = ToDecimal(giftResponse4.CardBalance);
+            AccountNumber = giftResponse4.CardNumber;
+            CardType = (int)ObdatorCardType.GIFT;
+            Token = giftResponse4.Token;
+            AuthorizationCode = giftResponse4.Token;
+            ErrorMessage = giftResponse4.ErrorMessage;
+            TransactionDate = giftResponse4.TransactionDate;
+            InvoiceNumber = giftResponse4.InvoiceNumber;
         }
 
+        /// <summary>
+        /// The gift card service's balance inquiry.
+        /// </summary>
         public ObdatorResponse(GiftLoyaltyResponse giftLoyaltyResponse4, CardOnFileSelectionResult cardOnFileSelectionResult)
         {
+            WebServiceType = ObdatorServiceType.ExtensionService;
+            CardOnFileSelectionResult = cardOnFileSelectionResult;
+            ObdatorTransactionStatus = ObdatorStatusValue.Instance.GetCommandStatus(giftLoyaltyResponse4.ApprovalStatus);
+            CardBalance = ToDecimal(giftLoyaltyResponse4.CardBalance);
+            AccountNumber = giftLoyaltyResponse4.CardNumber;
+            CardType = (int)ObdatorCardType.GIFT;
+            ErrorMessage = giftLoyaltyResponse4.ErrorMessage;
         }
 
         /// <summary>
