@@ -476,6 +476,58 @@ namespace TORLERA.Tests
             Assert.Contains("terminal: EBT card balance 50", GatewayOutput("EBT card balance"));
         }
 
+        /// <summary>A store tender of that kind, in the register's settings too.</summary>
+        private void Tender(string code, string description, int type, int cardType)
+        {
+            Sql("INSERT INTO Tender (Code, Description, AdditionalDetailType) SELECT @p0, @p1, @p2 WHERE NOT EXISTS (SELECT 1 FROM Tender WHERE Code = @p0)", code, description, type);
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('Tender', 'Tender', @p0, 'CARDTEST', 1)", string.Format("{{\"Code\":\"{0}\",\"TenderId\":{1},\"Type\":{2},\"Description\":\"{3}\",\"CardType\":{4}}}",
+                code, Sql("SELECT ID FROM Tender WHERE Code = @p0", code), type, description, cardType));
+        }
+
+        [Fact]
+        public void AClosedCardSaleMovesItsEntryToTheTenderOfItsCardTypeAndLeavesOnlyItsReceiptFile()
+        {
+            Tender("XMC", "MasterCard", 1, (int)ObdatorCardType.MASTERCARD);
+            Sale("15");
+            host.Execute("close");
+            int first = host.Transaction.Number;
+            Sale("15");
+            host.Execute("close");
+            Assert.Equal("MasterCard", Sql("SELECT Description FROM TenderEntry WHERE TransactionNumber = @p0", host.Transaction.Number));
+            Assert.Equal(Sql("SELECT ID FROM Tender WHERE Code = 'XMC'"), Sql("SELECT TenderID FROM TenderEntry WHERE TransactionNumber = @p0", host.Transaction.Number));
+
+            var receipt = Directory.GetFiles(logs, "TorvoLorReceipt-T*.xml").Single();
+            Assert.StartsWith("TorvoLorReceipt-T" + host.Transaction.Number + "_", Path.GetFileName(receipt));
+            var xml = System.Xml.Linq.XDocument.Load(receipt).Root;
+            Assert.Equal(new[] { "X1001", "X1002" }, xml.Elements("Items").Select(i => (string)i.Element("LookupCode")));
+            Assert.Equal("************5454", (string)xml.Element("CardPayments").Element("AccountNumber"));
+            Assert.NotEqual(first, host.Transaction.Number);
+        }
+
+        [Fact]
+        public void AStoreAccountTenderIsSignedForWithItsSignatureBitmapWhileSplitReceiptsArePrinted()
+        {
+            Tender("XACCT", "Store Account", 4, 0);
+            string folder = Path.Combine(logs, "signatures");
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('SignatureFolder', 'SignatureFolder', @p0, 'CARDTEST', 1)", folder);
+            host.Execute("start");
+            host.Execute("item X1002");
+            host.Execute("tender XACCT 6.75");
+            host.Execute("close");
+            var chit = host.Transaction.OfType<SignatureWriterResult>().Single();
+            Assert.Equal(6.75m, chit.Value);
+            Assert.Equal(Path.Combine(folder, host.Transaction.Number + "-T" + host.Transaction.Number + ".bmp"), chit.FilePath);
+            using (var image = new System.Drawing.Bitmap(chit.FilePath))
+                Assert.Equal(300, image.Width);
+
+            Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('PrintSplitReceipts', 'PrintSplitReceipts', 'False', 'CARDTEST', 1)");
+            host.Execute("start");
+            host.Execute("tender XACCT 2");
+            host.Execute("close");
+            Assert.False(host.Transaction.OfType<SignatureWriterResult>().Single().WroteSignatureToFile);
+            Assert.Single(Directory.GetFiles(folder));
+        }
+
         [Fact]
         public void ItemsAddedChangedAndRemovedShowOnTheTerminalDisplayUntilTheOrderEnds()
         {

@@ -129,11 +129,31 @@ namespace TallaVel
     private void OnTransactionClosing(object sender, CancelEventArgs e)
     {
       RefreshTransaction();
+      RunStep(WriteNonCardSignatures);
       InvokeHookActivity(new TenderCompletedActivity { Transaction = Transaction });
       InvokeHookActivity(new CreateCardOnFileEntryActivity { Transaction = Transaction, VellaNiaCardOnFileRepository = new VellaNiaCardOnFileRepository() });
       RunStep(EndLineDisplayOrder);
       new UpdateVellaNiaPaymentTransactionNumberActivity { Transaction = Transaction, VIPayPaymentRepository = paymentRepository }.Execute();
+      RunStep(() => new UpdateRMSTenderCardTypeActivity { Transaction = Transaction, VIPayTenderEntryRepository = new TenderEntryRepository() }.Execute());
+      InvokeHookActivity(new PrintReceiptActivity { Transaction = Transaction });
       ResetState();
+    }
+
+    /// <summary>
+    /// With signature capture on, a store account tender is signed for: its signature chit joins
+    /// the transaction, where the tender's completion finds it.
+    /// </summary>
+    private void WriteNonCardSignatures()
+    {
+      if (!VellaNia.Activities.Support.ConfigurationManager.IsSignatureEnabled)
+        return;
+      var accountTenders = (VellaNiaConfiguration.Instance.StoreAccountTenders ?? Enumerable.Empty<VellaNia.Activities.Support.DTO.Configuration.Tender>()).Select(t => t.Code).ToList();
+      foreach (var entry in Transaction.TenderEntries.Where(t => accountTenders.Contains(t.Tender.TenderCode)).ToList())
+        Transaction.Add(new NonEftSignatureWriterActivity
+        {
+          TenderEntry = entry,
+          SignatureWriterRequest = new SignatureWriterRequest { Signatures = new List<byte[]>(), SignatureFileName = Transaction.Number.ToString(), TransactionNumber = Transaction.Number, Register = Session.POSId }
+        }.Execute());
     }
 
     private void OnTransactionStarted(int transactionNumber, TransactionType transactionType)

@@ -6,6 +6,8 @@ INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUE
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (2, 1, N'CREDIT', N'Credit Card');
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (3, 2, N'GIFT', N'Gift Card');
 INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (4, 6, N'EBT', N'EBT');
+INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (5, 4, N'ACCOUNT', N'Store Account');
+INSERT INTO Tender (DisplayOrder, AdditionalDetailType, Code, Description) VALUES (6, 1, N'VISA', N'Visa');
 -- The custom button slots of the host, free until a command is put on one.
 INSERT INTO CustomButtons (Number, Caption, Command) VALUES (1, N'', N''), (2, N'', N''), (3, N'', N''), (4, N'', N''), (5, N'', N''), (6, N'', N'');
 INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) VALUES (N'1001', N'Coffee', 2.50, 100);
@@ -15,7 +17,7 @@ INSERT INTO Item (ItemType, ItemLookupCode, Description, PriceMustBeEntered) VAL
 INSERT INTO Item (ItemLookupCode, Description, Price) VALUES (N'GIFT25', N'Gift Card 25', 25);
 INSERT INTO Item (ItemLookupCode, Description, PriceMustBeEntered) VALUES (N'RELOAD', N'Gift Card Reload', 1);
 INSERT INTO Item (ItemLookupCode, Description, PriceMustBeEntered) VALUES (N'2', N'Gift Card Cash Out', 1);
--- The card settings of the register: the merchant at the gateway, the terminal (the port of the gateway stand-in) and the card tender.
+-- The settings of the register: the merchant at the gateway, the terminal (the port of the gateway stand-in), the card tenders (Visa by its card type), adjustments, gift items and the signature folder.
 INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES
     (N'ObdatorMerchantName', N'ObdatorMerchantName', N'Sample Store', N'S001', 1),
     (N'ObdatorMerchantSiteId', N'ObdatorMerchantSiteId', N'SITE-1', N'S001', 1),
@@ -28,4 +30,6 @@ INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber
     (N'GiftCardItem', N'GiftCardItem', N'{"ItemId":5,"Value":0.0,"Type":2,"Description":"Gift Card Reload","ItemLookupCode":"RELOAD"}', N'S001', 1),
     (N'GiftCardItem', N'GiftCardItem', N'{"ItemId":6,"Value":0.0,"Type":1,"Description":"Gift Card Cash Out","ItemLookupCode":"2"}', N'S001', 1),
     (N'CashOutGiftItemId', N'CashOutGiftItemId', N'6', N'S001', 1),
+    (N'SignatureFolder', N'SignatureFolder', N'signatures', N'S001', 1),
+    (N'Tender', N'Tender', N'{"Code":"VISA","TenderId":6,"Type":1,"DisplayOrder":6,"Description":"Visa","CardType":4,"MinimumPrice":0.0}', N'S001', 1),
     (N'Tender', N'Tender', N'{"Code":"CREDIT","TenderId":2,"Type":1,"DisplayOrder":2,"Description":"Credit Card","CardType":0,"MinimumPrice":0.0}', N'S001', 1);

@@ -1,6 +1,9 @@
 using System.ComponentModel.Composition;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using VellaNia.Activities.Support;
+using VellaNia.Activities.Support.DTO.Eft;
+using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Models;
 using VellaNia.Data.RMS.Repositories;
@@ -10,7 +13,8 @@ using VellaNia.Activities.Support.DTO.Configuration;
 namespace VellaNia.Activities.DataInteraction
 {
     /// <summary>
-    /// Updates the card type stored on tender entries for the given transaction.
+    /// Updates the card type stored on tender entries for the given transaction: an approved
+    /// card's tender entry goes to the register's tender of that card's type.
     /// </summary>
     public class UpdateRMSTenderCardTypeActivity : IVoidActivity
     {
@@ -29,16 +33,26 @@ namespace VellaNia.Activities.DataInteraction
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute()
         {
-
+            foreach (var result in Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.ObdatorResult != null))
+            {
+                var tenderEntry = VIPayTenderEntryRepository.ByTransactionNumberAndDescription(Transaction.Number, result.TenderDescription);
+                if (tenderEntry != null)
+                    UpdateObdatorCardType(result.ObdatorResult.CardType, tenderEntry)?.Save();
+            }
         }
 
         /// <summary>
-        /// Always returns null, so callers must check for null before using the returned entry.
+        /// The entry on the tender of the card type, or null when the register has none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private TenderEntryEntity UpdateObdatorCardType(ObdatorCardType cardType, TenderEntryEntity tenderEntry)
         {
-            return null;
+            var tender = (VellaNia.Configuration.VellaNiaConfiguration.Instance.Tenders ?? Enumerable.Empty<Tender>()).FirstOrDefault(t => t.CardType == cardType && cardType != ObdatorCardType.UNKNOWN);
+            if (tender == null || tender.TenderId == tenderEntry.TenderId)
+                return null;
+            tenderEntry.TenderId = tender.TenderId;
+            tenderEntry.Description = tender.Description;
+            return tenderEntry;
         }
         #endregion
     }

@@ -14,27 +14,50 @@ namespace VellaNia.Activities.Hooks.Helpers
     /// </summary>
     public class NonEftSignatureWriterActivity : SplitSignatureWriterActivity
     {
+        /// <summary>
+        /// The tender entry to be signed for.
+        /// </summary>
+        public ITenderEntry TenderEntry { get; set; }
+
         /// <inheritdoc/>
         public new SignatureWriterResult Execute()
         {
             // Declared with new, so this hides rather than overrides the base Execute. A call
             // through a SplitSignatureWriterActivity reference runs the base version.
-            return null;
+            return CreateBitMapSignature();
         }
-   
 
-        /// <inheritdoc/>
+        /// <summary>
+        /// The signature chit of the tender entry; while split receipts are printed, its signature
+        /// area (the line to sign on) is kept as a bitmap.
+        /// </summary>
         protected override SignatureWriterResult CreateBitMapSignature()
         {
-            // Always returns null, so callers receive no signature result from this override.
-            return null;
+            var result = base.CreateBitMapSignature();
+            result.Value = TenderEntry.Amount;
+            result.Identity = SignatureWriterRequest.SignatureFileName;
+            result.HeaderSection = new[] { "Signature Required", TenderEntry.Type.GetSupportedRMSType() + " received", string.Empty };
+            result.BodySection = new[] { "Transaction " + result.TransactionNumber, System.DateTime.Now.ToString("g"), string.Empty };
+            result.SignatureSection = new[] { string.Empty, "Sign Below", string.Empty };
+            result.DisclaimerSection = new[] { string.Empty, "I agree to pay the above total amount", string.Empty };
+            result.RequiredSignatureText = new[] { "X_____________________________" };
+            if (!VellaNia.Configuration.VellaNiaConfiguration.Instance.PrintSplitReceipts)
+                return result;
+            using (var image = new Bitmap(300, 80))
+            using (var graphics = Graphics.FromImage(image))
+            {
+                graphics.Clear(Color.White);
+                graphics.DrawLine(Pens.Black, 20, 60, 280, 60);
+                result.FilePath = SaveBitmap(image, SignatureWriterRequest.SignatureFileName);
+            }
+            result.WroteSignatureToFile = true;
+            return result;
         }
 
         /// <inheritdoc/>
         protected override string SaveBitmap(Bitmap image, string invoicenumber)
         {
-            // Returns null instead of a saved path for any image and invoice number.
-            return null;
+            return base.SaveBitmap(image, invoicenumber);
         }
     }
 }
