@@ -16,6 +16,7 @@ using VellaNia.Activities.Support.DTO.Eft;
 using VellaNia.Activities.Support.DTO.Hooks.Helpers;
 using VellaNia.Activities.Support.Enums.Eft;
 using VellaNia.Activities.Support.Enums.Eft.Obdator;
+using VellaNia.Activities.Support.Enums.Eft.Offline;
 using VellaNia.Activities.Support.Enums.Views.GiftCard;
 using VellaNia.Data.Enums;
 using VellaNia.Data.RMS.Models;
@@ -46,7 +47,7 @@ namespace TORLERA.Tests
         {
             Directory.CreateDirectory(logs);
             FileSystemManager.LogDirPath = logs;
-            gateway = ProgramRunner.StartServer("Gateway.exe", "--card 5454545454545454 --limit 50", GatewayPort);
+            gateway = ProgramRunner.StartServer("Gateway.exe", "--card 5454545454545454 --limit 50 --store-forward " + (GatewayPort + 1), GatewayPort);
             Task.Run(() =>
             {
                 string line;
@@ -526,6 +527,60 @@ namespace TORLERA.Tests
             host.Execute("close");
             Assert.False(host.Transaction.OfType<SignatureWriterResult>().Single().WroteSignatureToFile);
             Assert.Single(Directory.GetFiles(folder));
+        }
+
+        /// <summary>
+        /// The gateway stand-in's online part stopped or started again; the store-and-forward
+        /// service on the next port, with the offline behaviour given.
+        /// </summary>
+        private void Online(bool up, string behavior = null)
+        {
+            new System.Net.WebClient().DownloadString("http://127.0.0.1:" + GatewayPort + "/admin?online=" + (up ? "up" : "down"));
+            foreach (var setting in new Dictionary<string, string> { { "StoreForwardLocalIP", "127.0.0.1" }, { "TranportPortNumber", (GatewayPort + 1).ToString() },
+                { "MerchantwarePortNumber", (GatewayPort + 1).ToString() }, { "RestApiPortNumber", (GatewayPort + 1).ToString() }, { "BaseOfflineModeBehavior", behavior } })
+                if (setting.Value != null && Sql("SELECT COUNT(*) FROM VellaNiaConfiguration WHERE Type = @p0 AND StoreCode = 'CARDTEST'", setting.Key).Equals(0))
+                    Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES (@p0, @p0, @p1, 'CARDTEST', 1)", setting.Key, setting.Value);
+        }
+
+        [Fact]
+        public void OfflineCardSalesAreApprovedByTheStoreAndForwardServiceAndReconciledOnceForwarded()
+        {
+            Online(false, "Store");
+            Sale("15");
+            host.Execute("close");
+            int first = host.Transaction.Number;
+            Sale("60");
+            host.Execute("close");
+            Assert.Equal((int)PaymentProcessorType.OfflineMode, Payment("OriginalTransactionNumber = @p0", first)[1]);
+            Assert.StartsWith("OFF", (string)Sql("SELECT OfflineRecordNumber FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first));
+            Assert.Equal(1, Sql("SELECT ReconciledIndicator FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first));
+            Assert.Equal(2, new VellaNia.Activities.Eft.StoreForward.ServiceRequests.GetServiceInformation().Execute().UnprocessedRequests);
+
+            Online(true);
+            host.Execute("start");
+            Assert.Equal((int)OfflineTransactionStatus.Approved, Sql("SELECT ReconciledIndicator FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first));
+            Assert.StartsWith("T", (string)Sql("SELECT RecordNumber FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first));
+            Assert.Equal((int)OfflineTransactionStatus.Declined, Sql("SELECT ReconciledIndicator FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first + 1));
+            Assert.Contains("forwarded", GatewayOutput("DECLINED"));
+        }
+
+        [Fact]
+        public void WithTheGatewayOutOfReachTheOfflineBehaviourAsksStoresOrRejects()
+        {
+            bool answer = false;
+            ViewManager.ShowMessageWindow = (message, header, buttons) => { messages.Add(message); return answer; };
+            Online(false);
+            Sale("5");
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.Contains("Offline Mode is not supported for this transaction.", messages);
+
+            Online(false, "Ask");
+            Sale("5");
+            Assert.Contains("Unable to connect to payment processor, would you like to instead enter an offline transaction?", messages);
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            answer = true;
+            Sale("5");
+            Assert.True(host.Transaction.OfType<EftResult>().Single().ObdatorResult.OfflineModeTransaction);
         }
 
         [Fact]

@@ -17,8 +17,15 @@
 // - gift card service: keeps gift cards and their balances by card number: ActivateCardKeyed
 //   issues a card, AddValueKeyed loads one (issuing it when new), SaleKeyed redeems up to the
 //   balance, BalanceInquiryKeyed tells it, Refund and Void give a kept redeem back by its token.
+// - local store-and-forward service (--store-forward <port>): on its port, the transport and
+//   reporting services' mirror stages sales that the terminal approves offline and keeps; its REST
+//   interface (/api/...) tells the gateway's availability, the processed and unprocessed counts and
+//   a kept sale by its offline token, and PUT gateway/status forwards the kept sales to the gateway
+//   part, which approves them up to what is left of the card's limit;
+// - GET /admin?online=down stops the gateway's online part (its services answer 503; the terminal
+//   and the store-and-forward service stay), online=up starts it again.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
-//        [--limit 100] [--lose-answers] [--ebt-balance 50]
+//        [--limit 100] [--lose-answers] [--ebt-balance 50] [--store-forward 18086]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,12 +47,16 @@ namespace GatewayStandIn
         /// <summary>The gift cards' balances by card number.</summary>
         private static readonly Dictionary<string, decimal> GiftCards = new Dictionary<string, decimal>();
         private static decimal ebtBalance = 50m;
+        private static bool online = true;
+        private static int storeForwardPort;
 
         /// <summary>A staged sale and what became of it.</summary>
         private class Sale
         {
             public string TransportKey, OrderNumber, TransactionId, Token, AuthorizationCode, Type, Status = "OPEN", EntryMode = "SWIPE", Card;
             public decimal Amount, Approved, Refunded;
+            public bool Offline;
+            public string Forward, OnlineToken, OnlineDate;
         }
 
         private static readonly List<Sale> Sales = new List<Sale>();
@@ -69,9 +80,12 @@ namespace GatewayStandIn
                 else if (args[i] == "--limit") limit = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
                 else if (args[i] == "--lose-answers") loseAnswers = true;
                 else if (args[i] == "--ebt-balance") ebtBalance = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
+                else if (args[i] == "--store-forward") storeForwardPort = int.Parse(args[++i]);
             }
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            if (storeForwardPort != 0)
+                listener.Prefixes.Add("http://127.0.0.1:" + storeForwardPort + "/");
             listener.Start();
             Console.WriteLine("listening on 127.0.0.1:" + port);
             while (true)
@@ -79,6 +93,26 @@ namespace GatewayStandIn
                 HttpListenerContext context = listener.GetContext();
                 try
                 {
+                    string path = context.Request.Url.AbsolutePath;
+                    bool local = storeForwardPort != 0 && context.Request.LocalEndPoint.Port == storeForwardPort;
+                    if (local && path.StartsWith("/api/"))
+                    {
+                        StoreForward(context, path.Substring(5));
+                        continue;
+                    }
+                    if (path == "/admin")
+                    {
+                        online = context.Request.QueryString["online"] != "down";
+                        Console.WriteLine("gateway: online part " + (online ? "up" : "down"));
+                        Reply(context, new XElement("Admin", new XElement("Online", online)));
+                        continue;
+                    }
+                    if (!online && !local && path != "/v2/pos")
+                    {
+                        context.Response.StatusCode = 503;
+                        context.Response.Close();
+                        continue;
+                    }
                     if (context.Request.HttpMethod == "GET")
                     {
                         Terminal(context);
@@ -98,7 +132,7 @@ namespace GatewayStandIn
                             Answer(context, operation.Name, "TrackActivityResult", TrackActivity(operation, activities) ? "true" : "false");
                             break;
                         case "CreateTransaction":
-                            Answer(context, operation.Name, "CreateTransactionResult", CreateTransaction(value, operation.Name.Namespace));
+                            Answer(context, operation.Name, "CreateTransactionResult", CreateTransaction(value, operation.Name.Namespace, local));
                             break;
                         case "DetailsByTransportKey":
                             Answer(context, operation.Name, "DetailsByTransportKeyResult", Details(Sales.FirstOrDefault(s => s.TransportKey == value("TransportKey"))));
@@ -154,18 +188,18 @@ namespace GatewayStandIn
         /// Stages the sale under a new transport key; a request without merchant or amount gets a
         /// message and no key.
         /// </summary>
-        private static object[] CreateTransaction(Func<string, string> value, XNamespace ns)
+        private static object[] CreateTransaction(Func<string, string> value, XNamespace ns, bool offline)
         {
             decimal amount;
             if (string.IsNullOrEmpty(value("merchantName")) || !decimal.TryParse(value("Amount"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || (amount <= 0 && value("TransactionType") != "BALANCEINQUIRY"))
                 return new object[] { new XElement(ns + "Messages", new XElement(ns + "string", "merchant and a positive amount are required")) };
-            var sale = new Sale { TransportKey = Guid.NewGuid().ToString("N"), Amount = amount, Type = value("TransactionType"), OrderNumber = value("OrderNumber"), TransactionId = value("TransactionId") };
+            var sale = new Sale { TransportKey = Guid.NewGuid().ToString("N"), Amount = amount, Type = value("TransactionType"), OrderNumber = value("OrderNumber"), TransactionId = value("TransactionId"), Offline = offline };
             Sales.Add(sale);
-            Console.WriteLine("transport: staged " + value("TransactionType") + " " + amount.ToString(CultureInfo.InvariantCulture) + " order " + sale.OrderNumber + " transaction " + sale.TransactionId + " -> key " + sale.TransportKey);
+            Console.WriteLine((offline ? "store-and-forward" : "transport") + ": staged " + value("TransactionType") + " " + amount.ToString(CultureInfo.InvariantCulture) + " order " + sale.OrderNumber + " transaction " + sale.TransactionId + " -> key " + sale.TransportKey);
             return new object[] { new XElement(ns + "TransportKey", sale.TransportKey), new XElement(ns + "ValidationKey", sale.TransportKey.Substring(0, 8)) };
         }
 
-        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED" && s.Card == null).Sum(s => s.Type == "REFUND" ? -s.Approved : s.Approved);
+        private static decimal LeftOnCard => limit - Sales.Where(s => s.Status == "APPROVED" && s.Card == null && (!s.Offline || s.Forward == "APPROVED")).Sum(s => s.Type == "REFUND" ? -s.Approved : s.Approved);
 
         private static string CardType => card.StartsWith("4") ? "VISA" : card.StartsWith("5") ? "MASTERCARD" : card.StartsWith("3") ? "AMEX" : card.StartsWith("6") ? "DISCOVER" : "UNKNOWN";
 
@@ -214,11 +248,11 @@ namespace GatewayStandIn
                     new XElement("AdditionalParameters", new XElement("AmountDetails", new XElement("RemainingCardBalance", ebtBalance.ToString(CultureInfo.InvariantCulture))))));
                 return;
             }
-            if (sale.Type == "REFUND" || sale.Amount <= LeftOnCard)
+            if (sale.Type == "REFUND" || sale.Offline || sale.Amount <= LeftOnCard)
             {
                 sale.Status = "APPROVED";
                 sale.Approved = sale.Amount;
-                sale.Token = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                sale.Token = (sale.Offline ? "OFF" : "T") + Guid.NewGuid().ToString("N").Substring(0, 12);
                 sale.AuthorizationCode = "A" + (Sales.IndexOf(sale) + 1).ToString("00000");
             }
             else
@@ -381,6 +415,51 @@ namespace GatewayStandIn
                 new XElement(c + "AuthorizationCode", refund.AuthorizationCode),
                 new XElement(c + "Amount", amount.ToString(CultureInfo.InvariantCulture))
             };
+        }
+
+        /// <summary>
+        /// The store-and-forward service's REST interface.
+        /// </summary>
+        private static void StoreForward(HttpListenerContext context, string resource)
+        {
+            var kept = Sales.Where(s => s.Offline && s.Status == "APPROVED").ToList();
+            string json;
+            if (resource == "gateway/status" && context.Request.HttpMethod == "PUT")
+            {
+                int forwarded = 0;
+                foreach (var sale in kept.Where(s => s.Forward == null && online))
+                {
+                    sale.Forward = sale.Amount <= LeftOnCard ? "APPROVED" : "DECLINED";
+                    sale.OnlineToken = sale.Forward == "APPROVED" ? "T" + Guid.NewGuid().ToString("N").Substring(0, 12) : null;
+                    sale.OnlineDate = DateTime.Now.ToString("s");
+                    forwarded++;
+                    Console.WriteLine("store-and-forward: forwarded " + sale.Token + " " + sale.Amount.ToString(CultureInfo.InvariantCulture) + " " + sale.Forward + (sale.OnlineToken != null ? " as " + sale.OnlineToken : ""));
+                }
+                json = online ? "\"forwarded " + forwarded + "\"" : "\"gateway unavailable\"";
+            }
+            else if (resource == "gateway/status")
+                json = "{\"availability\":" + (online ? 1 : 0) + "}";
+            else if (resource == "service/information")
+                json = "{\"processedRequests\":" + kept.Count(s => s.Forward != null) + ",\"unprocessedRequests\":" + kept.Count(s => s.Forward == null) + "}";
+            else if (resource.StartsWith("transactions/") && kept.Any(s => s.Token == resource.Substring(13)))
+            {
+                var sale = kept.First(s => s.Token == resource.Substring(13));
+                json = "{\"status\":\"" + (sale.Forward == null ? "Unprocessed" : sale.Forward == "APPROVED" ? "Approved" : "Declined") + "\",\"token\":" + (sale.OnlineToken == null ? "null" : "\"" + sale.OnlineToken + "\"")
+                    + ",\"offlineToken\":\"" + sale.Token + "\",\"transactionDate\":\"" + DateTime.Now.ToString("s") + "\",\"onlineTransactionDate\":" + (sale.OnlineDate == null ? "null" : "\"" + sale.OnlineDate + "\"")
+                    + ",\"errorMessage\":" + (sale.Forward == "DECLINED" ? "\"over the card's limit\"" : "null") + "}";
+            }
+            else
+            {
+                context.Response.StatusCode = 404;
+                context.Response.Close();
+                return;
+            }
+            Console.WriteLine("store-and-forward: " + context.Request.HttpMethod + " " + resource + " -> " + json);
+            byte[] body = Encoding.UTF8.GetBytes(json);
+            context.Response.ContentType = "application/json";
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
         }
 
         /// <summary>

@@ -263,6 +263,20 @@ namespace VellaNia.Configuration
             set { pending[VellaNiaConfigurationType.StoreForwardEnabled] = value; }
         }
 
+        /// <summary>
+        /// What a card payment does when the gateway is out of reach (the setting's name): ask,
+        /// store (offline) or reject; without the setting, reject.
+        /// </summary>
+        public VellaNia.Activities.Support.Enums.Configuration.OfflineModeBehavior BaseOfflineModeBehavior
+        {
+            get
+            {
+                VellaNia.Activities.Support.Enums.Configuration.OfflineModeBehavior behavior;
+                return Enum.TryParse(GetFromSettingsOrDefault(VellaNiaConfigurationType.BaseOfflineModeBehavior, string.Empty), out behavior)
+                    ? behavior : VellaNia.Activities.Support.Enums.Configuration.OfflineModeBehavior.Reject;
+            }
+        }
+
         public string StoreForwardLocalIP
         {
             get { return GetFromSettingsOrDefault(VellaNiaConfigurationType.StoreForwardLocalIP, string.Empty); }

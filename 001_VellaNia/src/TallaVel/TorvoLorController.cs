@@ -20,6 +20,8 @@ using Lorberio_VellaNia.Common.Utilities;
 using VellaNia.Activities.Configuration;
 using VellaNia.Activities.DataInteraction;
 using VellaNia.Activities.Eft.Service;
+using VellaNia.Activities.Eft.StoreForward.Reconciliation;
+using VellaNia.Activities.Eft.StoreForward.ServiceRequests;
 using VellaNia.Activities.Properties;
 using VellaNia.Activities.Eft.Vantiv.Processors.Helpers;
 using VellaNia.Activities.Support.DTO.Eft.Obdator;
@@ -223,6 +225,23 @@ namespace TallaVel
       RefreshTransaction();
       InvokeHookActivity(new InitializeTransactionActivity { Transaction = Transaction, VellaNiaPaymentRepository = paymentRepository });
       RunStep(() => new InitializeLineDisplayActivity { Transaction = Transaction }.Execute());
+      RunStep(ReconcileOfflinePayments);
+    }
+
+    /// <summary>
+    /// With a store-and-forward service: its status is logged, it is told when the gateway is
+    /// back while it keeps sales, and the payments approved offline take what became of them.
+    /// </summary>
+    private void ReconcileOfflinePayments()
+    {
+      var configuration = VellaNiaConfiguration.Instance;
+      if (!configuration.StoreForwardEnabled || string.IsNullOrEmpty(configuration.StoreForwardLocalIP))
+        return;
+      var information = new GetServiceInformation().Execute();
+      VellaNia.Activities.Logger.Log(string.Format("Store and forward: gateway available {0}, {1} processed, {2} unprocessed", new GetObdatorGatewayStatus().Execute(), information.ProcessedRequests, information.UnprocessedRequests));
+      if (information.UnprocessedRequests > 0 && new VellaNia.Activities.Support.ConnectionHelper().Process())
+        VellaNia.Activities.Logger.Log("Store and forward: " + new PutObdatorGatewayStatus().Execute());
+      new ReconcileTransactionActivity { Transaction = Transaction, VellaNiaPaymentRepository = paymentRepository }.Execute();
     }
 
     /// <summary>

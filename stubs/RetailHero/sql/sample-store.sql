@@ -17,7 +17,7 @@ INSERT INTO Item (ItemType, ItemLookupCode, Description, PriceMustBeEntered) VAL
 INSERT INTO Item (ItemLookupCode, Description, Price) VALUES (N'GIFT25', N'Gift Card 25', 25);
 INSERT INTO Item (ItemLookupCode, Description, PriceMustBeEntered) VALUES (N'RELOAD', N'Gift Card Reload', 1);
 INSERT INTO Item (ItemLookupCode, Description, PriceMustBeEntered) VALUES (N'2', N'Gift Card Cash Out', 1);
--- The settings of the register: the merchant at the gateway, the terminal (the port of the gateway stand-in), the card tenders (Visa by its card type), adjustments, gift items and the signature folder.
+-- The settings of the register: the merchant at the gateway, the terminal (the port of the gateway stand-in), the card tenders (Visa by its card type), adjustments, gift items, the signature folder and the store-and-forward service (the gateway stand-in with --store-forward 18086).
 INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES
     (N'ObdatorMerchantName', N'ObdatorMerchantName', N'Sample Store', N'S001', 1),
     (N'ObdatorMerchantSiteId', N'ObdatorMerchantSiteId', N'SITE-1', N'S001', 1),
@@ -31,5 +31,10 @@ INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber
     (N'GiftCardItem', N'GiftCardItem', N'{"ItemId":6,"Value":0.0,"Type":1,"Description":"Gift Card Cash Out","ItemLookupCode":"2"}', N'S001', 1),
     (N'CashOutGiftItemId', N'CashOutGiftItemId', N'6', N'S001', 1),
     (N'SignatureFolder', N'SignatureFolder', N'signatures', N'S001', 1),
+    (N'StoreForwardLocalIP', N'StoreForwardLocalIP', N'127.0.0.1', N'S001', 1),
+    (N'TranportPortNumber', N'TranportPortNumber', N'18086', N'S001', 1),
+    (N'MerchantwarePortNumber', N'MerchantwarePortNumber', N'18086', N'S001', 1),
+    (N'RestApiPortNumber', N'RestApiPortNumber', N'18086', N'S001', 1),
+    (N'BaseOfflineModeBehavior', N'BaseOfflineModeBehavior', N'Store', N'S001', 1),
     (N'Tender', N'Tender', N'{"Code":"VISA","TenderId":6,"Type":1,"DisplayOrder":6,"Description":"Visa","CardType":4,"MinimumPrice":0.0}', N'S001', 1),
     (N'Tender', N'Tender', N'{"Code":"CREDIT","TenderId":2,"Type":1,"DisplayOrder":2,"Description":"Credit Card","CardType":0,"MinimumPrice":0.0}', N'S001', 1);

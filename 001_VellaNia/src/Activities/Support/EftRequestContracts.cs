@@ -60,14 +60,34 @@ namespace VellaNia.Activities.Support
     public class ConnectionHelper
     {
         /// <summary>
-        /// The gateway is reached only with the merchant's credentials set.
+        /// The gateway is reached only with the merchant's credentials set, and when its transport
+        /// service answers (tried again as often as the retry count says, each within the
+        /// timeout, in milliseconds).
         /// </summary>
         public bool Process()
         {
             var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
-            return !string.IsNullOrEmpty(configuration.ObdatorMerchantName)
-                && !string.IsNullOrEmpty(configuration.ObdatorMerchantSiteId)
-                && !string.IsNullOrEmpty(configuration.ObdatorMerchantKey);
+            if (string.IsNullOrEmpty(configuration.ObdatorMerchantName) || string.IsNullOrEmpty(configuration.ObdatorMerchantSiteId) || string.IsNullOrEmpty(configuration.ObdatorMerchantKey))
+                return false;
+            var address = ConfigurationManager.GetEndpointAddress(VellaNia.Activities.Properties.Resources.EndpointTransportConfigurationName).Uri;
+            for (int attempt = 0; attempt <= int.Parse(VellaNia.Activities.Properties.Resources.CheckConnectionMainThreadRetryCount); attempt++)
+            {
+                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(address);
+                request.Timeout = int.Parse(VellaNia.Activities.Properties.Resources.CheckConnectionMainThreadTimeoutValue);
+                try
+                {
+                    using (request.GetResponse())
+                        return true;
+                }
+                catch (System.Net.WebException ex)
+                {
+                    var response = ex.Response as System.Net.HttpWebResponse;
+                    if (response != null && (int)response.StatusCode < 500)
+                        return true;
+                    Logger.Log(VellaNia.Activities.Properties.Resources.CheckingConnectionToProcessorMessageText + ": " + ex.Message);
+                }
+            }
+            return false;
         }
     }
 }

@@ -21,6 +21,7 @@ namespace VellaNia.Activities.Eft.Processors
             new Dictionary<PaymentProcessorType, Func<EftRequest, IEftResultActivity>>
             {
                 { PaymentProcessorType.Obdator, b => new HandleObdatorRequestActivity { EftRequest = b, VellaNiaPaymentRepository = new VellaNiaPaymentRepository() } },
+                { PaymentProcessorType.OfflineMode, b => new HandleObdatorRequestActivity { EftRequest = b, VellaNiaPaymentRepository = new VellaNiaPaymentRepository() } },
                 { PaymentProcessorType.Undefined, b => new DefaultProcessorHandlerActivity { EftRequest = b } },
             };
 

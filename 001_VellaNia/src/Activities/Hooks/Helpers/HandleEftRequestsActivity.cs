@@ -6,6 +6,7 @@ namespace VellaNia.Activities.Hooks.Helpers
     using VellaNia.Activities.Support.DTO.Eft;
     using VellaNia.Activities.Support.DTO.Eft.Helpers.Connectivity;
     using VellaNia.Activities.Support.Enums.Views;
+    using VellaNia.Activities.Support.Enums.Configuration;
     using VellaNia.Activities.Support.Enums.Eft;
     using VellaNia.Activities.Support.Models.Eft.Vantiv;
 
@@ -208,7 +209,7 @@ namespace VellaNia.Activities.Hooks.Helpers
                 var status = this.ExecuteOnlinevalidationToEftRequest(paymentProcessType);
                 if (status != EftResultStatus.OK)
                 {
-                    var result = new EftResult { Status = status };
+                    var result = new EftResult { Status = status, PaymentType = PaymentType.Card };
                     var request = eftRequests.LastOrDefault(r => r.PaymentType == PaymentType.Card);
                     this.ProcessEftRequestsCardTypeResult(paymentProcessType, request, result);
                     continue;
@@ -486,7 +487,31 @@ namespace VellaNia.Activities.Hooks.Helpers
             }
 
             var connectivityHelper = this.CreateConnectivityHelper();
-            return connectivityHelper.Process() ? EftResultStatus.OK : EftResultStatus.Stop;
+            if (connectivityHelper.Process())
+            {
+                return EftResultStatus.OK;
+            }
+
+            // The gateway is out of reach: the register's offline behaviour decides whether the
+            // group goes to the store-and-forward service.
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            var behavior = configuration.BaseOfflineModeBehavior;
+            var offline = configuration.StoreForwardEnabled
+                && (behavior == OfflineModeBehavior.Store
+                    || (behavior == OfflineModeBehavior.Ask && this.ShowMessageView(Properties.Resources.OfflineModeUnableToConnectMessageText, Properties.Resources.OfflineModeCaptionText, MessageViewButtons.YesNo)));
+            if (!offline)
+            {
+                this.ShowMessageView(Properties.Resources.OfflineModeNotSupportedMessageText, Properties.Resources.OfflineModeCaptionText, MessageViewButtons.OK);
+                return EftResultStatus.Stop;
+            }
+
+            foreach (var eftRequest in this.eftRequestsByProcessorDict[paymentProcessType])
+            {
+                eftRequest.PaymentProcessorType = PaymentProcessorType.OfflineMode;
+                eftRequest.AuthorizationType = AuthorizationType.Offline;
+            }
+
+            return EftResultStatus.OK;
         }
 
         /// <summary>

@@ -15,14 +15,25 @@ namespace VellaNia.Activities.Eft.StoreForward.ServiceRequests
         private string offLineToken;
         public StoreAndForwardTransaction Execute()
         {
-            return default;
+            return MapOfflineToStoreAndForward(StoreForwardRestApi.Get<OfflineTransactionData>("transactions/" + System.Uri.EscapeDataString(offLineToken)));
         }
         /// <summary>
         /// Converts the offline DTO into the store-and-forward shape used by reconciliation.
         /// </summary>
         private StoreAndForwardTransaction MapOfflineToStoreAndForward(OfflineTransactionData offline)
         {
-            return default;
+            System.DateTime transactionDate, onlineTransactionDate;
+            System.DateTime.TryParse(offline.TransactionDate, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out transactionDate);
+            System.DateTime.TryParse(offline.OnlineTransactionDate, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out onlineTransactionDate);
+            return new StoreAndForwardTransaction
+            {
+                TransactionStatus = VellaNia.Activities.Support.Enums.Eft.Offline.OfflineTransactionStatusValue.Instance.GetCommandStatus(offline.Status),
+                RecordNumber = offline.Token,
+                OfflineRecordNumber = offline.OfflineToken,
+                TransactionDate = transactionDate,
+                OnlineTransactionDate = onlineTransactionDate,
+                SnFErrorMessage = offline.ErrorMessage
+            };
         }
         /// <summary>
         /// Identifies the offline transaction to query. It is stored as given.

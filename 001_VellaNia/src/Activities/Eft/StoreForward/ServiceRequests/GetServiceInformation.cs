@@ -13,7 +13,7 @@ namespace VellaNia.Activities.Eft.StoreForward.ServiceRequests
 
         public InformationService Execute()
         {
-            return default;
+            return StoreForwardRestApi.Get<InformationService>("service/information");
         }
     }
 }

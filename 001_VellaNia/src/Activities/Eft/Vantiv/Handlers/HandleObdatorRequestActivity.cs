@@ -79,6 +79,15 @@ namespace VellaNia.Activities.Eft.Vantiv.Handlers
             payment.AuthorizationCode = ObdatorResult.AuthorizationCode;
             payment.RecordNumber = ObdatorResult.RecordNumber;
             payment.MerchantTransactionId = ObdatorResult.MerchantTransanctionId;
+            if (ObdatorResult.OfflineModeTransaction)
+            {
+                // Approved offline by the store-and-forward service: reconciliation gives the
+                // gateway's record once the sale is forwarded.
+                payment.OfflineRecordNumber = ObdatorResult.RecordNumber;
+                payment.OfflineAuthorizedAmount = ObdatorResult.Amount;
+                payment.StoreForwardTransactionDate = DateTime.Now;
+                payment.Reconciled = (int)VellaNia.Activities.Support.Enums.Eft.Offline.OfflineTransactionStatus.Unprocessed;
+            }
             VellaNiaPaymentRepository.Create(payment);
             return result;
         }

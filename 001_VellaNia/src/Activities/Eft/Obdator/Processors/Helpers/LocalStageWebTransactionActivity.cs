@@ -12,7 +12,7 @@ namespace VellaNia.Activities.Eft.Obdator.Processors.Helpers
         /// <summary>
         /// Overrides the base address, so the base endpoint is not used by this activity.
         /// </summary>
-        protected override string EndPointTransaportURL { get => default; }
+        protected override string EndPointTransaportURL { get => GetLocalEndPointURL(); }
 
         /// <summary>
         /// The setter ignores the value, so assigning a binding here has no effect on what the
@@ -22,16 +22,20 @@ namespace VellaNia.Activities.Eft.Obdator.Processors.Helpers
         {
             get
             {
-                return default;
+                return new BasicHttpBinding();
             }
             set
             {
             }
         }
 
+        /// <summary>
+        /// The local store-and-forward service's transport mirror.
+        /// </summary>
         private string GetLocalEndPointURL()
         {
-            return default;
+            var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+            return string.Format("http://{0}:{1}/transport", configuration.StoreForwardLocalIP, configuration.TransportPortNumber);
         }
     }
 }

@@ -13,7 +13,14 @@ namespace VellaNia.Activities.Eft.Obdator.Processors.Helpers
         /// <summary>
         /// Get-only override, so the base setter cannot change the endpoint this class reports.
         /// </summary>
-        protected override EndpointAddress endPoint { get => default; }
+        protected override EndpointAddress endPoint
+        {
+            get
+            {
+                var configuration = VellaNia.Configuration.VellaNiaConfiguration.Instance;
+                return new EndpointAddress(string.Format("http://{0}:{1}/reporting", configuration.StoreForwardLocalIP, configuration.MerchantwarePortNumber));
+            }
+        }
 
         /// <summary>
         /// The setter ignores the value, so the getter decides the binding.
@@ -22,7 +29,7 @@ namespace VellaNia.Activities.Eft.Obdator.Processors.Helpers
         {
             get
             {
-                return default;
+                return new BasicHttpBinding();
             }
             set
             {

@@ -48,6 +48,7 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
                 Amount = ObdatorResponse.AmountApproved,
                 CardholderName = ObdatorResponse.Cardholder,
                 RecordNumber = ObdatorResponse.Token,
+                OfflineModeTransaction = ObdatorResponse.OfflineToken != null,
                 EntryMethod = (ObdatorEntryMethod)ObdatorResponse.EntryMode,
                 CardOnFileSelectionResult = ObdatorResponse.CardOnFileSelectionResult,
                 VaultToken = ObdatorResponse.VaultToken

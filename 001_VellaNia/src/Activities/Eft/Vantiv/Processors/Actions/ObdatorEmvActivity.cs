@@ -63,7 +63,9 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
                             EftRequest.ParentVIPayPaymentEntity.RecordNumber, EftRequest.TenderedAmount.ToString(CultureInfo.InvariantCulture), EftRequest.RegisterId.ToString(), EftRequest.MerchantTransactionId), null);
                     }
                 case RequestType.QuerySale:
-                    return new ReportTransactionHistoryActivity { Token = EftRequest.MerchantTransactionId }.Execute();
+                    var report = EftRequest.PaymentProcessorType == PaymentProcessorType.OfflineMode ? new Obdator.Processors.Helpers.StoreForwardReportTransactionHistoryActivity() : new ReportTransactionHistoryActivity();
+                    report.Token = EftRequest.MerchantTransactionId;
+                    return report.Execute();
                 default:
                     return Sale(configuration);
             }
@@ -85,20 +87,20 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
                 }
             }
 
-            var staged = new StageWebTransationActivity
+            // Offline, the sale is staged with the local store-and-forward service.
+            var stage = EftRequest.PaymentProcessorType == PaymentProcessorType.OfflineMode ? new Obdator.Processors.Helpers.LocalStageWebTransactionActivity() : new StageWebTransationActivity();
+            stage.TransactionTransportRequest = new TransportRequest
             {
-                TransactionTransportRequest = new TransportRequest
-                {
-                    TransactionType = (EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND
-                        : EftRequest.RequestType == RequestType.EBTBalanceInquiry ? ObdatorTransactionType.BALANCEINQUIRY : ObdatorTransactionType.SALE).ToString(),
-                    Amount = EftRequest.TenderedAmount,
-                    ClerkId = EftRequest.CashierId.ToString(CultureInfo.InvariantCulture),
-                    OrderNumber = EftRequest.InvoiceNumber,
-                    TransactionId = EftRequest.MerchantTransactionId,
-                    TerminalId = configuration.ObdatorTerminalID,
-                    EntryMode = keyedEntry ? EntryMode.Keyed : EntryMode.Swiped
-                }
-            }.Execute();
+                TransactionType = (EftRequest.RequestType == RequestType.Return ? ObdatorTransactionType.REFUND
+                    : EftRequest.RequestType == RequestType.EBTBalanceInquiry ? ObdatorTransactionType.BALANCEINQUIRY : ObdatorTransactionType.SALE).ToString(),
+                Amount = EftRequest.TenderedAmount,
+                ClerkId = EftRequest.CashierId.ToString(CultureInfo.InvariantCulture),
+                OrderNumber = EftRequest.InvoiceNumber,
+                TransactionId = EftRequest.MerchantTransactionId,
+                TerminalId = configuration.ObdatorTerminalID,
+                EntryMode = keyedEntry ? EntryMode.Keyed : EntryMode.Swiped
+            };
+            var staged = stage.Execute();
             if (keyedEntry)
                 new KeyEntryRequestActivity().Send(staged.TransportKey);
 
@@ -115,7 +117,16 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
 
             var result = (ObdatorTransactionResult)new XmlSerializer(typeof(ObdatorTransactionResult)).Deserialize(new StringReader(answer));
             OnTransactionResult?.Invoke(this, new TransactionResultEventArgs { TerminalTransactionResult = answer, TransactionResult = new TerminalTransactionStatus { ExitEvent = true } });
-            return new ObdatorResponse(result, null);
+            var response = new ObdatorResponse(result, null);
+            if (EftRequest.PaymentProcessorType == PaymentProcessorType.OfflineMode)
+            {
+                // Approved offline: the service's token is the offline token until the sale is
+                // forwarded.
+                response.OfflineToken = response.Token;
+                response.StoreForwardTransactionDate = response.TransactionDate;
+                response.OfflineApprovedAmount = response.AmountApproved;
+            }
+            return response;
         }
 
         /// <summary>

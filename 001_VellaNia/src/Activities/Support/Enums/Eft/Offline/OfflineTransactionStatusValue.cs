@@ -17,18 +17,25 @@ namespace VellaNia.Activities.Support.Enums.Eft.Offline
         /// </summary>
         public OfflineTransactionStatus GetCommandStatus(string value)
         {
-            return default(OfflineTransactionStatus);
+            OfflineTransactionStatus status;
+            return _statusValues.TryGetValue(value ?? string.Empty, out status) ? status : default(OfflineTransactionStatus);
         }
 
+        /// <summary>
+        /// The statuses by their names, in any letter case.
+        /// </summary>
         private OfflineTransactionStatusValue()
         {
+            _statusValues = new Dictionary<string, OfflineTransactionStatus>(System.StringComparer.OrdinalIgnoreCase);
+            foreach (OfflineTransactionStatus status in System.Enum.GetValues(typeof(OfflineTransactionStatus)))
+                _statusValues[status.ToString()] = status;
         }
 
         public static OfflineTransactionStatusValue Instance
         {
             get
             {
-                return null;
+                return _instance ?? (_instance = new OfflineTransactionStatusValue());
             }
         }
     }
