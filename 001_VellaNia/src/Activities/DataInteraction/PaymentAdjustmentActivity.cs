@@ -91,8 +91,7 @@ namespace VellaNia.Activities.DataInteraction
         }
 
         /// <summary>
-        /// Runs before RecalculateSaleTotals in method order, but the body does nothing, so no
-        /// ordering is enforced here.
+        /// The sale's card tender entry takes the tip.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RecalculateTenderTotals()

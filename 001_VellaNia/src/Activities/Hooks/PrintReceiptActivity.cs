@@ -27,11 +27,6 @@ namespace VellaNia.Activities.Hooks
         /// <inheritdoc/>
         public ITransaction Transaction { get; set; }
 
-        /// <summary>
-        /// The file written, once the hook has run.
-        /// </summary>
-        public string ReceiptFile { get; private set; }
-
         /// <inheritdoc/>
         public bool Execute()
         {
@@ -50,7 +45,6 @@ namespace VellaNia.Activities.Hooks
             foreach (var older in Directory.GetFiles(folder).Where(f => f != file && Regex.IsMatch(Path.GetFileName(f), Resources.ReceiptActivityStoreFileNameToRemoveRegex)))
                 File.Delete(older);
             JsonConvert.DeserializeXmlNode(JsonConvert.SerializeObject(receipt), "Receipt").Save(file);
-            ReceiptFile = file;
             return true;
         }
     }
