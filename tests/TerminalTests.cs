@@ -211,6 +211,21 @@ namespace TORLERA.Tests
             Assert.Same(host.Transaction.TenderEntries[1], request.Tender);
         }
 
+        [Fact]
+        public void ACardEntryNoTerminalTakesLeavesTheSaleAndTheCashierIsToldWhy()
+        {
+            Sql("UPDATE VellaNiaConfiguration SET Value = '1' WHERE Type = 'GeniusPortNumber' AND StoreCode = 'CARDTEST'");
+            Sale("15");
+            Assert.Contains("The payment was not approved. Close the tender screen and tender again.", messages);
+            Assert.Empty(host.Transaction.TenderEntries);
+            Assert.Null(Payment("OriginalTransactionNumber = @p0 AND AuthorizationCode IS NOT NULL", host.Transaction.Id));
+
+            Sql("UPDATE VellaNiaConfiguration SET Value = '' WHERE Type = 'ObdatorTerminalIPAddress' AND StoreCode = 'CARDTEST'");
+            Sale("15");
+            Assert.Contains("Please configure connnectivity with POS Pad via Integration/Tender Type.", messages);
+            Assert.Empty(host.Transaction.TenderEntries);
+        }
+
         /// <summary>The number of a closed card sale of 15 (two items and a card tender).</summary>
         private int ClosedSale()
         {
@@ -245,6 +260,7 @@ namespace TORLERA.Tests
             Return(sale.ToString(), "10.5");
             Assert.Contains(messages, m => m.Contains("more than what is left of the sale (10.00)"));
             Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.Empty(host.Transaction.TenderEntries);
         }
 
         [Fact]
@@ -254,6 +270,7 @@ namespace TORLERA.Tests
             Return(sale.ToString(), "8", "8");
             Assert.Contains(messages, m => m.Contains("The returns of 16.00 are more than what is left of the sale (15.00)"));
             Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.Empty(host.Transaction.TenderEntries);
             Assert.DoesNotContain("credit: refund", GatewayOutput("credit: refund"));
         }
 

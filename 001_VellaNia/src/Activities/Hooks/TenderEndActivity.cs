@@ -20,6 +20,7 @@ namespace VellaNia.Activities.Hooks
     /// End-of-tender hook: the card tender entries not yet processed go to the gateway and the
     /// terminal as one batch. Approved, their results and the sale's end balance join the
     /// transaction; otherwise the approved payments of the batch are voided and its entries leave.
+    /// An entry that is not processed leaves too, and so does the rest of its batch.
     /// </summary>
     public class TenderEndActivity : IHookActivity, IHookContainerActivity, IResultActivity<bool>
     {
@@ -55,35 +56,46 @@ namespace VellaNia.Activities.Hooks
             Logger.Log("CreditDebitXChargeTransaction Processing Request: " + TenderEntry.Description);
 
             var connectivity = new ConnectivityQueryActivity().Execute();
-            var eftRequests = new EftRequestConversionActivity { Transaction = Transaction, TenderEntry = TenderEntry, TenderEntryCollection = TenderEntryCollection, ConnectivityQueryResult = connectivity }.Execute();
-            if (!eftRequests.Any())
-                return true;
-
-            var groupValidation = new EftRequestGroupValidationActivity { Transaction = Transaction, TenderEntry = TenderEntry, EftRequests = eftRequests, ConnectionIsOnline = connectivity != null && connectivity.CanConnect };
-            if (!groupValidation.Execute())
-                return false;
-
-            var handlerResult = new HandleEftRequestsActivity { EftRequests = eftRequests, Transaction = Transaction, TenderEntry = TenderEntry, ConnectivityQueryResult = connectivity, TenderEntryLock = tenderEntryLock }.Execute();
-            if (handlerResult.Status == EftResultStatus.OK)
+            var conversion = new EftRequestConversionActivity { Transaction = Transaction, TenderEntry = TenderEntry, TenderEntryCollection = TenderEntryCollection, ConnectivityQueryResult = connectivity };
+            var processed = false;
+            try
             {
-                // A processed entry carries its transaction's sign, so it is not sent again.
-                foreach (var result in handlerResult.EftResults)
+                var eftRequests = conversion.Execute();
+                if (!conversion.ProcessorTenderEntries.Any())
+                    return processed = true;
+
+                var groupValidation = new EftRequestGroupValidationActivity { Transaction = Transaction, TenderEntry = TenderEntry, EftRequests = eftRequests, ConnectionIsOnline = connectivity != null && connectivity.CanConnect };
+                if (eftRequests.Count < conversion.ProcessorTenderEntries.Count || !groupValidation.Execute())
+                    return false;
+
+                var handlerResult = new HandleEftRequestsActivity { EftRequests = eftRequests, Transaction = Transaction, TenderEntry = TenderEntry, ConnectivityQueryResult = connectivity, TenderEntryLock = tenderEntryLock }.Execute();
+                if (handlerResult.Status == EftResultStatus.OK)
                 {
-                    Transaction.Add(result);
-                    eftRequests.First(r => r.LookupId == result.RequestLookupId).Tender.SetTenderProperty(TransactionPropertiesKey.TransactionSign, result.ObdatorResult.MerchantTransanctionId);
+                    // A processed entry carries its transaction's sign, so it is not sent again.
+                    foreach (var result in handlerResult.EftResults)
+                    {
+                        Transaction.Add(result);
+                        eftRequests.First(r => r.LookupId == result.RequestLookupId).Tender.SetTenderProperty(TransactionPropertiesKey.TransactionSign, result.ObdatorResult.MerchantTransanctionId);
+                    }
+                    Transaction.Add(new EndBalance { Value = -decimal.Parse(TenderEntry.TenderProperties[TransactionPropertiesKey.ChangeDue], CultureInfo.InvariantCulture) });
+                    return processed = true;
                 }
-                Transaction.Add(new EndBalance { Value = -decimal.Parse(TenderEntry.TenderProperties[TransactionPropertiesKey.ChangeDue], CultureInfo.InvariantCulture) });
-                return true;
-            }
 
-            new RollbackSuccessfulTendersActivity
+                new RollbackSuccessfulTendersActivity
+                {
+                    Transaction = Transaction,
+                    EftResults = (handlerResult.EftResults ?? new LinkedList<EftResult>()).Where(r => r.Status == EftResultStatus.OK).ToList(),
+                    VellaNiaPaymentRepository = new VellaNiaPaymentRepository()
+                }.Execute();
+                return false;
+            }
+            finally
             {
-                Transaction = Transaction,
-                EftResults = (handlerResult.EftResults ?? new LinkedList<EftResult>()).Where(r => r.Status == EftResultStatus.OK).ToList(),
-                VellaNiaPaymentRepository = new VellaNiaPaymentRepository()
-            }.Execute();
-            Transaction.RemoveTenderEntry(entry => eftRequests.Any(r => r.Tender == entry));
-            return false;
+                // An entry its validation refused, a batch refused or not approved, or one that
+                // stopped on an error is not paid: the batch leaves the sale.
+                if (!processed)
+                    Transaction.RemoveTenderEntry(entry => conversion.ProcessorTenderEntries.Contains(entry));
+            }
         }
     }
 }

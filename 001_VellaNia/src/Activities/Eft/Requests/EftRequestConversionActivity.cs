@@ -50,7 +50,8 @@ namespace VellaNia.Activities.Eft.Requests
 
         /// <summary>
         /// A request for each entry of a processor's tender not yet processed (the processed ones
-        /// carry the transaction sign) that its validation accepts, in order from 1.
+        /// carry the transaction sign) that its validation accepts, in order from 1; each such entry
+        /// is kept in <see cref="ProcessorTenderEntries"/> before its validation.
         /// </summary>
         private IEnumerable<EftRequest> CreateEftRequestsCollection()
         {
@@ -62,6 +63,7 @@ namespace VellaNia.Activities.Eft.Requests
                 var tender = processorTenders.FirstOrDefault(t => t.Code == entry.Tender.TenderCode);
                 if (tender == null || tender.Code.GetPaymentProcessorType() == PaymentProcessorType.Undefined)
                     continue;
+                ProcessorTenderEntries.AddLast(entry);
                 var request = new BuildBaseEftRequestActivity { VellaNiaPaymentRepository = new VellaNiaPaymentRepository(), TorvoLorTender = tender, Transaction = Transaction, RmsTender = entry }.Execute();
                 var validation = new EftRequestValidation { ConnectionIsOnline = ConnectivityQueryResult != null && ConnectivityQueryResult.CanConnect, TorvoLorTender = tender, Transaction = Transaction, RmsTender = entry };
                 // A recalled transaction's card tender is voided or returned as its recall says.
@@ -119,6 +121,11 @@ namespace VellaNia.Activities.Eft.Requests
         ///     Gets or sets TenderEntry.
         /// </summary>
         public ITenderEntry TenderEntry { get; set; }
+
+        /// <summary>
+        ///     Gets the entries of a processor's tender not yet processed, as far as the conversion reached.
+        /// </summary>
+        public LinkedList<ITenderEntry> ProcessorTenderEntries { get; } = new LinkedList<ITenderEntry>();
 
         #endregion
     }

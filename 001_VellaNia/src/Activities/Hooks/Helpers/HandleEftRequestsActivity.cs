@@ -180,7 +180,14 @@ namespace VellaNia.Activities.Hooks.Helpers
                 return EftResultStatus.Stop;
             }
 
-            return this.ConnectivityQueryResult.CanConnect ? EftResultStatus.OK : EftResultStatus.Stop;
+            if (this.ConnectivityQueryResult.CanConnect)
+            {
+                return EftResultStatus.OK;
+            }
+
+            // The terminal does not answer: the user is told the payment was not approved.
+            ViewManager.ShowExitRestartView();
+            return EftResultStatus.Stop;
         }
 
         /// <summary>

@@ -10,7 +10,8 @@ using VellaNia.Data.RMS.Repositories;
 namespace VellaNia.Activities.Eft.Requests.Validations
 {
     /// <summary>
-    /// Validates sale requests: the gateway online and a tender amount from the tender's minimum on.
+    /// Validates sale requests: a tender amount from the tender's minimum on. Whether the terminal
+    /// answers is checked where the requests are handled.
     /// </summary>
     public class SaleValidationActivity : IEftRequestValidationActivity
     {
@@ -21,7 +22,7 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         public bool Execute()
         {
             _eftRequestValidation = EftValidationActivityRequest;
-            return _eftRequestValidation.ConnectionIsOnline && IsTenderValid(_eftRequestValidation.TorvoLorTender);
+            return IsTenderValid(_eftRequestValidation.TorvoLorTender);
         }
 
         public void PopulateCorrectPartialTenders()
@@ -31,7 +32,11 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         private bool IsTenderValid(Tender tender)
         {
             var amount = _eftRequestValidation.RmsTender.Amount;
-            return tender != null && amount > 0 && amount >= tender.MinimumPrice;
+            if (tender != null && amount > 0 && amount >= tender.MinimumPrice)
+                return true;
+            ViewManager.ShowMessageView(string.Format("{0}: the amount of {1:F2} is under the tender's minimum of {2:F2}.", _eftRequestValidation.RmsTender.Description, amount, tender?.MinimumPrice),
+                "Sale", Support.Enums.Views.MessageViewButtons.OK);
+            return false;
         }
 
     }
