@@ -38,7 +38,7 @@ namespace TORLERA.Tests
     {
         private const int GatewayPort = 18095;
         private readonly PosHost host = new PosHost(new StringWriter());
-        private readonly Process gateway;
+        private Process gateway;
         private readonly ConcurrentQueue<string> gatewayLines = new ConcurrentQueue<string>();
         private readonly List<string> messages = new List<string>();
         private readonly string logs = Path.Combine(Path.GetTempPath(), "cardlogs-" + Guid.NewGuid().ToString("N"));
@@ -47,13 +47,7 @@ namespace TORLERA.Tests
         {
             Directory.CreateDirectory(logs);
             FileSystemManager.LogDirPath = logs;
-            gateway = ProgramRunner.StartServer("Gateway.exe", "--card 5454545454545454 --limit 50 --store-forward " + (GatewayPort + 1), GatewayPort);
-            Task.Run(() =>
-            {
-                string line;
-                while ((line = gateway.StandardOutput.ReadLine()) != null)
-                    gatewayLines.Enqueue(line);
-            });
+            StartGateway("");
             Sql("INSERT INTO Tender (Code, Description, AdditionalDetailType) SELECT 'XCARD', 'Card', 1 WHERE NOT EXISTS (SELECT 1 FROM Tender WHERE Code = 'XCARD')");
             Sql("INSERT INTO Tender (Code, Description, AdditionalDetailType) SELECT 'XCASH', 'Cash', 0 WHERE NOT EXISTS (SELECT 1 FROM Tender WHERE Code = 'XCASH')");
             Sql("INSERT INTO Item (ItemLookupCode, Description, Price, Quantity) SELECT 'X1001', 'Coffee', 2.50, 100 WHERE NOT EXISTS (SELECT 1 FROM Item WHERE ItemLookupCode = 'X1001')");
@@ -69,6 +63,17 @@ namespace TORLERA.Tests
             ViewManager.ShowMessageWindow = (message, header, buttons) => { messages.Add(message); return true; };
             ViewManager.ShowCardOnFilePickerWindow = picker => picker.SelectionAction = VellaNia.Activities.Support.Enums.Views.CardOnFile.CardOnFileSelectionAction.UseNewCard;
             host.Load(AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        private void StartGateway(string options)
+        {
+            var started = gateway = ProgramRunner.StartServer("Gateway.exe", "--card 5454545454545454 --limit 50 --store-forward " + (GatewayPort + 1) + options, GatewayPort);
+            Task.Run(() =>
+            {
+                string line;
+                while ((line = started.StandardOutput.ReadLine()) != null)
+                    gatewayLines.Enqueue(line);
+            });
         }
 
         public void Dispose()
@@ -310,15 +315,24 @@ namespace TORLERA.Tests
         }
 
         [Fact]
-        public void ManualEntryInTheCardTransactionWindowTakesTheCardKeyed()
+        public void ManualEntryWhileTheTerminalWaitsOnTheCardTakesItKeyed()
         {
+            // The customer would present the card after 20 s; the window's order: the action
+            // starts, then the cashier presses Manual Entry, and the window closes when it ends.
+            gateway.Kill();
+            gateway.WaitForExit();
+            StartGateway(" --card-wait 20000");
             ViewManager.ShowCardTransactionWindow = viewModel =>
             {
+                var action = Task.Run(() => viewModel.PerformAction());
+                GatewayOutput("staged SALE");
                 viewModel.OnTransactionComplete(RetailHero.POS.Core.Shared.Contracts.Models.RetailHeroApi.Enum.PaymentMode.ManualKeyed);
-                viewModel.PerformAction();
+                action.Wait();
             };
             Sale("15");
-            Assert.Equal(ObdatorEntryMethod.KEYED, host.Transaction.OfType<EftResult>().Single().ObdatorResult.EntryMethod);
+            EftResult result = host.Transaction.OfType<EftResult>().Single();
+            Assert.Equal(EftResultStatus.OK, result.Status);
+            Assert.Equal(ObdatorEntryMethod.KEYED, result.ObdatorResult.EntryMethod);
             Assert.Contains("terminal: keyed entry for", GatewayOutput("keyed entry"));
         }
 
@@ -340,6 +354,12 @@ namespace TORLERA.Tests
             Assert.Contains("credit: vault keeps card ************5454 as " + Sql("SELECT AccountToken FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer), GatewayOutput("vault keeps"));
 
             Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('CardOnFileEnabled', 'CardOnFileEnabled', 'False', 'CARDTEST', 1)");
+            ViewManager.ShowCardOnFilePickerWindow = picker => throw new InvalidOperationException("no picker while card on file is off");
+            host.Execute("start");
+            host.Execute("customer " + customer);
+            host.Execute("tender XCARD 9");
+            host.Execute("closetender");
+            Assert.Single(host.Transaction.OfType<EftResult>());
             host.Execute("start");
             host.Execute("customer " + (customer + 1));
             host.Execute("tender XCARD 9");
@@ -462,13 +482,16 @@ namespace TORLERA.Tests
             const string card = "7777000033334444";
             GiftConsole(card, card, card).RunAction(GiftCardActionType.IssueNew);
             host.Execute("close");
+            int customer = new Random().Next(200000, 300000);
             host.Execute("start");
+            host.Execute("customer " + customer);
             host.Execute("item X1001 2");
             host.Execute("tender XGIFT 5");
             host.Execute("closetender");
             Assert.Equal(5m, host.Transaction.OfType<EftResult>().Single().Value);
             Assert.Contains("gift: SaleKeyed 5 card " + card + " APPROVED, balance 20.0", GatewayOutput("SaleKeyed 5"));
             host.Execute("close");
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer)));
             host.Execute("start return " + host.Transaction.Number);
             host.Execute("tender XGIFT -2");
             host.Execute("closetender");

@@ -5,6 +5,7 @@
 // - terminal (GET /v2/pos?TransportKey=...): the customer's card (--card, with its limit --limit)
 //   pays the staged sale: approved up to what is left of the limit, declined above it;
 //   Action=Cancel cancels the open sale; Action=InitiateKeyedEntry takes its card keyed; --lose-answers drops each answer after taking the card;
+//   with --card-wait <ms> the customer presents the card that long after the terminal asks for it (other requests are served meanwhile), a keyed entry at once;
 //   the other actions (StartOrder, AddItem, UpdateItem, DeleteItem, EndOrder) keep the order's
 //   display lines and print them;
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
@@ -25,7 +26,7 @@
 // - GET /admin?online=down stops the gateway's online part (its services answer 503; the terminal
 //   and the store-and-forward service stay), online=up starts it again.
 // Start: mono Gateway.exe [--port 18085] [--activities activities.txt] [--card 4111111111111111]
-//        [--limit 100] [--lose-answers] [--ebt-balance 50] [--store-forward 18086]
+//        [--limit 100] [--lose-answers] [--card-wait 0] [--ebt-balance 50] [--store-forward 18086]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -67,6 +68,7 @@ namespace GatewayStandIn
         private static string card = "4111111111111111";
         private static decimal limit = 100m;
         private static bool loseAnswers;
+        private static int cardWait;
 
         private static void Main(string[] args)
         {
@@ -79,6 +81,7 @@ namespace GatewayStandIn
                 else if (args[i] == "--card") card = args[++i];
                 else if (args[i] == "--limit") limit = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
                 else if (args[i] == "--lose-answers") loseAnswers = true;
+                else if (args[i] == "--card-wait") cardWait = int.Parse(args[++i]);
                 else if (args[i] == "--ebt-balance") ebtBalance = decimal.Parse(args[++i], CultureInfo.InvariantCulture);
                 else if (args[i] == "--store-forward") storeForwardPort = int.Parse(args[++i]);
             }
@@ -91,6 +94,7 @@ namespace GatewayStandIn
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
+                lock (Sales)
                 try
                 {
                     string path = context.Request.Url.AbsolutePath;
@@ -115,7 +119,10 @@ namespace GatewayStandIn
                     }
                     if (context.Request.HttpMethod == "GET")
                     {
-                        Terminal(context);
+                        if (cardWait > 0 && path == "/v2/pos" && context.Request.QueryString["Action"] == null)
+                            new System.Threading.Thread(() => WaitForCard(context)).Start();
+                        else
+                            Terminal(context);
                         continue;
                     }
                     XDocument request = XDocument.Load(context.Request.InputStream);
@@ -204,6 +211,23 @@ namespace GatewayStandIn
         private static string CardType => card.StartsWith("4") ? "VISA" : card.StartsWith("5") ? "MASTERCARD" : card.StartsWith("3") ? "AMEX" : card.StartsWith("6") ? "DISCOVER" : "UNKNOWN";
 
         private static string MaskedCard => new string('*', card.Length - 4) + card.Substring(card.Length - 4);
+
+        /// <summary>
+        /// The terminal waits on the customer's card (--card-wait), or on a keyed entry, then takes it.
+        /// </summary>
+        private static void WaitForCard(HttpListenerContext context)
+        {
+            string key = context.Request.QueryString["TransportKey"];
+            for (int waited = 0; waited < cardWait; waited += 50)
+            {
+                lock (Sales)
+                    if (Sales.Any(s => s.TransportKey == key && s.EntryMode == "KEYED"))
+                        break;
+                System.Threading.Thread.Sleep(50);
+            }
+            lock (Sales)
+                Terminal(context);
+        }
 
         /// <summary>
         /// The terminal: takes the card for a staged sale, or cancels the open one.

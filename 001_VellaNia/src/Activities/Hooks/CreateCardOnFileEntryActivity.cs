@@ -34,7 +34,9 @@ namespace VellaNia.Activities.Hooks
         /// </summary>
         public bool Execute()
         {
-            var sales = Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.RequestType == RequestType.Sale && r.PaymentType == PaymentType.Card).ToList();
+            // Approved credit or debit card sales, not one paid with a card already on file.
+            var sales = Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.RequestType == RequestType.Sale && r.PaymentType == PaymentType.Card
+                && (r.TenderType == TenderType.Credit || r.TenderType == TenderType.Debit) && r.ObdatorResult.CardOnFileSelectionResult == null).ToList();
             if (!sales.Any() || !IsCardOnFileEnabled() || !CanCreateEntry())
                 return true;
             foreach (var sale in sales)

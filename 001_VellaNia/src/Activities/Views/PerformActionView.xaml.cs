@@ -42,7 +42,12 @@ namespace VellaNia.Activities.Views
             // The action runs off the window's thread, so Cancel and Manual Entry stay usable; the
             // window closes when it ends.
             System.Threading.Tasks.Task.Run(() => viewModel.PerformAction())
-                .ContinueWith(t => Dispatcher.BeginInvoke(new Action(Close)));
+                .ContinueWith(t =>
+                {
+                    if (t.IsFaulted)
+                        Logger.ForceLog(t.Exception.ToString());
+                    Dispatcher.BeginInvoke(new Action(Close));
+                });
         }
 
         private void Card_MessageTimeout(object sender, EventArgs e)
@@ -73,11 +78,10 @@ namespace VellaNia.Activities.Views
 
         private void manualKeyButton_Click(object sender, RoutedEventArgs e)
         {
-            // The view model is told about manual entry before the window closes, so it can
-            // continue in keyed mode.
+            // The view model is told about manual entry, so the action goes on in keyed mode; the
+            // window closes when the action ends, and its result is the action's.
             viewModel.OnTransactionComplete(RetailHeroApi.Enum.PaymentMode.ManualKeyed);
             bCancelled = false;
-            Close();
         }
 
         #endregion

@@ -26,10 +26,13 @@ namespace VellaNia.Activities.Support
         public static Action<IPerformAction> ShowCardTransactionWindow = viewModel => new PerformActionView(viewModel).ShowDialog();
 
         /// <summary>
-        /// Shows the card on file picker, where the cashier picks, deletes or passes on a card.
-        /// Under Mono the tests put in its place what drives the view model.
+        /// Shows the card on file picker, where the cashier picks, deletes or passes on a card. The
+        /// card action asks for it off the Card Transaction window's thread, so it is shown on the
+        /// host's dispatcher thread, which shows that window. Under Mono the tests put in its
+        /// place what drives the view model.
         /// </summary>
-        public static Action<CardOnFilePickerViewModel> ShowCardOnFilePickerWindow = viewModel => new CardOnFilePickerView(viewModel).ShowDialog();
+        public static Action<CardOnFilePickerViewModel> ShowCardOnFilePickerWindow = viewModel =>
+            System.Windows.Application.Current.Dispatcher.Invoke(() => new CardOnFilePickerView(viewModel).ShowDialog());
 
         /// <summary>
         /// Shows the payment adjustment window, which looks up an earlier card sale and tips it.

@@ -38,6 +38,11 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
         /// </summary>
         private bool keyedEntry;
 
+        /// <summary>
+        /// The transport key of the staged sale the terminal waits on.
+        /// </summary>
+        private string transportKey;
+
         public event EventHandler<TransactionResultEventArgs> TerminalProcessCompleted;
         public event EventHandler<TransactionResultEventArgs> DisableManualEntryInvoked;
         public event EventHandler<TransactionResultEventArgs> OnTransactionResult;
@@ -73,8 +78,9 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
 
         private ObdatorResponse Sale(VellaNiaConfiguration configuration)
         {
-            // A customer with cards on file may pay with one: it is charged by its vault token.
-            if (EftRequest.RequestType == RequestType.Sale && EftRequest.CustomerId != 0)
+            // While card on file is enabled, a customer with cards on file may pay with one: it is
+            // charged by its vault token.
+            if (EftRequest.RequestType == RequestType.Sale && EftRequest.CustomerId != 0 && configuration.CardOnFileEnabled)
             {
                 var selection = new CardOnFileSelectActivity { CustomerId = EftRequest.CustomerId, ShowEmptyList = false }.Execute();
                 if (selection != null && selection.SelectionAction == CardOnFileSelectionAction.UseExistingCard && selection.VellaNiaCardOnFileEntity != null)
@@ -101,6 +107,7 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
                 EntryMode = keyedEntry ? EntryMode.Keyed : EntryMode.Swiped
             };
             var staged = stage.Execute();
+            transportKey = staged.TransportKey;
             if (keyedEntry)
                 new KeyEntryRequestActivity().Send(staged.TransportKey);
 
@@ -189,11 +196,14 @@ namespace VellaNia.Activities.Eft.Vantiv.Processors.Actions
         }
 
         /// <summary>
-        /// Manual Entry in the window: the card is keyed in on the terminal.
+        /// Manual Entry in the window: the card is keyed in on the terminal; while the terminal
+        /// waits on the staged sale, it switches to keyed entry.
         /// </summary>
         public void OnTransactionComplete(RetailHeroApi.Enum.PaymentMode paymentMode)
         {
             keyedEntry = paymentMode == RetailHeroApi.Enum.PaymentMode.ManualKeyed;
+            if (keyedEntry && transportKey != null)
+                new KeyEntryRequestActivity().Send(transportKey);
             TerminalProcessCompleted?.Invoke(this, new TransactionResultEventArgs { TransactionResult = new TerminalTransactionStatus { ExitEvent = true } });
         }
     }
