@@ -286,7 +286,7 @@ namespace TORLERA.Tests
             host.Execute("start recall " + sale + " void");
             host.Execute("tender XCARD -5");
             host.Execute("closetender");
-            Assert.Contains(messages, m => m.Contains("Only a card sale of the same day can be voided, for its whole amount"));
+            Assert.Contains(messages, m => m.Contains("Only a card sale of the same day with no returns can be voided, for its whole amount"));
             Assert.Empty(host.Transaction.OfType<EftResult>());
 
             host.Execute("start recall " + sale + " void");
@@ -298,6 +298,20 @@ namespace TORLERA.Tests
             Assert.Contains(", 15) APPROVED", GatewayOutput("credit: void"));
             Assert.Equal(Sql("SELECT VellaNiaPaymentId FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0 AND AuthorizationCode IS NOT NULL", sale),
                 Sql("SELECT ParentVellaNiaPaymentId FROM VellaNia.VellaNiaPayment WHERE MerchantTransactionId = @p0 AND RequestType = 4", voided.ObdatorResult.MerchantTransanctionId));
+        }
+
+        [Fact]
+        public void ASaleWithAReturnAgainstItIsNotVoided()
+        {
+            int sale = ClosedSale();
+            Return(sale.ToString(), "2.5");
+            host.Execute("close");
+            host.Execute("start recall " + sale + " void");
+            host.Execute("tender XCARD -15");
+            host.Execute("closetender");
+            Assert.Contains(messages, m => m.Contains("with no returns can be voided"));
+            Assert.Empty(host.Transaction.OfType<EftResult>());
+            Assert.DoesNotContain("credit: void", GatewayOutput("credit: void"));
         }
 
         [Fact]
@@ -505,6 +519,21 @@ namespace TORLERA.Tests
             Assert.Empty(host.Transaction.OfType<EftResult>());
             Assert.Empty(host.Transaction.TenderEntries);
             Assert.Contains("gift: SaleKeyed 23 card " + card + " DECLINED: over the card's balance", GatewayOutput("SaleKeyed 23"));
+        }
+
+        [Fact]
+        public void ACancelledGiftRedeemIsVoidedAtTheGiftServiceAndTheBalanceIsBack()
+        {
+            const string card = "7777000055556666";
+            GiftConsole(card, card).RunAction(GiftCardActionType.IssueNew);
+            host.Execute("close");
+            host.Execute("start");
+            host.Execute("item X1001 2");
+            host.Execute("tender XGIFT 5");
+            host.Execute("closetender");
+            host.Execute("closetender cancel");
+            Assert.Contains("gift: Void 5 card " + card + " APPROVED, balance 25.0", GatewayOutput("gift: Void"));
+            Assert.DoesNotContain("credit: void", GatewayOutput("credit: void"));
         }
 
         [Fact]

@@ -9,7 +9,8 @@
 //   the other actions (StartOrder, AddItem, UpdateItem, DeleteItem, EndOrder) keep the order's
 //   display lines and print them;
 // - reporting service: DetailsByTransportKey / DetailsByTransactionId tell a kept sale;
-// - credit service: Void voids a kept sale by its token, and gives its amount back to the limit;
+// - credit service (the tokens it or the terminal issued, not gift tokens): Void voids a kept sale
+//   by its token, and gives its amount back to the limit, unless the sale has refunds;
 //   Refund refunds a kept sale by its token, up to what is left of it; VaultBoardCreditByReference
 //   keeps the card of a kept sale in the vault under a token, SaleVault charges it, VaultDeleteToken
 //   drops it; ApplyTip adds a tip to a kept sale by its token;
@@ -365,7 +366,7 @@ namespace GatewayStandIn
         private static object[] VaultBoard(string referenceNumber)
         {
             XNamespace c = CreditTypes;
-            if (!Sales.Any(s => s.Token == referenceNumber && s.Status == "APPROVED"))
+            if (!Sales.Any(s => s.Token == referenceNumber && s.Status == "APPROVED" && s.Card == null))
             {
                 Console.WriteLine("credit: vault boarding of " + referenceNumber + " refused");
                 return new object[] { new XElement(c + "ErrorCode", "1"), new XElement(c + "ErrorMessage", "no approved sale for this reference") };
@@ -421,7 +422,7 @@ namespace GatewayStandIn
         /// </summary>
         private static object[] Refund(string token, decimal amount, string transactionId)
         {
-            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED");
+            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED" && s.Card == null);
             XNamespace c = CreditTypes;
             if (sale == null || amount > sale.Approved - sale.Refunded)
             {
@@ -563,7 +564,7 @@ namespace GatewayStandIn
         /// </summary>
         private static object[] ApplyTip(string token, decimal tip)
         {
-            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED" && s.Type == "SALE");
+            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED" && s.Type == "SALE" && s.Card == null);
             XNamespace c = CreditTypes;
             if (sale == null)
             {
@@ -582,17 +583,17 @@ namespace GatewayStandIn
         }
 
         /// <summary>
-        /// Voids an approved sale (or refund) by its token; the void is kept as a transaction of
-        /// its own.
+        /// Voids an approved sale (or refund) by its token, not one refunded in part; the void is
+        /// kept as a transaction of its own.
         /// </summary>
         private static object[] Void(string token, string transactionId)
         {
-            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED");
+            var sale = Sales.FirstOrDefault(s => s.Token == token && s.Status == "APPROVED" && s.Card == null);
             XNamespace c = CreditTypes;
-            if (sale == null)
+            if (sale == null || sale.Refunded > 0)
             {
                 Console.WriteLine("credit: void of " + token + " DECLINED");
-                return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "Token", token), new XElement(c + "ErrorMessage", "no approved sale for this token") };
+                return new object[] { new XElement(c + "ApprovalStatus", "DECLINED"), new XElement(c + "Token", token), new XElement(c + "ErrorMessage", sale == null ? "no approved sale for this token" : "the sale has refunds") };
             }
             sale.Status = "VOIDED";
             Sales.Add(new Sale { Type = "VOID", Status = "VOID", Amount = sale.Approved, Approved = sale.Approved, TransactionId = transactionId, Token = token, AuthorizationCode = sale.AuthorizationCode });

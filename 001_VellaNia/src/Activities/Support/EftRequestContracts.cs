@@ -244,7 +244,8 @@ namespace VellaNia.Activities.Support
 
         /// <summary>
         /// The stored payment as a request on it: the payment is the request's parent, its
-        /// merchant transaction id identifies it.
+        /// merchant transaction id identifies it; a gift card payment (its card type) goes back
+        /// to the gift card service.
         /// </summary>
         public static EftRequest ToEftRequest(this VellaNiaPaymentEntity payment)
         {
@@ -255,6 +256,7 @@ namespace VellaNia.Activities.Support
                 MerchantTransactionId = payment.MerchantTransactionId,
                 TransactionIdentify = payment.MerchantTransactionId,
                 TenderedAmount = payment.AuthorizedAmount,
+                TenderType = payment.CardType == ObdatorCardType.GIFT ? TenderType.GiftCard : default(TenderType),
                 PaymentType = payment.PaymentType,
                 RequestType = payment.RequestType,
                 PaymentProcessorType = payment.PaymentProcessorType,

@@ -18,16 +18,17 @@ namespace VellaNia.Activities.Eft.Requests.Validations
         private EftRequestValidation _eftRequestValidation;
 
         /// <summary>
-        /// Only a card sale of the same day is voided, for its whole amount; the cashier is told
-        /// otherwise.
+        /// Only a card sale of the same day with no returns against it is voided, for its whole
+        /// amount; the cashier is told otherwise.
         /// </summary>
         public bool Execute()
         {
             _eftRequestValidation = EftValidationActivityRequest;
             var sale = _eftRequestValidation.Transaction.ChildTransactions.Select(t => VellaNiaPaymentRepository.GetPaymentByTransactionNumber(t.Number, null)).FirstOrDefault(p => p != null);
-            if (sale != null && sale.XDatetime.HasValue && sale.XDatetime.Value.Date == System.DateTime.Today && -_eftRequestValidation.RmsTender.Amount == sale.AuthorizedAmount)
+            if (sale != null && sale.XDatetime.HasValue && sale.XDatetime.Value.Date == System.DateTime.Today && -_eftRequestValidation.RmsTender.Amount == sale.AuthorizedAmount
+                && VellaNiaPaymentRepository.ReturnedAmount(sale) == 0)
                 return true;
-            ViewManager.ShowMessageView("Only a card sale of the same day can be voided, for its whole amount.", "Void", Support.Enums.Views.MessageViewButtons.OK);
+            ViewManager.ShowMessageView("Only a card sale of the same day with no returns can be voided, for its whole amount.", "Void", Support.Enums.Views.MessageViewButtons.OK);
             return false;
         }
 
