@@ -62,10 +62,15 @@ namespace TORLERA.Tests
             var tender = VellaNiaConfiguration.Instance.Tenders.Single(t => t.Code == "XSETUP");
             Assert.Equal(TenderType.Debit, tender.Type);
             Assert.Equal("Setup card", tender.Description);
+            tender.CardType = ObdatorCardType.VISA;
+            VellaNiaConfiguration.Instance.SetTender(tender);
 
+            // A renamed store tender takes the new name and keeps the card type only the register's setting holds.
             Sql("UPDATE Tender SET Description = 'Renamed' WHERE Code = 'XSETUP'");
             host.MainWindow.Load();
-            Assert.Equal("Renamed", VellaNiaConfiguration.Instance.Tenders.Single(t => t.Code == "XSETUP").Description);
+            tender = VellaNiaConfiguration.Instance.Tenders.Single(t => t.Code == "XSETUP");
+            Assert.Equal("Renamed", tender.Description);
+            Assert.Equal(ObdatorCardType.VISA, tender.CardType);
         }
 
         [Fact]

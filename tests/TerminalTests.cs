@@ -447,6 +447,8 @@ namespace TORLERA.Tests
             Assert.Equal(registerSales + 3, Sql("SELECT Total FROM DailySales WHERE Type = 2 AND TypeID = 1 AND Date = @p0", DateTime.Today));
             Assert.Equal(18m, Sql("SELECT Amount FROM TenderEntry WHERE TransactionNumber = @p0", number));
             Assert.Contains("now 18) APPROVED", GatewayOutput("credit: tip"));
+            tip(2);
+            Assert.Equal(registerSales + 5, Sql("SELECT Total FROM DailySales WHERE Type = 2 AND TypeID = 1 AND Date = @p0", DateTime.Today));
 
             payment.RecordNumber = "T-unknown";
             Assert.Equal("Tip Adjustment is Invalid.", Assert.Throws<InvalidOperationException>(() => tip(1)).Message);
@@ -561,8 +563,10 @@ namespace TORLERA.Tests
             Sale("15");
             host.Execute("close");
             int first = host.Transaction.Number;
-            Sale("15");
+            Sale("0", "15");
             host.Execute("close");
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM TenderEntry WHERE TransactionNumber = @p0", host.Transaction.Number)));
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM TransactionEntry WHERE TransactionNumber = @p0", host.Transaction.Number)));
             Assert.Equal("MasterCard", Sql("SELECT Description FROM TenderEntry WHERE TransactionNumber = @p0", host.Transaction.Number));
             Assert.Equal(Sql("SELECT ID FROM Tender WHERE Code = 'XMC'"), Sql("SELECT TenderID FROM TenderEntry WHERE TransactionNumber = @p0", host.Transaction.Number));
 

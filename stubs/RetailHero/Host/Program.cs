@@ -165,6 +165,15 @@ namespace RetailHero.Host
                     ViewModel.CloseTender(words.Length > 1 && words[1] == "cancel");
                     break;
                 case "close":
+                    // The sale's rows as the host keeps them at close: a TenderEntry row for each
+                    // entry left on the sale (each was written as tendered, under the number the
+                    // sale started with), a TransactionEntry row for each item.
+                    foreach (object[] row in Query("SELECT ID FROM TenderEntry WHERE TransactionNumber = @p0", Transaction.Id))
+                        if (!Transaction.TenderEntries.Any(t => t.Id == (int)row[0]))
+                            Query("DELETE FROM TenderEntry WHERE ID = @p0", row[0]);
+                    foreach (var item in Transaction.Items)
+                        Query("INSERT INTO TransactionEntry (TransactionNumber, StoreID, ItemID, FullPrice, Price, Quantity) SELECT @p0, 1, ID, Price, @p1, @p2 FROM Item WHERE ItemLookupCode = @p3",
+                            Transaction.Number, item.Price, (float)item.Quantity, item.LookupCode);
                     ViewModel.CloseTransaction();
                     // The host's sales of the day, by cashier (type 1) and by register (type 2).
                     foreach (int type in new[] { 1, 2 })

@@ -10,7 +10,8 @@ namespace VellaNia.Activities.Configuration
 
     /// <summary>
     /// Keeps the register's tender settings as the store's tenders are: a tender the store no
-    /// longer has leaves them, a new or changed one is saved; the others are left as they are.
+    /// longer has leaves them, a new or changed one is saved with the store's fields; the others
+    /// are left as they are.
     /// </summary>
     public class UpdateTendersFromDatabaseActivity : IVoidActivity
     {
@@ -35,6 +36,13 @@ namespace VellaNia.Activities.Configuration
         {
             foreach (var tender in TenderRepository.All().Select(ToTender))
             {
+                // What only the register's setting holds stays: its card type and minimum price.
+                var setting = contextTenders.FirstOrDefault(t => t.TenderId == tender.TenderId);
+                if (setting != null)
+                {
+                    tender.CardType = setting.CardType;
+                    tender.MinimumPrice = setting.MinimumPrice;
+                }
                 if (!contextTenders.Any(t => t.TenderId == tender.TenderId && t.Code == tender.Code && t.Type == tender.Type
                     && t.Description == tender.Description && t.DisplayOrder == tender.DisplayOrder && t.MinimumPrice == tender.MinimumPrice))
                     VellaNiaConfiguration.Instance.SetTender(tender);

@@ -33,9 +33,14 @@ namespace VellaNia.Activities.DataInteraction
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute()
         {
-            foreach (var result in Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.ObdatorResult != null))
+            // Approved results, not voids; each moves its own tender entry, the one that carries
+            // its transaction's sign.
+            foreach (var result in Transaction.OfType<EftResult>().Where(r => r.Status == EftResultStatus.OK && r.ObdatorResult != null
+                && r.RequestType != RequestType.VoidSale && r.RequestType != RequestType.VoidReturn))
             {
-                var tenderEntry = VIPayTenderEntryRepository.ByTransactionNumberAndDescription(Transaction.Number, result.TenderDescription);
+                string sign;
+                var entry = Transaction.TenderEntries.FirstOrDefault(t => t.TenderProperties.TryGetValue(TransactionPropertiesKey.TransactionSign, out sign) && sign == result.ObdatorResult.MerchantTransanctionId);
+                var tenderEntry = entry == null ? null : VIPayTenderEntryRepository.Get(entry.Id);
                 if (tenderEntry != null)
                     UpdateObdatorCardType(result.ObdatorResult.CardType, tenderEntry)?.Save();
             }

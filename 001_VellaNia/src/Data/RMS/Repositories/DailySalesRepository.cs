@@ -14,8 +14,8 @@ namespace VellaNia.Data.RMS.Repositories
         public const int CashierSalesType = 1, RegisterSalesType = 2, ItemSalesType = 3;
 
         /// <summary>
-        /// Adds the tip item's amount on the transaction to today's totals of the cashier, the
-        /// register and the tip item.
+        /// Adds the transaction's newest tip item line, the tip just made, to today's totals of the
+        /// cashier, the register and the tip item.
         /// </summary>
         public void UpdateDailySalesForTip(DailySalesTipAdjustment dailySalesTipAdjustment)
         {
@@ -23,8 +23,8 @@ namespace VellaNia.Data.RMS.Repositories
             {
                 connection.ExecuteQuery(@"
                     UPDATE DailySales
-                    SET Total = Total + ISNULL((SELECT SUM(Price * Quantity) FROM TransactionEntry
-                        WHERE TransactionNumber = @TransactionNumber AND ItemID = @TipItemId), 0)
+                    SET Total = Total + ISNULL((SELECT Price * Quantity FROM TransactionEntry WHERE ID =
+                        (SELECT MAX(ID) FROM TransactionEntry WHERE TransactionNumber = @TransactionNumber AND ItemID = @TipItemId)), 0)
                     WHERE Date = @Today AND ((Type = @CashierSalesType AND TypeID = @CashierId)
                         OR (Type = @RegisterSalesType AND TypeID = @RegisterId) OR (Type = @ItemSalesType AND TypeID = @TipItemId))",
                     delegate(SqlParameterCollection parameters)
