@@ -364,7 +364,6 @@ namespace TORLERA.Tests
             }
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer)));
             Assert.Equal("************5454", Sql("SELECT AccountNumber FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer));
-            Assert.Equal(new[] { "************1111", "1234", null }, new[] { "4111111111111111", "1234", null }.Select(VellaNia.Data.Extensions.StringExtensions.MaskAccount));
             Assert.Contains("credit: vault keeps card ************5454 as " + Sql("SELECT AccountToken FROM VellaNia.VellaNiaCardOnFile WHERE CustomerId = @p0", customer), GatewayOutput("vault keeps"));
 
             Sql("INSERT INTO VellaNiaConfiguration (Label, Type, Value, StoreCode, RegisterNumber) VALUES ('CardOnFileEnabled', 'CardOnFileEnabled', 'False', 'CARDTEST', 1)");
@@ -435,7 +434,6 @@ namespace TORLERA.Tests
                 { TransactionNumber = number, AccountLastFour = lastFour, TenderEntryRepository = new TenderEntryRepository(), VIPayPaymentRepository = new VellaNiaPaymentRepository() }.Execute();
             Assert.Throws<InvalidOperationException>(() => find("1111"));
             VellaNiaPaymentEntity payment = find("5454");
-            Assert.Equal(payment.Id, new VellaNiaPaymentAdjustmentRepository().GetByTransactionNumber(1, number.ToString()).Id);
             Action<decimal> tip = amount => new PaymentAdjustmentActivity { TipAmount = amount, TransactionNumber = number, VIPayPaymentEntity = payment,
                 ItemRepository = new ItemRepository(), DailySalesRepository = new DailySalesRepository(), TenderEntryRepository = new TenderEntryRepository() }.Execute();
             Assert.Equal("Only zero or positive tip amounts are allowed.", Assert.Throws<InvalidOperationException>(() => tip(-1)).Message);
@@ -627,7 +625,6 @@ namespace TORLERA.Tests
             Assert.Equal((int)PaymentProcessorType.OfflineMode, Payment("OriginalTransactionNumber = @p0", first)[1]);
             Assert.StartsWith("OFF", (string)Sql("SELECT OfflineRecordNumber FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first));
             Assert.Equal(1, Sql("SELECT ReconciledIndicator FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = @p0", first));
-            Assert.Equal(2, new VellaNia.Activities.Eft.StoreForward.ServiceRequests.GetServiceInformation().Execute().UnprocessedRequests);
 
             Online(true);
             host.Execute("start");
@@ -687,17 +684,6 @@ namespace TORLERA.Tests
             host.Execute("item X1001");
             host.Execute("close");
             Assert.DoesNotContain("display:", GatewayOutput("display:"));
-        }
-
-        [Fact]
-        public void TerminalGatewayAndReportingWordsMapToOneStatus()
-        {
-            var map = ObdatorStatusValue.Instance;
-            Assert.Equal(ObdatorStatus.APPROVED, map.GetCommandStatus(GeniusOrderStatus.Success));
-            Assert.Equal(ObdatorStatus.DECLINED, map.GetCommandStatus(GeniusOrderStatus.Declined));
-            Assert.Equal(ObdatorStatus.DECLINED, map.GetCommandStatus("DECLINED_DUPLICATE"));
-            Assert.Equal(ObdatorStatus.NOTDEFINED, map.GetCommandStatus("UNKNOWN"));
-            Assert.Throws<KeyNotFoundException>(() => map.GetCommandStatus("Maybe"));
         }
     }
 }

@@ -20,8 +20,8 @@ namespace VellaNia.Activities.DataInteraction
                     "Payment could not be found using the information provided.");
             }
 
-            // The tender entry is read inside a transaction that is always rolled back, so this
-            // lookup never commits changes.
+            // The payment's tender entry is read; the repository's reads open their own
+            // connection, so its begin and rollback have no transaction to act on.
             TenderEntryRepository.BeginTransaction();
 
             TenderEntryRepository.Get(paymentTransaction.TenderEntryId);

@@ -29,10 +29,6 @@ namespace VellaNia.Activities.Views
         }
 
         /// <summary>
-        /// Cancel is also the IsCancel button, so Escape comes through here and leaves confirm
-        /// false.
-        /// </summary>
-        /// <summary>
         /// Whether staff chose Authorize, read once the window has closed.
         /// </summary>
         public bool Confirmed
@@ -40,6 +36,10 @@ namespace VellaNia.Activities.Views
             get { return this.confirm; }
         }
 
+        /// <summary>
+        /// Cancel is also the IsCancel button, so Escape comes through here and leaves confirm
+        /// false.
+        /// </summary>
         private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
             this.confirm = false;

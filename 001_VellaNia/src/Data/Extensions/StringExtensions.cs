@@ -5,9 +5,6 @@ namespace VellaNia.Data.Extensions
     public static class StringExtensions
     {
         /// <summary>
-        /// The account number with all but its last digits hidden.
-        /// </summary>
-        /// <summary>
         /// The account number with all but its last four digits masked.
         /// </summary>
         public static string MaskAccount(this string accountNumber)

@@ -24,7 +24,7 @@ namespace VellaNia.Data.RMS.Repositories
         }
 
         /// <summary>
-        /// The host's transaction id is its transaction number.
+        /// An entry of the sale, looked up by the transaction number its callers pass.
         /// </summary>
         public TransactionEntryEntity GetByTransactionId(int transactionId)
         {

@@ -143,6 +143,12 @@ namespace VellaNia.Data.RMS.Repositories
             return All().Where(p => p.ParentId == sale.Id && p.RequestType == RequestType.Return && p.AuthorizationCode != null).Sum(p => p.AuthorizedAmount);
         }
 
+        /// <summary>    
+        /// Create new instance of entity.
+        /// </summary>
+        /// <returns>
+        /// An new instance of  <see cref="VellaNiaPaymentEntity"/>
+        /// </returns>
         protected override VellaNiaPaymentEntity CreateNew()
         {
             return new VellaNiaPaymentEntity();
