@@ -77,8 +77,9 @@ namespace VellaNia.Activities.Hooks
                         Transaction.Add(result);
                         eftRequests.First(r => r.LookupId == result.RequestLookupId).Tender.SetTenderProperty(TransactionPropertiesKey.TransactionSign, result.ObdatorResult.MerchantTransanctionId);
                     }
+                    processed = true;
                     Transaction.Add(new EndBalance { Value = -decimal.Parse(TenderEntry.TenderProperties[TransactionPropertiesKey.ChangeDue], CultureInfo.InvariantCulture) });
-                    return processed = true;
+                    return true;
                 }
 
                 new RollbackSuccessfulTendersActivity
