@@ -73,12 +73,14 @@ namespace TORLERA.Tests
         [Fact]
         public void WritesAndReadsStoreDatabaseSettings()
         {
-            var set = EvveLix("/DBTYPESTORE@" + program, "/SETDBSERVER:127.0.0.1", "/SETDBNAME:store", "/SETDBUSER:sa", "/SETDBPASSWORD:secret", "/SETDBPORT:1500");
+            // the type switch after a value with '@' and ':' in it
+            var set = EvveLix("/SETDBPASSWORD:se:c@ret", "/DBTYPESTORE@" + program, "/SETDBSERVER:127.0.0.1", "/SETDBNAME:store", "/SETDBUSER:sa", "/SETDBPORT:1500");
             Assert.Equal(0, set.Exit);
             var get = EvveLix("/DBTYPESTORE@" + program, "/GETDBSERVER", "/GETDBNAME", "/GETDBUSER", "/GETDBPASSWORD", "/GETDBPORT");
             Assert.Equal(0, get.Exit);
-            Assert.Equal("127.0.0.1storesasecret1500", get.Out);
-            Assert.DoesNotContain("secret", File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), program, "RMHDatabaseConfiguration.xml")));
+            Assert.Equal("127.0.0.1storesase:c@ret1500", get.Out);
+            Assert.Equal((0, "1500"), EvveLix("/DBTYPESTORE@" + program, "/GETDBPORT"));
+            Assert.DoesNotContain("se:c@ret", File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), program, "RMHDatabaseConfiguration.xml")));
         }
 
         [Fact]

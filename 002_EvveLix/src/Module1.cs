@@ -60,8 +60,8 @@ namespace EvveLix
                 return;
             }
 
-            //program name
-            string[] progNameArray = args[0].Split('@');
+            //program name, from the /DBTYPE switch wherever it stands
+            string[] progNameArray = (args.FirstOrDefault(a => a.ToUpper().StartsWith("/DBTYPE")) ?? string.Empty).Split('@');
            
             if(progNameArray.Length > 1)
             {
@@ -719,6 +719,8 @@ namespace EvveLix
                 tempHookKey.SetValue("HookType", (0).ToString());
                 tempHookKey.SetValue("ObjectName", string.Empty);
                 tempHookKey.SetValue("Parameter", (0).ToString());
+
+                tempHookKey.Close();
             }
 
 
@@ -916,11 +918,11 @@ namespace EvveLix
                 _parameterType = PARAMETER_TYPE.DBInfoRead;
 
             // The name is everything before the first ':' and is uppercased only when a colon is
-            // present. The option is everything after that colon with any further colons removed.
+            // present. The option is everything after that colon, further colons kept.
             // For example, "/SETDBSERVER:host:1" gives the name "/SETDBSERVER" and the option
-            // "host1".
+            // "host:1".
             _parameterName = UserEnteredParameter.Contains(":") ? UserEnteredParameter.Substring(0, UserEnteredParameter.IndexOf(":")).Replace(":", "").ToUpper() : UserEnteredParameter;
-            _parameterOption= UserEnteredParameter.Contains(":") ? UserEnteredParameter.Substring(UserEnteredParameter.IndexOf(":")).Replace(":", "") : string.Empty;
+            _parameterOption= UserEnteredParameter.Contains(":") ? UserEnteredParameter.Substring(UserEnteredParameter.IndexOf(":") + 1) : string.Empty;
             
         }
 
@@ -962,7 +964,7 @@ namespace EvveLix
         {
             // Any single /GETDB switch is enough to count as a read. Unlike a set, a read does not
             // need the full group.
-            get { return _containsDBReadName || _containsDBReadPassword || _containsDBReadServer || _containsDBReadUser; }
+            get { return _containsDBReadName || _containsDBReadPassword || _containsDBReadServer || _containsDBReadUser || _containsDBReadPort; }
         }
 
         /// <summary>
@@ -1009,6 +1011,11 @@ namespace EvveLix
         /// Checks if db info read password is present
         /// </summary>
         private bool _containsDBReadPassword = false;
+
+        /// <summary>
+        /// Checks if db info read port is present
+        /// </summary>
+        private bool _containsDBReadPort = false;
 
         /// <summary>
         /// Checks if db info add server is present
@@ -1096,6 +1103,9 @@ namespace EvveLix
                 case "/GETDBPASSWORD":
                     _containsDBReadPassword = true;
                     break;
+                case "/GETDBPORT":
+                    _containsDBReadPort = true;
+                    break;
                 default:
                     break;
             }
@@ -1118,6 +1128,7 @@ namespace EvveLix
             _containsDBReadName = false;
             _containsDBReadUser = false;
             _containsDBReadPassword = false;
+            _containsDBReadPort = false;
             _containsDBSetServer = false;
             _containsDBSetName = false;
             _containsDBSetUser = false;
@@ -1167,6 +1178,9 @@ namespace EvveLix
                         break;
                     case "/GETDBPASSWORD":
                         _containsDBReadPassword = false;
+                        break;
+                    case "/GETDBPORT":
+                        _containsDBReadPort = false;
                         break;
                 }
 
