@@ -19,7 +19,7 @@ namespace TORLERA.Tests
         }
 
         /// <summary>Runs the code on a UI thread; answer is called with the open settings dialog until it closes.
-        /// Message boxes on top of it are answered Yes or OK.</summary>
+        /// Message boxes on top of it are answered No where they ask, else OK.</summary>
         private static void WithDialog(Action code, Action<Form> answer)
         {
             Exception failure = null;
@@ -31,7 +31,7 @@ namespace TORLERA.Tests
                     foreach (Form form in Application.OpenForms)
                         if (form.Visible && !(form is NWT.CustomControls.v12.GradientForm))
                             foreach (Control button in form.Controls)
-                                if (button is Button && (button.Text.Contains("Yes") || button.Text.Contains("OK")))
+                                if (button is Button && (button.Text.Contains("No") || button.Text.Contains("OK")))
                                 {
                                     Click((Button)button);
                                     return;
@@ -73,10 +73,11 @@ namespace TORLERA.Tests
                 string seen = null;
                 WithDialog(() => { var hq = RMSDatabase.Headquarters; }, form =>
                 {
-                    seen = form.Text + "|" + Find<TextBox>(form, "serverTextBox").Text + "|" + Find<NumericUpDown>(form, "portNumberUpDown").Value + "|" + Find<Button>(form, "okButton").Enabled;
+                    seen = form.Text + "|" + Find<TextBox>(form, "serverTextBox").Text + "|" + Find<NumericUpDown>(form, "portNumberUpDown").Value + "|" + Find<CheckBox>(form, "portOverrideCheckBox").Checked + "|" + Find<Button>(form, "okButton").Enabled;
                     Click(Find<Button>(form, "cancelButton"));
                 });
-                Assert.Equal("Headquarters Settings|127.0.0.1|" + store.Port + "|False", seen);
+                // the stored port override is shown without the warning a click on the box gives
+                Assert.Equal("Headquarters Settings|127.0.0.1|" + store.Port + "|True|False", seen);
                 Assert.False(RMSDatabase.HeadquartersConfigured);
 
                 WithDialog(() => { var hq = RMSDatabase.Headquarters; }, form =>
@@ -95,6 +96,26 @@ namespace TORLERA.Tests
                 connection.Open();
                 Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM VellaNia.VellaNiaPayment WHERE OriginalTransactionNumber = -1", connection).ExecuteScalar());
             }
+        }
+
+        [Fact]
+        public void ChangedSettingsAreOpenedAndSaved()
+        {
+            RMSDatabase database = RMSDatabase.Store;
+            int port = database.Port;
+            database.Port = ProgramRunner.FreePort();
+            Assert.ThrowsAny<Exception>(() => database.Open());
+            database.Port = port;
+            database.Open();
+            database.Close();
+
+            // an edit after Reload reaches the file
+            RMSDatabase.Reload();
+            RMSDatabase.Store.User = "reloaded";
+            RMSDatabase.Save();
+            Assert.Equal("reloaded", ProgramRunner.Run("EvveLix.exe", null, "/DBTYPESTORE@" + store.Program, "/GETDBUSER").Out);
+            RMSDatabase.Store.User = "sa";
+            RMSDatabase.Save();
         }
 
         [Fact]

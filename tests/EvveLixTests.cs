@@ -101,6 +101,10 @@ namespace TORLERA.Tests
             Assert.Equal(0, EvveLix("/DBTYPESTORE@" + program, "/SETDBSERVER:s", "/SETDBNAME:n", "/SETDBUSER:u", "/SETDBPASSWORD:p").Exit);
             Assert.Equal(0, EvveLix("/DBTYPESTORE@" + program, "/GETDBSERVER").Exit);
             Assert.Equal(4, EvveLix("/DBTYPEHQ@" + program, "/GETDBSERVER").Exit);
+            // a stored value that does not decrypt is an error, not an empty value
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), program, "RMHDatabaseConfiguration.xml");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<Database>", "<Database>x"));
+            Assert.NotEqual(0, EvveLix("/DBTYPESTORE@" + program, "/GETDBNAME").Exit);
         }
     }
 }

@@ -80,8 +80,10 @@ namespace TORLERA.Payments.Configuration
                 {
                     if (ApplicationSettings.CreateOrSaveFailed != null)
                     {
+                        // an empty document in memory, so that the settings can still be read and added
+                        appSettingsDocument = new XmlDocument();
+                        appSettingsDocument.AppendChild(appSettingsDocument.CreateElement("NWT.Settings"));
                         ApplicationSettings.CreateOrSaveFailed(null, EventArgs.Empty);
-                        return;
                     }
                     else
                     {
@@ -129,6 +131,7 @@ namespace TORLERA.Payments.Configuration
 
                 MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(settingValue));
                 SoapFormatter deserializer = new SoapFormatter();
+                deserializer.Binder = new SettingBinder();
 
                 return (Setting)deserializer.Deserialize(stream);
             }
@@ -311,5 +314,20 @@ namespace TORLERA.Payments.Configuration
         }
 
         #endregion
+
+        /// <summary>
+        /// Lets a stored setting name no type but Setting
+        /// </summary>
+        private class SettingBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName != typeof(Setting).FullName)
+                {
+                    throw new System.Runtime.Serialization.SerializationException("A setting cannot hold the type " + typeName);
+                }
+                return typeof(Setting);
+            }
+        }
     }
 }

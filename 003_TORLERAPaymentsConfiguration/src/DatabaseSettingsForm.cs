@@ -77,7 +77,13 @@ namespace TORLERA.Payments.Configuration
         public bool PortOverride
         {
             get { return portOverrideCheckBox.Checked; }
-            set { portOverrideCheckBox.Checked = value; }
+            set
+            {
+                // a stored override is shown as it is, without the warning that a click on the box gives
+                portOverrideCheckBox.CheckedChanged -= portOverrideCheckBox_CheckedChanged;
+                portOverrideCheckBox.Checked = portNumberUpDown.Enabled = value;
+                portOverrideCheckBox.CheckedChanged += portOverrideCheckBox_CheckedChanged;
+            }
         }
         
         private void okButton_Click(object sender, EventArgs e)

@@ -225,10 +225,8 @@ namespace TORLERA.Payments.Configuration
         {
             lock (lockObject)
             {
-                if (currentConnection == null)
-                {
-                    currentConnection = this;
-                }
+                // built again from the settings as they are now; the same settings keep the same connection
+                currentConnection = this;
                 currentConnection.Open();
             }
         }
@@ -411,6 +409,7 @@ namespace TORLERA.Payments.Configuration
 
         private static void init()
         {
+            RMSDatabase.DatabaseSettingsNeeded -= RMSDatabase_DatabaseSettingsNeeded;
             RMSDatabase.DatabaseSettingsNeeded += RMSDatabase_DatabaseSettingsNeeded;
             string configPath = databaseConfigurationDocumentPath;
             try
@@ -495,6 +494,8 @@ namespace TORLERA.Payments.Configuration
             }
             configurationDocument = new XmlDocument();
             configurationDocument.Load(databaseConfigurationDocumentPath);
+            storeDatabase = null;
+            headquartersDatabase = null;
         }
 
         public static void Save()
@@ -693,6 +694,7 @@ namespace TORLERA.Payments.Configuration
             string connString = connBuilder.ConnectionString;
             if (databaseConfiguration.currentConnection != null && databaseConfiguration.currentConnection.ConnectionString != connString)
             {
+                databaseConfiguration.currentConnection.Dispose();
                 databaseConfiguration.currentConnection = null;
             }
             if (databaseConfiguration.currentConnection == null)

@@ -121,7 +121,10 @@ namespace TORLERA.Payments.Configuration
                 returnValue = plaintextReader.ReadToEnd();
                 cryptoStream.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                throw new CryptographicException("The value could not be decrypted.", ex);
+            }
             return returnValue;
         }
     }
