@@ -85,7 +85,7 @@ namespace TORLERA.Tests
         [Fact]
         public void TheHostSharesItsOposDevices()
         {
-            Assert.Equal(0x10, Convert.ToInt32(Sql("SELECT OptionsTwo FROM Configuration")) & 0x10);
+            Assert.Equal(0x10, Convert.ToInt32(Sql("SELECT Options2 FROM Configuration")) & 0x10);
         }
 
         [Fact]

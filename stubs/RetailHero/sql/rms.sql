@@ -1,10 +1,10 @@
 -- Stand-in for the POS host's store database (RMS): only the tables and columns VellaNia reads or writes.
 CREATE TABLE Store (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Name nvarchar(50) NOT NULL, StoreCode nvarchar(20) NOT NULL)
 GO
-CREATE TABLE Register (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Number smallint NOT NULL, PrinterOneOptions int NOT NULL DEFAULT 0, PrinterTwoOptions int NOT NULL DEFAULT 0)
+CREATE TABLE Register (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Number smallint NOT NULL, Printer1Options int NOT NULL DEFAULT 0, Printer2Options int NOT NULL DEFAULT 0)
 GO
 CREATE TABLE Configuration (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, StoreID int NOT NULL, StoreName nvarchar(50) NOT NULL, StoreState nvarchar(20) NULL,
-    ProcessorID nvarchar(50) NULL, OptionsTwo int NOT NULL DEFAULT 0)
+    ProcessorID nvarchar(50) NULL, Options2 int NOT NULL DEFAULT 0)
 GO
 CREATE TABLE Tender (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, DisplayOrder int NOT NULL DEFAULT 0, AdditionalDetailType int NOT NULL DEFAULT 0,
     Code nvarchar(10) NOT NULL, Description nvarchar(25) NOT NULL, AllowMultipleEntries bit NOT NULL DEFAULT 1, DoNotPopCashDrawer bit NOT NULL DEFAULT 0,

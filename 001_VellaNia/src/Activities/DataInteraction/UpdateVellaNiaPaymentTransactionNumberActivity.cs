@@ -22,7 +22,7 @@ namespace VellaNia.Activities.DataInteraction
         public IVellaNiaPaymentRepository VIPayPaymentRepository { get; set; }
 
         /// <summary>
-        /// Must be set before Execute; its Id selects the payment record to update.
+        /// Must be set before Execute; its Id selects the payment records to update.
         /// </summary>
         public ITransaction Transaction { get; set; }
 
@@ -32,15 +32,14 @@ namespace VellaNia.Activities.DataInteraction
 
         public void Execute()
         {
-            // Only a record tied to this sale is picked; if several match, the first one the
-            // repository yields wins.
-            var paymentEntity = this.VIPayPaymentRepository.All().FirstOrDefault(b => b.TransactionNumber == this.Transaction.Id);
+            // Every record tied to this sale is picked, one for each of its card payments.
+            var paymentEntities = this.VIPayPaymentRepository.All().Where(b => b.TransactionNumber == this.Transaction.Id).ToList();
             // When no open record belongs to this sale, nothing is saved and the call ends
             // quietly.
-            if (paymentEntity!=null)
+            if (paymentEntities.Any())
             {
-                paymentEntity.TransactionNumber = Transaction.Number;
-                this.VIPayPaymentRepository.SaveMany(new[] { paymentEntity });
+                paymentEntities.ForEach(paymentEntity => paymentEntity.TransactionNumber = Transaction.Number);
+                this.VIPayPaymentRepository.SaveMany(paymentEntities);
             }
         }
 

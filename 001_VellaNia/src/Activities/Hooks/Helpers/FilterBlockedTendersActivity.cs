@@ -103,14 +103,17 @@ namespace VellaNia.Activities.Hooks.Helpers
             }
 
             // The mapped code is compared against the codes already in the collection; when it
-            // matches none, every entry is cleared, not just this one.
+            // matches none, the entries of this tender are removed.
             if (this.TenderEntryCollection.Any(
                     te => te.Tender.TenderCode == tenderCode))
             {
                 return;
             }
 
-            this.TenderEntryCollection.Clear();
+            foreach (var entry in this.TenderEntryCollection.Where(te => te.Tender.TenderCode == tenderType).ToList())
+            {
+                this.TenderEntryCollection.Remove(entry);
+            }
         }
 
         /// <summary>
@@ -141,8 +144,8 @@ namespace VellaNia.Activities.Hooks.Helpers
                 return;
             }
 
-            // The snapshot matters here because FilterTenderEntryCollection may clear the
-            // collection while this loop runs.
+            // The snapshot matters here because FilterTenderEntryCollection may remove entries
+            // while this loop runs.
             this.TenderEntryCollection.ToList().ForEach(
                 tender => this.FilterTenderEntryCollection(tender.Tender.TenderCode));
         }

@@ -345,8 +345,8 @@ namespace VellaNia.Activities.Hooks.Helpers
 
             var afterRquest = this.CreateAfterEftRequest(request, result);
 
-            // When no timeout request was built, the completion is sent now; otherwise only the
-            // earlier response's merchant and transaction ids are copied and nothing is sent.
+            // When no timeout request was built, the completion is sent now; otherwise it takes the
+            // earlier response's merchant and transaction ids first, then is sent.
             if (!executeRequest)
             {
                 afterRquest.SendCommand();
@@ -355,6 +355,7 @@ namespace VellaNia.Activities.Hooks.Helpers
 
             afterRquest.Response.MerchantId = timeoutResponse.MerchantId;
             afterRquest.Response.TransactionId = timeoutResponse.TransactionId;
+            afterRquest.SendCommand();
         }
 
         /// <summary>

@@ -219,8 +219,10 @@ namespace VellaNia.Activities.Hooks.Helpers
         {
             foreach (var result in results)
             {
-                // Throws a null reference if neither lookup finds a stored request.
+                // A result with no stored request has nothing to void and is passed over.
                 var request = this.GetEftRequestFromResult(result);
+                if (request == null)
+                    continue;
                 request.PaymentType = result.PaymentType;
                 request.RequestType = this.ToRequestTypeVo(result.RequestType);
 

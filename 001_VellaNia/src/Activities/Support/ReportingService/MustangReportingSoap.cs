@@ -14,6 +14,6 @@ namespace VellaNia.Activities.Support.ReportingService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.merchantwarehouse.com/genius/10/Reporting/DetailsByTransactionId", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        TransactionResult DetailsByTransactionId(string name, string siteId, string key, string merchantTransactionId);
+        TransactionResult DetailsByTransactionId(string Name, string SiteID, string Key, string merchantTransactionId);
     }
 }

@@ -34,12 +34,12 @@ namespace VellaNia.Activities.Views.Models
         }
 
         /// <summary>
-        /// Rebuilds the whole backing list without entries of this Id. Since it reads the filtered
-        /// list, entries of every other customer are dropped too.
+        /// Rebuilds the whole backing list without entries of this Id; the other customers'
+        /// entries stay.
         /// </summary>
         public void DeleteCardOnFileEntry(CardOnFileViewModel cardOnFileViewModel)
         {
-            var items = from cof in GetCustomerCardOnFileEntities()
+            var items = from cof in linkedListCardOnFileEntities
                         where cof.Id != cardOnFileViewModel.Id
                         select cof;
             linkedListCardOnFileEntities = new LinkedList<VellaNiaCardOnFileEntity>(items);

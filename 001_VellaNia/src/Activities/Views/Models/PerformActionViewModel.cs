@@ -37,20 +37,28 @@ namespace VellaNia.Activities.Views.Models
         }
 
         /// <summary>
-        /// Each assignment adds handlers to the new action and never removes them from the old one,
-        /// and a null value throws. The action's events are wired directly to this object's event
-        /// delegates, so only subscribers present at assignment time are called.
+        /// Each assignment moves the handlers from the old action to the new one, and a null value
+        /// throws. The action's events are passed on to this object's subscribers of the moment.
         /// </summary>
         public IResultActivity<T> Action
         {
             get => _action;
             set {
+                    if (_action != null)
+                    {
+                        ((IPerformAction)_action).TerminalProcessCompleted -= OnTerminalProcessCompleted;
+                        ((IPerformAction)_action).DisableManualEntryInvoked -= OnDisableManualEntryInvoked;
+                    }
                     _action = value;
-                    ((IPerformAction)_action).TerminalProcessCompleted += TerminalProcessCompleted;
-                    ((IPerformAction)_action).DisableManualEntryInvoked += DisableManualEntryInvoked;
+                    ((IPerformAction)_action).TerminalProcessCompleted += OnTerminalProcessCompleted;
+                    ((IPerformAction)_action).DisableManualEntryInvoked += OnDisableManualEntryInvoked;
                     NotifyPropertyChanged("Action");
                 }
         }
+
+        private void OnTerminalProcessCompleted(object sender, TransactionResultEventArgs e) => TerminalProcessCompleted?.Invoke(sender, e);
+
+        private void OnDisableManualEntryInvoked(object sender, TransactionResultEventArgs e) => DisableManualEntryInvoked?.Invoke(sender, e);
 
         /// <summary>
         /// Runs on the caller's thread and blocks it until the action returns. Action must be set

@@ -19,7 +19,7 @@ namespace VellaNia.Data.RMS.Models
             StoreState = GetNativeValue<string>(record, "StoreState");
             ProcessorID = GetNativeValue<string>(record, "ProcessorID");
             // OptionsTwo is kept as a raw int and is neither split nor checked here.
-            OptionsTwo = GetNativeValue<int>(record, "OptionsTwo");
+            OptionsTwo = GetNativeValue<int>(record, ConfigurationFieldNames.OptionsTwo);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace VellaNia.Data.RMS.Models
             record.Add("StoreName", StoreName);
             record.Add("StoreState", StoreState);
             record.Add("ProcessorID", ProcessorID);
-            record.Add("OptionsTwo", OptionsTwo);
+            record.Add(ConfigurationFieldNames.OptionsTwo, OptionsTwo);
         }
 
         public override object RecordId

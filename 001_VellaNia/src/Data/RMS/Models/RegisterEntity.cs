@@ -22,8 +22,8 @@ namespace VellaNia.Data.RMS.Models
             // Reading a non-smallint column as short throws, so the column type must stay
             // smallint.
             _number = GetNativeValue<short>(record, "Number");
-            PrinterOneOptions = GetNativeValue<int>(record, "PrinterOneOptions");
-            PrinterTwoOptions = GetNativeValue<int>(record, "PrinterTwoOptions");
+            PrinterOneOptions = GetNativeValue<int>(record, RegisterFieldNames.PrinterOneOptions);
+            PrinterTwoOptions = GetNativeValue<int>(record, RegisterFieldNames.PrinterTwoOptions);
         }
 
         protected override void FillRecord(Dictionary<string, object> record)
@@ -31,8 +31,8 @@ namespace VellaNia.Data.RMS.Models
             record.Add("Id", Id);
             // Number is written back unchanged because nothing else can set it.
             record.Add("Number", Number);
-            record.Add("PrinterOneOptions", PrinterOneOptions);
-            record.Add("PrinterTwoOptions", PrinterTwoOptions);
+            record.Add(RegisterFieldNames.PrinterOneOptions, PrinterOneOptions);
+            record.Add(RegisterFieldNames.PrinterTwoOptions, PrinterTwoOptions);
         }
 
         public override object RecordId

@@ -13,9 +13,8 @@ public class WhereClause
 
     public override string ToString()
     {
-        // ToString validates as a non-initial clause, so a clause whose Conditional is None always
-        // renders as an empty string.
-        if (Validate(false))
+        // The joiner is not part of the text, so the clause renders whatever its Conditional.
+        if (Validate(true))
         {
             string result;
             SqlComparisonValue sqlComparisonValue = SqlComparisonValue.Instance;
@@ -24,9 +23,8 @@ public class WhereClause
             {
                 SqlServerFunctionValue sqlServerFunctionValue = SqlServerFunctionValue.Instance;
 
-                // When a function is set, the table prefix is left out and the function text is
-                // appended after the field name.
-                result = FieldName + sqlServerFunctionValue.GetValue(SqlServerFunction);
+                // When a function is set, it is applied to the table's field.
+                result = sqlServerFunctionValue.GetValue(SqlServerFunction) + Resources.FunctionOpenBrace + Table + Resources.DotSeparator + FieldName + Resources.FunctionCloseBrace;
             }
             else
             {

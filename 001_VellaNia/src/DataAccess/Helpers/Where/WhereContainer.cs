@@ -34,8 +34,7 @@ public class WhereContainer
     /// </summary>
     public override string ToString()
     {
-        WhereClause initial = new WhereClause { Conditional = SqlConditional.And, SqlServerFunction = _initialWhereClause.SqlServerFunction, Table = _initialWhereClause.Table, FieldName = _initialWhereClause.FieldName, Comparison = _initialWhereClause.Comparison };
-        string result = Resources.WhereKeyword + Resources.SingleSpace + WithParameter(initial);
+        string result = Resources.WhereKeyword + Resources.SingleSpace + WithParameter(_initialWhereClause);
         foreach (WhereClause clause in _additionalWhereClauses)
             result += Resources.SingleSpace + SqlConditionalValue.Instance.GetValue(clause.Conditional) + Resources.SingleSpace + WithParameter(clause);
         return result.TrimEnd();

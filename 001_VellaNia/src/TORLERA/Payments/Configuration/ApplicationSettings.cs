@@ -81,8 +81,7 @@ namespace TORLERA.Payments.Configuration
             // are read-only.
             if (!ApplicationSettings.isModified || ApplicationSettings.isReadOnly)
                 return;
-            // Save writes to a different folder than the one named in settingsFilePath.
-            string filename = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Pushstatus\POSSettings.cfg";
+            string filename = ApplicationSettings.settingsFilePath;
             ApplicationSettings.settingsDocument.Save(filename);
         }
     }

@@ -97,7 +97,8 @@ namespace TORLERA.Payments.Configuration
             sqlStringB.ConnectTimeout = 5;
             string connectionString = sqlStringB.ToString();
             // Each call replaces the previous connection object; a connection opened earlier is
-            // not closed here.
+            // closed first.
+            connection?.Close();
             connection = new SqlConnection(connectionString);
             connection.Open();
         }

@@ -79,11 +79,9 @@ namespace VellaNia.Activities.Support.DTO.Configuration
             // Only description, minimum price and display order are copied. TenderId, Code, Type
             // and CardType are not written, so the caller must pick the entity by TenderId.
             tenderEntity.Description = this.Description;
-            // The decimal becomes text using the current culture. For example, 12.50 becomes
-            // "12,50" under a comma-decimal culture.
-            tenderEntity.MinimumPrice = Convert.ToString(this.MinimumPrice);
-            // The order is always written as "2", whatever DisplayOrder holds on this DTO.
-            tenderEntity.DisplayOrder = 2;
+            // The decimal becomes text in the invariant culture, as the constructor reads it.
+            tenderEntity.MinimumPrice = Convert.ToString(this.MinimumPrice, System.Globalization.CultureInfo.InvariantCulture);
+            tenderEntity.DisplayOrder = this.DisplayOrder;
 
             return tenderEntity;
         }
