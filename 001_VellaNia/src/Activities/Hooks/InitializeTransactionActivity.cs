@@ -96,10 +96,7 @@ namespace VellaNia.Activities.Hooks
                                     transactionheader.TenderType.Type += "ebtcash";
                                     break;
                                 default:
-                                    // Unlike the other branches, this assigns rather than appends,
-                                    // so names gathered from earlier tenders are replaced by the
-                                    // message.
-                                    transactionheader.TenderType.Type = entry.Type.ToString() +
+                                    transactionheader.TenderType.Type += entry.Type.ToString() +
                                                                      $" Type attempted; '{entTranRec.XEbtType}' type not supported!";
                                     break;
                             }

@@ -93,7 +93,8 @@ namespace VellaNia.Activities.Views
             }
 
             // The code and last four are set only after every check passes, so a failed lookup
-            // leaves the earlier values in place.
+            // leaves the earlier values in place; the code shows in the usual color.
+            this.viewModel.ApprovalTextColor = null;
             this.viewModel.ApprovalCode = ccResult.ApprovalCode;
             this.viewModel.AccountLastFour = ccResult.AccountLastFour;
 

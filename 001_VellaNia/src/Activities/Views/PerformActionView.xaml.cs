@@ -134,15 +134,10 @@ namespace VellaNia.Activities.Views
             {
                 WindowState = WindowState.Normal;
             }
-            var handle = new WindowInteropHelper(this).Handle;
-            // -20 is GWL_EXSTYLE and 0x8 is WS_EX_TOPMOST. Setting and then clearing the flag
-            // moves the window to the top without leaving it topmost.
-            var style = GetWindowLong(handle, -20) | 0x8;
-
-            SetWindowLong(handle, -20, style);
-
-            style = GetWindowLong(handle, -20) & ~0x8;
-            SetWindowLong(handle, -20, style);
+            // Making the window topmost and then not moves it to the top without leaving it
+            // topmost.
+            Topmost = true;
+            Topmost = false;
         }
 
         #endregion

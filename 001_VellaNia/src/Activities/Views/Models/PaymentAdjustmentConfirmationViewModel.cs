@@ -35,15 +35,15 @@ namespace VellaNia.Activities.Views.Models
         {
             get { return this.originalSaleAmount; }
             // Raises the change under the text name, because the view binds to
-            // OriginalSaleAmountText and not to this property.
-            set { this.originalSaleAmount = value; this.OnPropertyChanged("OriginalSaleAmountText"); }
+            // OriginalSaleAmountText and not to this property; the title follows the amounts.
+            set { this.originalSaleAmount = value; this.OnPropertyChanged("OriginalSaleAmountText"); this.OnPropertyChanged("Title"); }
         }
 
         public decimal AdjustedSaleAmount
         {
             get { return this.adjustedSaleAmount; }
             // Raises the change under AdjustedSaleAmountText, the name the view binds to.
-            set { this.adjustedSaleAmount = value; this.OnPropertyChanged("AdjustedSaleAmountText"); }
+            set { this.adjustedSaleAmount = value; this.OnPropertyChanged("AdjustedSaleAmountText"); this.OnPropertyChanged("Title"); }
         }
 
         private void OnPropertyChanged(string propertyName)

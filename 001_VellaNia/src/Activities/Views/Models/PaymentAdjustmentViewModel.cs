@@ -79,6 +79,7 @@ namespace VellaNia.Activities.Views.Models
         {
             this.Transaction = null;
             this.ApprovalCode = string.Empty;
+            this.ApprovalTextColor = null;
             this.AccountLastFour = string.Empty;
             this.TipAmount = string.Empty;
             this.TransactionNumber = string.Empty;
