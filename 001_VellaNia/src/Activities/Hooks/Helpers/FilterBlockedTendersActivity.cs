@@ -96,7 +96,7 @@ namespace VellaNia.Activities.Hooks.Helpers
         private void FilterTenderEntryCollection(string tenderType)
         {
             var tenderCode = this.GetTenderMapping(tenderType);
-            // A tender whose mapped code is listed as not restricted never causes a clear.
+            // A tender whose mapped code is listed as not restricted is never removed.
             if (this.notRestrictedTenders.Any(t => t.Code == tenderCode))
             {
                 return;
