@@ -1,0 +1,12 @@
+namespace VellaNia.Activities.Support.Enums.Configuration
+{
+    public enum GiftCardType
+    {
+        PreValued,
+        OpenValued,
+        Reload,
+        StoredValueRefund,
+        StoredValueUnload,
+        BalanceInquiry
+    }
+}

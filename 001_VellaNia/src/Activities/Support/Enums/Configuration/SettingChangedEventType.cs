@@ -1,0 +1,8 @@
+namespace VellaNia.Activities.Support.Enums.Configuration
+{
+    public enum SettingChangedEventType
+    {
+        Unknown,
+        PhoneIn
+    }
+}

@@ -1,0 +1,8 @@
+namespace VellaNia.Activities.Support.Enums.Eft.Obdator
+{
+    public enum TerminalStatus
+    {
+        Online = 0,
+        DOWNLOAD_NEEDED = 1
+    }
+}

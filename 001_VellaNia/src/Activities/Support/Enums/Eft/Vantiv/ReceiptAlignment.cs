@@ -1,0 +1,8 @@
+namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
+{
+    public enum ReceiptAlignment
+    {
+        Left,
+        Right
+    }
+}

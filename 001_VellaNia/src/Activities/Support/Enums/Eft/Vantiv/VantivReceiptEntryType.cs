@@ -1,0 +1,36 @@
+namespace VellaNia.Activities.Support.Enums.Eft.Vantiv
+{
+    public enum VantivReceiptEntryType
+    {
+        NotDefined,
+        AID,
+        ARC,
+        CVM,
+        IAD,
+        TSI,
+        TVR,
+        CardType,
+        Cardholder,
+        MerchantId,
+        TenderType,
+        EntryMethod,
+        ReferenceId,
+        ApprovalCode,
+        TenderdAmount,
+        AccountLastFour,
+        RemainingBalance,
+        CardholderAgreement,
+        VoidTransactionType,
+        RMSTenderDescription,
+        CreditTransactionMode,
+        TipEntered,
+        GrandTotal,
+        AppLabel,
+        Unknown,
+        Header,
+        Body,
+        Signature,
+        Footer,
+        Logo,
+    }
+}

@@ -1,0 +1,10 @@
+namespace VellaNia.Activities.Support.Enums.Views.CardOnFile
+{
+    public enum CardOnFileSelectionAction
+    {
+        Unknown,
+        UseExistingCard,
+        UseNewCard,
+        Cancel
+    }
+}

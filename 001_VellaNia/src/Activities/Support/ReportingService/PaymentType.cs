@@ -1,0 +1,40 @@
+namespace VellaNia.Activities.Support.ReportingService
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2102.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.merchantwarehouse.com/genius/10/Reporting")]
+    public enum PaymentType {
+        
+        UNKNOWN,
+        
+        AMEX,
+        
+        DISCOVER,
+        
+        MASTERCARD,
+        
+        VISA,
+        
+        DEBIT,
+        
+        EBT,
+        
+        EGC,
+        
+        WEX,
+        
+        VOYAGER,
+        
+        JCB,
+        
+        CUP,
+        
+        LEVELUP,
+        
+        GIFT,
+        
+        LOYALTY,
+        
+        GROUPON,
+    }
+}
