@@ -3,7 +3,6 @@ namespace VellaNia.DataAccess
 	using System;
 	using System.Collections.Generic;
 	using System.Data.SqlClient;
-	using VellaNia.DataAccess;
 
 	/// <summary>
 	/// TModel must derive from EntityBase of itself. Connections are SqlClient (SQL Server) ones,

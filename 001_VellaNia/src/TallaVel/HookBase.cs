@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using TallaVel;
 
 namespace TallaVel
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.Composition;
 using RetailHero.POS.Core.Shared.Contracts.Extensions;
 using RetailHero.POS.Core.Shared.Contracts.Models;
-using TallaVel;
 using RetailHero.POS.Core.Shared.Contracts.ViewModels;
 using RetailHero.POS.Core.Shared.Contracts.Views;
 using System.Windows;

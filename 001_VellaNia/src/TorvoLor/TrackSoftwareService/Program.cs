@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.ServiceModel;
-using TorvoLor.TrackSoftwareService;
 using TORLERA.Payments.Configuration;
 using VellaNia.Activities.Support.SoftwareActivityTrackerServices;
 namespace TorvoLor.TrackSoftwareService
@@ -16,15 +15,15 @@ namespace TorvoLor.TrackSoftwareService
         /// </summary>
         public static bool RegisterSoftware(ProductType activateProductType, Action_TYPE activateActionType)
         {
-            string processor = Program.GetProductName(activateProductType);
-            string fileVersion = string.IsNullOrEmpty(processor) ? null : Program.GetFileVersion(processor);
-            int registerNumber = string.IsNullOrEmpty(fileVersion) ? 0 : Program.GetRegisterNumber();
+            string processor = GetProductName(activateProductType);
+            string fileVersion = string.IsNullOrEmpty(processor) ? null : GetFileVersion(processor);
+            int registerNumber = string.IsNullOrEmpty(fileVersion) ? 0 : GetRegisterNumber();
             if (registerNumber == 0)
                 return false;
-            string storeNameToTrack = Program.GetStoreNameToTrack(activateProductType);
-            return Program.Register(new ServiceParam() {
-                company = storeNameToTrack + "#" + Program.GetStateToTrack(activateProductType),
-                processorId = Program.GetProcessorName(activateProductType),
+            string storeNameToTrack = GetStoreNameToTrack(activateProductType);
+            return Register(new ServiceParam() {
+                company = storeNameToTrack + "#" + GetStateToTrack(activateProductType),
+                processorId = GetProcessorName(activateProductType),
                 actionType = ((int)activateActionType).ToString(),
                 storeName = storeNameToTrack,
                 productName = processor,
@@ -48,84 +47,82 @@ namespace TorvoLor.TrackSoftwareService
             {
                 // Exit code 1 marks bad command-line input; exit code 4 marks a failed lookup of
                 // product or register data.
-                Environment.ExitCode = 1;
+                Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                 return;
             }
             // Only the text after the first colon is read; any further segments are ignored.
-            string[] strArray1 = args[0].Split(':');
-            string[] strArray2 = args[1].Split(':');
-            if (strArray1.Length < 2 || strArray2.Length < 2)
+            string[] productArgument = args[0].Split(':');
+            string[] actionArgument = args[1].Split(':');
+            if (productArgument.Length < 2 || actionArgument.Length < 2)
             {
-                Environment.ExitCode = 1;
+                Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                 return;
             }
-            int result1 = 0;
             // The action type is checked before the product type, so a bad action is reported
             // first.
-            if (!int.TryParse(strArray2[1], out result1))
+            if (!int.TryParse(actionArgument[1], out int actionType))
             {
-                Environment.ExitCode = 1;
+                Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                 return;
             }
             // Only 2 (login) and 3 (logout) are accepted.
-            if (result1 < 2 || result1 > 3)
+            if (actionType < (int)Action_TYPE.Install || actionType > (int)Action_TYPE.Continue)
             {
-                Environment.ExitCode = 1;
+                Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                 Console.WriteLine("actionType enum is not valid  (2:login, 3:logout)");
                 return;
             }
-            int result2 = 0;
-            if (int.TryParse(strArray1[1], out result2))
+            if (int.TryParse(productArgument[1], out int productType))
             {
                 // Product types outside 1 to 14 are refused before the enum cast, so an undefined
                 // value never reaches the lookups.
-                if (result2 < 1 || result2 > 14)
+                if (productType < (int)ProductType.SecurePlusRMS || productType > (int)ProductType.FirstDataRMH)
                 {
-                    Environment.ExitCode = 1;
+                    Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                     Console.WriteLine("productType enum is not supported");
                     return;
                 }
-                string processor = Program.GetProductName((ProductType)result2);
+                string processor = GetProductName((ProductType)productType);
                 if (string.IsNullOrEmpty(processor))
                 {
-                    Environment.ExitCode = 1;
+                    Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                     Console.WriteLine("Processor is not supported");
                     return;
                 }
-                string fileVersion = Program.GetFileVersion(processor);
+                string fileVersion = GetFileVersion(processor);
                 if (string.IsNullOrEmpty(fileVersion))
                 {
-                    Environment.ExitCode = 4;
+                    Environment.ExitCode = (int)EXIT_STATUS.RegistryError;
                     Console.WriteLine("Processor binary version is not supported");
                     return;
                 }
-                int registerNumber = Program.GetRegisterNumber();
+                int registerNumber = GetRegisterNumber();
                 // Zero is treated as "no register found", so a real register number cannot be 0.
                 if (registerNumber == 0)
                 {
-                    Environment.ExitCode = 4;
+                    Environment.ExitCode = (int)EXIT_STATUS.RegistryError;
                     Console.WriteLine("Cannot get register id from database!");
                     return;
                 }
-                string storeNameToTrack = Program.GetStoreNameToTrack((ProductType)result2);
+                string storeNameToTrack = GetStoreNameToTrack((ProductType)productType);
                 // The company value joins the store name and the state with "#", e.g. "Main#WA".
-                string company = storeNameToTrack + "#" + Program.GetStateToTrack((ProductType)result2);
-                string processorName = Program.GetProcessorName((ProductType)result2);
+                string company = storeNameToTrack + "#" + GetStateToTrack((ProductType)productType);
+                string processorName = GetProcessorName((ProductType)productType);
                 ServiceParam param = new ServiceParam() {
                     company = company,
                     processorId = processorName,
-                    actionType = result1.ToString(),
+                    actionType = actionType.ToString(),
                     storeName = storeNameToTrack,
                     productName = processor,
                     productVersion = fileVersion,
                     registerName = registerNumber.ToString()
                 };
                 // The result of Register is ignored, so the exit code does not depend on it.
-                Program.Register(param);
+                Register(param);
             }
             else
             {
-                Environment.ExitCode = 1;
+                Environment.ExitCode = (int)EXIT_STATUS.ArgError;
                 Console.WriteLine("productType is not in correct format ");
             }
         }
@@ -149,7 +146,7 @@ namespace TorvoLor.TrackSoftwareService
 
         private static string GetStoreNameToTrack(ProductType type)
         {
-            using (StoreDataReader reader = new StoreDataReader(Program.GetConnection(type)))
+            using (StoreDataReader reader = new StoreDataReader(GetConnection(type)))
             {
                 return reader.GetStoreName();
             }
@@ -157,7 +154,7 @@ namespace TorvoLor.TrackSoftwareService
 
         private static string GetStateToTrack(ProductType type)
         {
-            using (StoreDataReader reader = new StoreDataReader(Program.GetConnection(type)))
+            using (StoreDataReader reader = new StoreDataReader(GetConnection(type)))
             {
                 return reader.GetState();
             }
@@ -165,7 +162,7 @@ namespace TorvoLor.TrackSoftwareService
 
         private static string GetProcessorName(ProductType type)
         {
-            using (StoreDataReader reader = new StoreDataReader(Program.GetConnection(type)))
+            using (StoreDataReader reader = new StoreDataReader(GetConnection(type)))
             {
                 return reader.GetProcessorId();
             }

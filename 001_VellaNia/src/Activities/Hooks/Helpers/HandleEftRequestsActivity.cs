@@ -154,8 +154,8 @@ namespace VellaNia.Activities.Hooks.Helpers
             // otherwise the flow goes straight to processing.
             var searchResult =
                 this.eftRequestsByProcessorDict.Any(
-                    eqbpd =>
-                    eqbpd.Value.Any(er => er.PaymentType == PaymentType.Card))
+                    requestsOfProcessor =>
+                    requestsOfProcessor.Value.Any(er => er.PaymentType == PaymentType.Card))
                 ? this.SearchRequestForConnectivity()
                 : EftResultStatus.OK;
 

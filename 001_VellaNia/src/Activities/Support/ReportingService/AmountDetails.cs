@@ -1,7 +1,6 @@
 namespace VellaNia.Activities.Support.ReportingService {
     using System.Xml.Serialization;
     using System.ServiceModel;
-    using VellaNia.Activities.Support.ReportingService;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2102.0")]
     [System.SerializableAttribute()]

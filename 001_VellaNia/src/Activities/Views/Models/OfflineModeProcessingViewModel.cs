@@ -6,7 +6,6 @@ namespace VellaNia.Activities.Views.Models
     using System.Windows;
     using VellaNia.Activities.Support.DTO.Configuration;
     using VellaNia.Activities.Support.DTO.Eft.Obdator;
-    using VellaNia.Activities.Views.Models;
 
     /// <summary>
     /// Holds the rows shown while offline sales are resent. Its plain properties raise no change
