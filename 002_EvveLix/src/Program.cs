@@ -38,7 +38,7 @@ namespace EvveLix
 
         static void Main(string[] args)
         {
-            string programName = string.Empty;
+            string programName;
 
             //Show help
             if (args.Length == 0 || (args.Length == 1 && (args[0].ToUpper() == "/?" || args[0].ToUpper() == "-?")))
@@ -388,7 +388,6 @@ namespace EvveLix
             {
                 list.Add(h);
                 list.Save();
-                list = null;    
             }  
         }
 
@@ -422,7 +421,6 @@ namespace EvveLix
                 list.Remove(toBeRemoved);
                 list.Save();
             }
-            list = null;
         }
 
          /// <summary>
@@ -452,7 +450,7 @@ namespace EvveLix
                     case "/SETHOOKTYPE":
                         // The option must be an integer, or int.Parse throws. Its value is cast to
                         // HookTypeEnum without a range check.
-                        hook.HookType = (Hook.HookTypeEnum)int.Parse(p.ParameterOption.ToString());
+                        hook.HookType = (Hook.HookTypeEnum)int.Parse(p.ParameterOption);
                         break;
                     case "/SETHOOKOBJECTNAME":
                         hook.ObjectName = p.ParameterOption;
@@ -582,7 +580,7 @@ namespace EvveLix
         /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)GetEnumerator();
+            return GetEnumerator();
         }
     }
 
@@ -716,9 +714,9 @@ namespace EvveLix
 
                 tempHookKey.SetValue("Caption", string.Empty);
                 tempHookKey.SetValue("Description", string.Empty);
-                tempHookKey.SetValue("HookType", (0).ToString());
+                tempHookKey.SetValue("HookType", "0");
                 tempHookKey.SetValue("ObjectName", string.Empty);
-                tempHookKey.SetValue("Parameter", (0).ToString());
+                tempHookKey.SetValue("Parameter", "0");
 
                 tempHookKey.Close();
             }
@@ -733,15 +731,11 @@ namespace EvveLix
         /// <returns></returns>
         private RegistryKey getHookKey()
         {
-            RegistryKey hookKey = null;
-
             // A 64-bit process reads the Wow6432Node path, so that both bitnesses reach the same
             // store of hooks.
-            string Hookpath = Is64BitProcess ? _64bitHookPath : _32bitHookPath;
+            string hookPath = Is64BitProcess ? _64bitHookPath : _32bitHookPath;
 
-            hookKey = Registry.LocalMachine.OpenSubKey(Hookpath, true);
-
-            return hookKey;
+            return Registry.LocalMachine.OpenSubKey(hookPath, true);
         }
 
         #endregion
@@ -928,7 +922,7 @@ namespace EvveLix
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)GetEnumerator();
+            return GetEnumerator();
         }
     }
 
