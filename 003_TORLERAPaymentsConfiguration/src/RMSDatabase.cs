@@ -106,12 +106,10 @@ namespace TORLERA.Payments.Configuration
         {
             get
             {
-                bool result;
                 lock (lockObject)
                 {
-                    result = overridePort;
+                    return overridePort;
                 }
-                return result;
             }
             set
             {
@@ -247,7 +245,6 @@ namespace TORLERA.Payments.Configuration
         {
             get
             {
-                ConnectionState state;
                 lock (lockObject)
                 {
                     if (currentConnection == null)
@@ -255,9 +252,8 @@ namespace TORLERA.Payments.Configuration
                         currentConnection = this;
                     }
 
-                    state = currentConnection.State;
+                    return currentConnection.State;
                 }
-                return state;
             }
         }
 

@@ -102,7 +102,7 @@ namespace TORLERA.Payments.Configuration
 
         private string mask(string val)
         {
-            return "".PadRight(val.ToString().Length, '*');
+            return "".PadRight(val.Length, '*');
         }
 
         public string GetRealValue()
